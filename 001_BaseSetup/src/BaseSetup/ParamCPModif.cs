@@ -9,12 +9,10 @@ using RepGestionBase;
 using LoadResources;
 
 using LienSGBDM;
-using LienSGBDM.Metier;
 using RepGestionSQL;
 
 using piu_Clients;
 using piu_GestionStock.Metier.BaseSetup;
-using piu_GestionStock.Metier.GestionClient;
 
 namespace BaseSetup
 {

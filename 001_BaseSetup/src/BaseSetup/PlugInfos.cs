@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using AvForm;
 using LoadResources;
 using PlugIns;
 
@@ -20,6 +21,16 @@ namespace BaseSetup
 		protected override string GetName()
 		{
 			return "BaseSetup";
+		}
+
+		protected override PluginEntry[] GetEntries()
+		{
+			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
+			return new PluginEntry[]
+			{
+				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
+				new VFormPluginEntry("paramCodePostal", titre + LoadPack.Translate("&Codes postaux"), "", typeof(ParamCP)),
+			};
 		}
 
 		private void ReloadTitleCat1(PluginEntry Source, out string Title)

@@ -13,7 +13,6 @@ using RepGestionSQL;
 using AvForm;
 using AvTextBox;
 using VegaControl;
-using VReport;
 using System.Linq;
 using piu_Systeme;
 using LienSGBDM;
@@ -85,7 +84,7 @@ namespace BaseSetup.Entitées.Geographie
         protected override void PrepareData()
         {
             // Setup metier data from the local data
-            _MetierPays.SetPaysFormatRel(vTextBoxtel.Text);
+            _MetierPays.SetPaysFormatTel(vTextBoxtel.Text);
             _MetierPays.SetPaysFormatTelMobile(vTextBoxMobile.Text);
             _MetierPays.SetPaysNomTaxe1(vNomTaxe1.Text);
             _MetierPays.SetPaysNomTaxe2(vNomTaxe2.Text);

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using AvForm;
+using LienSGBDM;
+using RepGestionBase;
+using TemplateObjet;
+using Templates;
+using VegaControl;
+
+namespace AvTextBox
+{
+	/// <summary>
+	/// Choix d'un enregistrement d'une table : le texte tapé est cherché parmi les libellés à la sortie de la zone
+	/// (un seul libellé commençant ainsi, ou le libellé exact, est choisi ; sinon la liste de la table s'ouvre
+	/// pour une sélection), le bouton ouvre cette liste. Choix donne la référence choisie.
+	/// </summary>
+	public class AvRechFile : UserControl
+	{
+		/// <summary>
+		/// Tables proposées
+		/// </summary>
+		public enum table
+		{
+			pays,
+		}
+
+		private class Definition
+		{
+			public string Table, Cle, Libelle, Fenetre;
+		}
+
+		private static readonly Dictionary<table, Definition> _Tables = new Dictionary<table, Definition>
+		{
+			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
+		};
+
+		private readonly VTextBox _Texte = new VTextBox();
+		private readonly VButton _Bouton = new VButton { Text = "...", Width = 24, Dock = DockStyle.Right };
+		private string _Choix = "";
+		private string _Libelle = "";
+
+		public AvRechFile()
+		{
+			_Texte.Dock = DockStyle.Fill;
+			Controls.Add(_Texte);
+			Controls.Add(_Bouton);
+			Height = 21;
+			_Texte.Validated += (s, e) => Rechercher();
+			_Texte.KeyDown += (s, e) =>
+			{
+				if (e.KeyCode == Keys.Enter)
+					Rechercher();
+			};
+			_Bouton.Click += (s, e) => Parcourir();
+		}
+
+		public table TableToUse { get; set; }
+
+		/// <summary>
+		/// Taille de la liste ouverte pour la sélection ; vide pour sa taille propre
+		/// </summary>
+		public Size FormSize { get; set; }
+
+		/// <summary>
+		/// Référence exclue du choix
+		/// </summary>
+		public string IgnoreRef { get; set; }
+
+		/// <summary>
+		/// Référence choisie, "" sans choix
+		/// </summary>
+		public string Choix
+		{
+			get { return _Choix; }
+			set { FixeValeur(value, LibelleDe(value)); }
+		}
+
+		public long ChoixNo
+		{
+			get
+			{
+				long n;
+				return long.TryParse(_Choix, out n) ? n : 0;
+			}
+			set { Choix = value > 0 ? value.ToString() : ""; }
+		}
+
+		/// <summary>
+		/// Le libellé affiché
+		/// </summary>
+		public override string Text
+		{
+			get { return _Texte.Text; }
+			set { _Texte.Text = value; }
+		}
+
+		/// <summary>
+		/// Choisit la référence et affiche son libellé
+		/// </summary>
+		public void FixeValeur(string No, string Libelle)
+		{
+			_Choix = No ?? "";
+			_Libelle = Libelle ?? "";
+			_Texte.Text = _Libelle;
+		}
+
+		/// <summary>
+		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
+		/// </summary>
+		public void CheckMustExist(bool MustExist)
+		{
+			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+				new VCtrlHotSpot(_Texte, 150999044);
+		}
+
+		private Definition Def { get { return _Tables[TableToUse]; } }
+
+		private string LibelleDe(string No)
+		{
+			long n;
+			if (!long.TryParse(No, out n))
+				return "";
+			object res = Contexte().Scalaire("SELECT " + Def.Libelle + " FROM " + Def.Table + " WHERE " + Def.Cle + " = @p0", n);
+			return res == null ? "" : Convert.ToString(res);
+		}
+
+		private void Rechercher()
+		{
+			string texte = _Texte.Text.Trim();
+			if (texte == _Libelle)
+				return;
+			if (texte == "")
+			{
+				FixeValeur("", "");
+				return;
+			}
+
+			var trouves = new List<KeyValuePair<string, string>>();
+			Contexte().Lire("SELECT " + Def.Cle + ", " + Def.Libelle + " FROM " + Def.Table +
+							" WHERE " + Def.Libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + Def.Cle + "::text <> @p2 ") +
+							"ORDER BY upper(" + Def.Libelle + ") = upper(@p1) DESC, " + Def.Libelle + " LIMIT 2",
+							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
+							texte, texte, IgnoreRef);
+
+			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
+				FixeValeur(trouves[0].Key, trouves[0].Value);
+			else
+				Parcourir();
+		}
+
+		private void Parcourir()
+		{
+			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
+			{
+				liste.ModeSelection = true;
+				if (!FormSize.IsEmpty)
+					liste.Size = FormSize;
+				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
+					Choix = liste.ChoixReference;
+				else
+					_Texte.Text = _Libelle;
+			}
+		}
+
+		private static ContexteMetier Contexte()
+		{
+			return new ContexteFrontEnd(new ProgressTraitment(null, null, null));
+		}
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using TemplateObjet;
+
+namespace DesignProgress
+{
+	/// <summary>
+	/// Traitement lancé depuis une fenêtre : exécute sa procédure sous le curseur d'attente,
+	/// puis signale sa fin (avec l'erreur éventuelle) à TraitmentComplete.
+	/// </summary>
+	public class Traitment : ProgressTraitment
+	{
+		public delegate void TraitmentEventHandler(Traitment Source, ProgressStats Stats);
+		public delegate void TraitmentCompleteEventHandler(Traitment Source, Exception Error, ref bool ExceptionHandled);
+
+		/// <summary>
+		/// Procédure du traitement
+		/// </summary>
+		public event TraitmentEventHandler TraitmentProc;
+
+		/// <summary>
+		/// Fin du traitement ; une erreur non traitée par l'abonné est relancée
+		/// </summary>
+		public event TraitmentCompleteEventHandler TraitmentComplete;
+
+		public Traitment() : base(null, null, null)
+		{
+		}
+
+		/// <summary>
+		/// Exécute le traitement pour la fenêtre indiquée
+		/// </summary>
+		public void Execute(Form Owner)
+		{
+			Exception erreur = null;
+			Cursor curseur = Cursor.Current;
+			Cursor.Current = Cursors.WaitCursor;
+			try
+			{
+				if (TraitmentProc != null)
+					TraitmentProc(this, new ProgressStats());
+			}
+			catch (Exception ex)
+			{
+				erreur = ex;
+			}
+			finally
+			{
+				Cursor.Current = curseur;
+			}
+
+			bool traitee = false;
+			if (TraitmentComplete != null)
+				TraitmentComplete(this, erreur, ref traitee);
+
+			if ((erreur != null) && !traitee)
+				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using RepGestionBase;
+using RepGestionSQL;
+using TemplateObjet;
+
+namespace LienSGBDM
+{
+	/// <summary>
+	/// Contexte métier des fenêtres : le SQL passe par le pool principal SGBDM.ListeConnexions
+	/// </summary>
+	public class ContexteFrontEnd : ContexteMetier
+	{
+		/// <summary>
+		/// Contexte du traitement de chargement d'un enregistrement
+		/// </summary>
+		public ContexteFrontEnd(SQLDirectReader LoadingTraitment)
+			: base(LoadingTraitment.Traitment, LoadingTraitment.Pool ?? SGBDM.ListeConnexions)
+		{
+		}
+
+		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
+		{
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+using RepGestionSQL;
+using VegaControl;
+
+namespace LienSGBDM.UIs
+{
+	/// <summary>
+	/// Table dont les contrôles de saisie prennent la description des colonnes dans le schéma de la base
+	/// </summary>
+	public class FileSchema
+	{
+		public string Table { get; set; }
+
+		/// <summary>
+		/// La description de la colonne, ou null
+		/// </summary>
+		public InfoColonne Colonne(string Champ)
+		{
+			if (string.IsNullOrEmpty(Table) || string.IsNullOrEmpty(Champ))
+				return null;
+			return SGBDM.ListeConnexions.BaseSchema.GetColonne(Table, Champ);
+		}
+	}
+
+	/// <summary>
+	/// Zone de texte liée à une colonne : sa longueur maximale est celle de la colonne
+	/// </summary>
+	public class SchemaTextBox : VTextBox
+	{
+		/// <summary>
+		/// Présentation du texte
+		/// </summary>
+		public enum TAffichage
+		{
+			/// <summary>Le texte tel qu'il est saisi</summary>
+			Ecran,
+		}
+
+		private string _Champs;
+		private FileSchema _FileSchema;
+
+		public TAffichage Affichage { get; set; }
+
+		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
+
+		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
+
+		private void Appliquer()
+		{
+			InfoColonne c = _FileSchema == null ? null : _FileSchema.Colonne(_Champs);
+			if (c != null && c.LongueurMax > 0)
+				MaxLength = c.LongueurMax;
+		}
+	}
+
+	/// <summary>
+	/// Zone numérique liée à une colonne : ses bornes sont celles de la précision de la colonne
+	/// </summary>
+	public class SchemaNumericUpDown : NumericUpDown
+	{
+		private string _Champs;
+		private FileSchema _FileSchema;
+		private bool _Negatif;
+
+		public SchemaNumericUpDown()
+		{
+			Maximum = 999999999m;
+		}
+
+		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
+
+		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
+
+		/// <summary>
+		/// Les valeurs négatives sont permises
+		/// </summary>
+		public bool Negatif { get { return _Negatif; } set { _Negatif = value; Minimum = value ? -Maximum : 0; } }
+
+		private void Appliquer()
+		{
+			InfoColonne c = _FileSchema == null ? null : _FileSchema.Colonne(_Champs);
+			if (c != null && c.Precision > 0)
+			{
+				Maximum = (decimal)Math.Pow(10, c.Precision - c.Echelle) - (decimal)Math.Pow(10, -c.Echelle);
+				Minimum = _Negatif ? -Maximum : 0;
+			}
+		}
+	}
+}

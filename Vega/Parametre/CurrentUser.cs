@@ -1,0 +1,42 @@
+using IOLicence;
+using piu_Systeme.Parametre;
+
+namespace Parametre
+{
+	/// <summary>
+	/// L'utilisateur connecté : son nom, ses droits et ses paramètres
+	/// </summary>
+	public static class CurrentUser
+	{
+		private static readonly MetierParametre _Params = new MetierParametre();
+
+		public static string Nom { get; private set; }
+
+		/// <summary>
+		/// Un administrateur détient tous les droits
+		/// </summary>
+		public static bool Administrateur { get; private set; }
+
+		/// <summary>
+		/// Paramètres de l'utilisateur, de son profil et de son magasin
+		/// </summary>
+		public static MetierParametre Params { get { return _Params; } }
+
+		/// <summary>
+		/// Connecte l'utilisateur en administrateur
+		/// </summary>
+		public static void ConnexionAdministrateur(string Nom)
+		{
+			CurrentUser.Nom = Nom;
+			Administrateur = true;
+		}
+
+		/// <summary>
+		/// L'utilisateur détient-il le droit ?
+		/// </summary>
+		public static bool HasRight(CSTRights Droit)
+		{
+			return Administrateur;
+		}
+	}
+}

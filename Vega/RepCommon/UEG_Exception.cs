@@ -1,0 +1,60 @@
+using System;
+using System.Data.Common;
+using LoadResources;
+
+namespace RepCommon
+{
+	/// <summary>
+	/// Erreurs connues de l'application
+	/// </summary>
+	public enum UErrIds
+	{
+		UE_NoBaseConnection = 1,
+		UE_BaseUrlUndefined = 2,
+		UE_BadBaseConnection = 3,
+	}
+
+	/// <summary>
+	/// Erreur connue : son numéro et son texte
+	/// </summary>
+	public class UError
+	{
+		public UError(int IdErr, string Message)
+		{
+			this.IdErr = IdErr;
+			this.Message = Message;
+		}
+
+		public int IdErr { get; private set; }
+		public string Message { get; private set; }
+	}
+
+	/// <summary>
+	/// Exception portant une erreur connue de l'application
+	/// </summary>
+	public class UEG_Exception : Exception
+	{
+		public UEG_Exception(UErrIds Id) : this(null, Id)
+		{
+		}
+
+		public UEG_Exception(Exception Inner, UErrIds Id, params object[] Args)
+			: base(string.Format(LoadPack.Message(Id.ToString()), Args), Inner)
+		{
+			UError = new UError((int)Id, Message);
+		}
+
+		public UError UError { get; private set; }
+
+		/// <summary>
+		/// Retourne la première erreur de base de données de la chaîne des exceptions, ou null
+		/// </summary>
+		public static DbException ContainsDbError(Exception e)
+		{
+			for (var ex = e; ex != null; ex = ex.InnerException)
+				if (ex is DbException)
+					return (DbException)ex;
+			return null;
+		}
+	}
+}

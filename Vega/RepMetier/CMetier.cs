@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using RepGestionBase;
+
+namespace RepMetier
+{
+	/// <summary>
+	/// Objet métier : une ligne d'une table, chargée, vérifiée, écrite et supprimée par son contexte
+	/// </summary>
+	public abstract class CMetier
+	{
+		/// <summary>
+		/// Erreur trouvée par CheckData
+		/// </summary>
+		public class CheckDataEventArgs : EventArgs
+		{
+			public CheckDataEventArgs(int Erreur)
+			{
+				this.Erreur = Erreur;
+			}
+
+			public int Erreur { get; private set; }
+		}
+
+		private readonly string _Table;
+		private readonly string _ChampCle;
+		private readonly Dictionary<string, object> _Valeurs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private readonly HashSet<string> _Modifies = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		private object _Cle;
+
+		/// <param name="Table">Table de l'objet</param>
+		/// <param name="ChampCle">Sa clé, remplie par la base à la création</param>
+		protected CMetier(string Table, string ChampCle)
+		{
+			_Table = Table;
+			_ChampCle = ChampCle;
+		}
+
+		/// <summary>
+		/// L'objet n'existe pas encore en base
+		/// </summary>
+		public bool IsCreation()
+		{
+			return _Cle == null;
+		}
+
+		/// <summary>
+		/// La clé de l'objet, 0 en création
+		/// </summary>
+		protected long Cle { get { return _Cle == null ? 0 : Convert.ToInt64(_Cle); } }
+
+		/// <summary>
+		/// Charge la ligne de la clé indiquée
+		/// </summary>
+		protected void Charger(ContexteMetier ctx, string Reference)
+		{
+			bool trouve = false;
+			ctx.Lire("SELECT * FROM " + _Table + " WHERE " + _ChampCle + " = @p0", r =>
+			{
+				trouve = true;
+				for (int i = 0; i < r.FieldCount; i++)
+					_Valeurs[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+			}, Convert.ToInt64(Reference, CultureInfo.InvariantCulture));
+
+			if (!trouve)
+				throw new KeyNotFoundException(string.Format(LoadResources.LoadPack.Translate("Enregistrement {0} introuvable dans {1}"), Reference, _Table));
+
+			_Cle = _Valeurs[_ChampCle];
+			_Modifies.Clear();
+		}
+
+		protected T Get<T>(string Champ)
+		{
+			object v;
+			if (!_Valeurs.TryGetValue(Champ, out v) || v == null)
+				return typeof(T) == typeof(string) ? (T)(object)"" : default(T);
+			Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+			return (T)Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// La valeur du champ est renseignée
+		/// </summary>
+		protected bool IsSet(string Champ)
+		{
+			object v;
+			return _Valeurs.TryGetValue(Champ, out v) && v != null;
+		}
+
+		protected void Set(string Champ, object Valeur)
+		{
+			_Valeurs[Champ] = Valeur;
+			_Modifies.Add(Champ);
+		}
+
+		/// <summary>
+		/// Vérifie l'objet ; chaque erreur est signalée à onError
+		/// </summary>
+		/// <returns>true si les données sont correctes</returns>
+		public bool CheckData(ContexteMetier ctx, EventHandler<CheckDataEventArgs> onError)
+		{
+			var erreurs = new List<int>();
+			Verifier(ctx, erreurs);
+			foreach (int e in erreurs)
+				if (onError != null)
+					onError(this, new CheckDataEventArgs(e));
+			return erreurs.Count == 0;
+		}
+
+		/// <summary>
+		/// Ajoute les erreurs de l'objet à la liste
+		/// </summary>
+		protected abstract void Verifier(ContexteMetier ctx, List<int> Erreurs);
+
+		/// <summary>
+		/// Écrit l'objet : insertion en création, mise à jour des champs modifiés sinon
+		/// </summary>
+		public virtual void Enregistrer(ContexteMetier ctx)
+		{
+			var champs = _Modifies.Where(c => !string.Equals(c, _ChampCle, StringComparison.OrdinalIgnoreCase)).ToList();
+			object[] valeurs = champs.Select(c => _Valeurs[c]).ToArray();
+
+			if (IsCreation())
+			{
+				string sql = champs.Count == 0
+					? "INSERT INTO " + _Table + " DEFAULT VALUES RETURNING " + _ChampCle
+					: "INSERT INTO " + _Table + " (" + string.Join(", ", champs) + ") VALUES (" +
+					  string.Join(", ", champs.Select((c, i) => "@p" + i)) + ") RETURNING " + _ChampCle;
+				_Cle = ctx.Scalaire(sql, valeurs);
+				_Valeurs[_ChampCle] = _Cle;
+			}
+			else if (champs.Count > 0)
+			{
+				ctx.Executer("UPDATE " + _Table + " SET " + string.Join(", ", champs.Select((c, i) => c + " = @p" + i)) +
+							 " WHERE " + _ChampCle + " = @p" + champs.Count, valeurs.Concat(new[] { _Cle }).ToArray());
+			}
+			_Modifies.Clear();
+		}
+
+		/// <summary>
+		/// Supprime l'objet de la base
+		/// </summary>
+		public virtual void Supprimer(ContexteMetier ctx)
+		{
+			if (!IsCreation())
+				ctx.Executer("DELETE FROM " + _Table + " WHERE " + _ChampCle + " = @p0", _Cle);
+		}
+	}
+}

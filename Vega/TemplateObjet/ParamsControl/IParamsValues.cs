@@ -1,0 +1,9 @@
+namespace TemplateObjet.ParamsControl
+{
+	/// <summary>
+	/// Valeurs des paramètres de l'utilisateur transmises à une procédure de formatage
+	/// </summary>
+	public interface IParamsValues
+	{
+	}
+}

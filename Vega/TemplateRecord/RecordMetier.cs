@@ -1,0 +1,211 @@
+using System.Drawing;
+using System.Windows.Forms;
+using AvForm;
+using DesignProgress;
+using LienSGBDM;
+using LienSGBDM.UIs;
+using LoadResources;
+using RepMetier;
+using RepGestionSQL;
+using VegaControl;
+
+namespace TemplateRecord
+{
+	/// <summary>
+	/// Fenêtre de saisie d'un enregistrement, appuyée sur son objet métier.
+	/// Création : OnOpeningCreation crée le métier (CreationMetier). Modification : OnOpeningUpdate le charge
+	/// (ModificationMetier) puis DataLoaded remplit les contrôles. À la validation : PrepareData recopie les contrôles
+	/// dans le métier, CheckData le vérifie (rien n'est écrit en cas d'erreur), PrepareSaving peut annuler,
+	/// puis WritingData l'écrit. La suppression passe par DeletingData.
+	/// </summary>
+	public abstract class RecordMetier : UserControl
+	{
+		/// <summary>
+		/// Référence de l'enregistrement modifié, null en création
+		/// </summary>
+		protected object _Reference;
+
+		/// <summary>
+		/// L'enregistrement a été validé
+		/// </summary>
+		protected bool _ValidatedRecord;
+
+		/// <summary>
+		/// L'objet métier de la saisie
+		/// </summary>
+		protected CMetier _CMetier;
+
+		private FileSchema _TableSchema;
+
+		/// <summary>
+		/// Le schéma de la table de la saisie
+		/// </summary>
+		public FileSchema TableSchema
+		{
+			get
+			{
+				if (_TableSchema == null)
+					_TableSchema = new FileSchema { Table = GetSQLTableName() };
+				return _TableSchema;
+			}
+		}
+
+		protected abstract string GetSQLTableName();
+
+		protected virtual string GetTitleOnCreate()
+		{
+			return Text;
+		}
+
+		protected virtual string GetTitleOnUpdate()
+		{
+			return Text;
+		}
+
+		protected virtual CMetier CreationMetier()
+		{
+			return null;
+		}
+
+		protected virtual CMetier ModificationMetier(SQLDirectReader LoadingTraitment)
+		{
+			return null;
+		}
+
+		protected virtual void OnOpeningCreation()
+		{
+			_CMetier = CreationMetier();
+		}
+
+		protected virtual void OnOpeningUpdate()
+		{
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => _CMetier = ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
+			trt.Execute(FindForm());
+			DataLoaded(_CMetier);
+		}
+
+		/// <summary>
+		/// Le métier est chargé : remplir les contrôles
+		/// </summary>
+		protected virtual void DataLoaded(object LoadedData)
+		{
+		}
+
+		/// <summary>
+		/// Recopier les contrôles dans le métier
+		/// </summary>
+		protected virtual void PrepareData()
+		{
+		}
+
+		/// <returns>true si les données sont correctes</returns>
+		protected virtual bool CheckData()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Dernière étape avant l'écriture
+		/// </summary>
+		/// <param name="Cancel">Passé à true, la validation est abandonnée</param>
+		/// <returns>Données transmises à WritingData</returns>
+		protected virtual object PrepareSaving(ref bool Cancel)
+		{
+			return null;
+		}
+
+		protected virtual void WritingData(Traitment WritingTraitment, object Data)
+		{
+			_CMetier.Enregistrer(new ContexteFrontEnd(WritingTraitment));
+			_ValidatedRecord = true;
+		}
+
+		protected virtual void DeletingData(Traitment DeletingTraitment, object[] reference, object[] Quarantaine)
+		{
+			foreach (object r in reference)
+			{
+				_Reference = r;
+				ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, DeletingTraitment)).Supprimer(new ContexteFrontEnd(DeletingTraitment));
+			}
+		}
+
+		/// <summary>
+		/// Ouvre la saisie d'un nouvel enregistrement
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		public bool OuvrirCreation(IWin32Window Proprietaire)
+		{
+			_Reference = null;
+			OnOpeningCreation();
+			return Afficher(Proprietaire, GetTitleOnCreate());
+		}
+
+		/// <summary>
+		/// Ouvre la saisie de l'enregistrement de la référence
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		public bool OuvrirModification(IWin32Window Proprietaire, object Reference)
+		{
+			_Reference = Reference;
+			OnOpeningUpdate();
+			return Afficher(Proprietaire, GetTitleOnUpdate());
+		}
+
+		/// <summary>
+		/// Supprime l'enregistrement de la référence
+		/// </summary>
+		public void Supprimer(Form Proprietaire, object Reference)
+		{
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => DeletingData(Source, new[] { Reference }, new object[0]);
+			trt.Execute(Proprietaire);
+		}
+
+		private bool Afficher(IWin32Window Proprietaire, string Titre)
+		{
+			_ValidatedRecord = false;
+			using (var fenetre = new VForm())
+			{
+				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
+				fenetre.Text = Titre;
+				fenetre.ClientSize = new Size(Width, Height + 37);
+				Location = new Point(0, 0);
+				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+				ok.Location = new Point(Width - 164, Height + 7);
+				annuler.Location = new Point(Width - 83, Height + 7);
+				fenetre.Controls.Add(this);
+				fenetre.Controls.Add(ok);
+				fenetre.Controls.Add(annuler);
+				fenetre.CancelButton = annuler;
+				ok.Click += (s, e) =>
+				{
+					if (Valider())
+						fenetre.DialogResult = DialogResult.OK;
+				};
+				fenetre.ShowDialog(Proprietaire);
+				fenetre.Controls.Remove(this);
+			}
+			return _ValidatedRecord;
+		}
+
+		private bool Valider()
+		{
+			FindForm().ValidateChildren();
+			PrepareData();
+			if (!CheckData())
+				return false;
+
+			bool annule = false;
+			object donnees = PrepareSaving(ref annule);
+			if (annule)
+				return false;
+
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => WritingData(Source, donnees);
+			trt.Execute(FindForm());
+			return _ValidatedRecord;
+		}
+	}
+}

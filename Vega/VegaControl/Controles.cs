@@ -1,0 +1,69 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VegaControl
+{
+	public class VLabel : Label
+	{
+	}
+
+	public class VGroupBox : GroupBox
+	{
+	}
+
+	public class VTabControl : TabControl
+	{
+	}
+
+	public class VTabPage : TabPage
+	{
+	}
+
+	/// <summary>
+	/// Zone de texte ; TextInterieur est le texte d'invite, ForceColor et SupportTransparency règlent ses couleurs
+	/// </summary>
+	public class VTextBox : TextBox
+	{
+		public bool ForceColor { get; set; }
+		public bool SupportTransparency { get; set; }
+		public string TextInterieur { get; set; }
+	}
+
+	public class VCheckBox : CheckBox
+	{
+		/// <summary>
+		/// Icône du pack d'icônes
+		/// </summary>
+		public string ImageFromIconPack { get; set; }
+	}
+
+	public class VButton : Button
+	{
+		public int IconSize { get; set; }
+		public string ImageFromIconPack { get; set; }
+		public bool MultiLineLabel { get; set; }
+	}
+
+	public class VPictureBox : PictureBox
+	{
+		public string ImageFromIconPack { get; set; }
+	}
+
+	/// <summary>
+	/// Trait horizontal de séparation
+	/// </summary>
+	public class VSeparator : Control
+	{
+		public VSeparator()
+		{
+			SetStyle(ControlStyles.ResizeRedraw, true);
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			int y = Height / 2;
+			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
+			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
+		}
+	}
+}

@@ -1,0 +1,23 @@
+// Stand-in du serveur de licences (non reconstruit) : la licence de ce poste n'accorde aucune option,
+// HaveOption répond toujours non. Aucune clé n'est fabriquée.
+namespace IOLicence
+{
+	/// <summary>
+	/// Licence du poste
+	/// </summary>
+	public class Licence
+	{
+		/// <summary>
+		/// Nom du titulaire de la licence
+		/// </summary>
+		public string Name { get { return "VEGA"; } }
+
+		/// <summary>
+		/// La licence accorde-t-elle l'option ? Le serveur de licences n'étant pas là, jamais.
+		/// </summary>
+		public bool HaveOption(string Option)
+		{
+			return false;
+		}
+	}
+}

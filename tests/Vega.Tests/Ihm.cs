@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Npgsql;
+using Parametre;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Vega.Tests
+{
+	/// <summary>
+	/// Aides des tests : l'utilisateur connecté comme au démarrage de VEGABoite, la base de VEGA_DB,
+	/// et la réponse aux fenêtres modales ouvertes par un clic.
+	/// </summary>
+	internal static class Ihm
+	{
+		static Ihm()
+		{
+			CurrentUser.ConnexionAdministrateur("test");
+		}
+
+		public static string ChaineBase
+		{
+			get { return Environment.GetEnvironmentVariable("VEGA_DB") ?? LienSGBDM.SGBDM.BaseParDefaut; }
+		}
+
+		public static object Sql(string Requete, params object[] Valeurs)
+		{
+			using (var c = new NpgsqlConnection(ChaineBase))
+			{
+				c.Open();
+				using (var cmd = new NpgsqlCommand(Requete, c))
+				{
+					for (int i = 0; i < Valeurs.Length; i++)
+						cmd.Parameters.AddWithValue("p" + i, Valeurs[i]);
+					return cmd.ExecuteScalar();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Fait l'action, puis répond à la fenêtre modale de type T qu'elle ouvre
+		/// </summary>
+		public static void Repondre<T>(Action Action, Action<T> Reponse) where T : Form
+		{
+			Exception erreur = null;
+			bool vue = false;
+			var minuteur = new Timer { Interval = 50 };
+			var chrono = System.Diagnostics.Stopwatch.StartNew();
+			minuteur.Tick += (s, e) =>
+			{
+				T fenetre = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible);
+				if (fenetre == null)
+				{
+					// Une autre fenêtre modale bloquerait le test : elle est fermée au bout de 20 s
+					if (chrono.ElapsedMilliseconds > 20000)
+						foreach (Form autre in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+						{
+							erreur = new Exception("Fenêtre inattendue : " + autre.Text + " " + string.Join(" ", autre.Controls.Cast<Control>().Select(c => c.Text)));
+							autre.DialogResult = DialogResult.Cancel;
+						}
+					return;
+				}
+				minuteur.Stop();
+				vue = true;
+				try
+				{
+					Reponse(fenetre);
+				}
+				catch (Exception ex)
+				{
+					erreur = ex;
+					fenetre.Close();
+				}
+			};
+			minuteur.Start();
+			try
+			{
+				Action();
+			}
+			finally
+			{
+				minuteur.Dispose();
+			}
+			if (erreur != null)
+				throw new Exception("Réponse à la fenêtre : " + erreur.Message, erreur);
+			Assert.True(vue, "Aucune fenêtre " + typeof(T).Name + " ne s'est ouverte");
+		}
+
+		/// <summary>
+		/// Fait l'action, puis répond Oui à la question qu'elle pose
+		/// </summary>
+		public static void RepondreOui(Action Action)
+		{
+			Repondre<Form>(Action, f => f.DialogResult = DialogResult.Yes);
+		}
+
+		public static T Controle<T>(Control Parent, string Nom) where T : Control
+		{
+			return (T)Parent.Controls.Find(Nom, true).Single();
+		}
+
+		public static Button Bouton(Control Parent, string Texte)
+		{
+			return Parent.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == Texte);
+		}
+
+		public static string[] Lignes(ListView Liste, int Colonne)
+		{
+			return Liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[Colonne].Text).ToArray();
+		}
+
+		public static void Selectionner(ListView Liste, int Colonne, string Texte)
+		{
+			ListViewItem ligne = Liste.Items.Cast<ListViewItem>().Single(i => i.SubItems[Colonne].Text == Texte);
+			ligne.Selected = true;
+		}
+	}
+}
