@@ -37,7 +37,7 @@ namespace AvTextBox
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
-		private readonly VButton _Bouton = new VButton { Text = "...", Width = 24, Dock = DockStyle.Right };
+		private readonly VButton _Bouton = new VButton { Text = "...", Width = 30, Dock = DockStyle.Right };
 		private string _Choix = "";
 		private string _Libelle = "";
 
