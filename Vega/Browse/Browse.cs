@@ -36,7 +36,7 @@ namespace Browse
 		/// <summary>
 		/// La requête de la liste
 		/// </summary>
-		public string Requete
+		private string Requete
 		{
 			get
 			{

@@ -1,16 +1,14 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 
 namespace logger
 {
 	/// <summary>
-	/// Journal d'une opération : garde ses lignes en mémoire et les recopie sur la trace
+	/// Journal d'une opération, écrit sur la trace
 	/// </summary>
 	public class ULog
 	{
 		private static readonly ULog _AppLog = new ULog();
-		private readonly List<string> _Lignes = new List<string>();
 
 		/// <summary>
 		/// Journal de l'application
@@ -18,14 +16,9 @@ namespace logger
 		public static ULog AppLog { get { return _AppLog; } }
 
 		/// <summary>
-		/// Mode de mise au point : les messages de débogage sont gardés (variable d'environnement VEGA_DEBUG)
+		/// Mode de mise au point : les messages de débogage sont écrits (variable d'environnement VEGA_DEBUG=1)
 		/// </summary>
 		public bool DebugMode { get; set; } = Environment.GetEnvironmentVariable("VEGA_DEBUG") == "1";
-
-		/// <summary>
-		/// Les lignes écrites dans le journal
-		/// </summary>
-		public IList<string> Lignes { get { lock (_Lignes) return _Lignes.ToArray(); } }
 
 		public void Debug(string Format, params object[] Args)
 		{
@@ -45,10 +38,7 @@ namespace logger
 
 		private void Ecrire(string Niveau, string Texte)
 		{
-			string ligne = string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}", DateTime.Now, Niveau, Texte);
-			lock (_Lignes)
-				_Lignes.Add(ligne);
-			Trace.WriteLine(ligne);
+			Trace.WriteLine(string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}", DateTime.Now, Niveau, Texte));
 		}
 	}
 }

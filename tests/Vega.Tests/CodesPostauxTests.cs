@@ -1,11 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AvForm;
 using AvTextBox;
 using BaseSetup;
-using VEGABoite;
 using Xunit;
 
 namespace Vega.Tests
@@ -13,11 +11,8 @@ namespace Vega.Tests
 	/// <summary>
 	/// A3 : les codes postaux, de la liste ParamCP à la saisie ParamCPModif, le pays choisi par son AvRechFile
 	/// </summary>
-	public class CodesPostauxTests : IDisposable
+	public class CodesPostauxTests : FenetreListe
 	{
-		private readonly FenetrePrincipale _Principale = new FenetrePrincipale(Path.GetDirectoryName(typeof(CodesPostauxTests).Assembly.Location));
-		private readonly Form _Liste;
-		private readonly ListView _Browse;
 		private readonly long _France;
 		private readonly long _Franche;
 
@@ -27,20 +22,7 @@ namespace Vega.Tests
 			Ihm.Sql("DELETE FROM pays WHERE pays LIKE 'ZZTEST%'");
 			_France = (long)Ihm.Sql("INSERT INTO pays (pays, codeiso) VALUES ('ZZTEST FRANCE', 'fr-FR') RETURNING no_pays");
 			_Franche = (long)Ihm.Sql("INSERT INTO pays (pays, codeiso) VALUES ('ZZTEST FRANCHE', 'fr-FR') RETURNING no_pays");
-			_Principale.Show();
-			_Liste = _Principale.Ouvrir("Paramètres|Entités|Codes postaux");
-			_Browse = Ihm.Controle<ListView>(_Liste, "browse");
-		}
-
-		public void Dispose()
-		{
-			_Liste.Dispose();
-			_Principale.Dispose();
-		}
-
-		private void Saisir(string Bouton, Action<VForm> Saisie)
-		{
-			Ihm.Repondre<VForm>(() => Ihm.Bouton(_Liste, Bouton).PerformClick(), Saisie);
+			Ouvrir("Paramètres|Entités|Codes postaux");
 		}
 
 		private static TextBox TextePays(Form Saisie)

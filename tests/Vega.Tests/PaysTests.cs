@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using AvForm;
 using LienSGBDM;
-using VEGABoite;
 using Xunit;
 
 namespace Vega.Tests
@@ -11,29 +9,13 @@ namespace Vega.Tests
 	/// <summary>
 	/// A2 : les pays, de la liste ParamPays à la saisie ParamPaysModif
 	/// </summary>
-	public class PaysTests : IDisposable
+	public class PaysTests : FenetreListe
 	{
-		private readonly FenetrePrincipale _Principale = new FenetrePrincipale(Path.GetDirectoryName(typeof(PaysTests).Assembly.Location));
-		private readonly Form _Liste;
-		private readonly ListView _Browse;
 
 		public PaysTests()
 		{
 			Ihm.Sql("DELETE FROM pays WHERE pays LIKE 'ZZTEST%'");
-			_Principale.Show();
-			_Liste = _Principale.Ouvrir("Paramètres|Entités|Pays");
-			_Browse = Ihm.Controle<ListView>(_Liste, "browse");
-		}
-
-		public void Dispose()
-		{
-			_Liste.Dispose();
-			_Principale.Dispose();
-		}
-
-		private void Saisir(string Bouton, Action<VForm> Saisie)
-		{
-			Ihm.Repondre<VForm>(() => Ihm.Bouton(_Liste, Bouton).PerformClick(), Saisie);
+			Ouvrir("Paramètres|Entités|Pays");
 		}
 
 		[Fact]
