@@ -11,12 +11,19 @@ PORT=$(champ 'Port'); PORT=${PORT:-5432}
 BASE=$(champ 'Database'); BASE=${BASE:-vega}
 UTILISATEUR=$(champ 'Username|User ID|User'); UTILISATEUR=${UTILISATEUR:-postgres}
 export PGPASSWORD="$(champ 'Password')"
+export PGOPTIONS="--client-min-messages=warning"
 
-en_postgres() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+en_postgres() { if [ "$(id -u)" = 0 ]; then (cd / && runuser -u postgres -- "$@"); else "$@"; fi; }
 
 if ! pg_isready -q -h "$HOTE" -p "$PORT"; then
     BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
     DONNEES="$PWD/.pgdata"
+    if [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$PWD"; then
+        # Le dossier du projet est fermé à l'utilisateur postgres : les données vont dans /var/tmp, .pgdata y mène
+        mkdir -p /var/tmp/vega-pgdata
+        ln -sfn /var/tmp/vega-pgdata "$DONNEES"
+        DONNEES=/var/tmp/vega-pgdata
+    fi
     if [ ! -s "$DONNEES/PG_VERSION" ]; then
         mkdir -p "$DONNEES"
         [ "$(id -u)" = 0 ] && chown postgres:postgres "$DONNEES"
