@@ -139,10 +139,10 @@ namespace AvTextBox
 
 			var trouves = new List<KeyValuePair<string, string>>();
 			Contexte().Lire("SELECT " + Def.Cle + ", " + Def.Libelle + " FROM " + Def.Table +
-							" WHERE " + Def.Libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + Def.Cle + "::text <> @p2 ") +
-							"ORDER BY upper(" + Def.Libelle + ") = upper(@p1) DESC, " + Def.Libelle + " LIMIT 2",
+							" WHERE " + Def.Libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + Def.Cle + "::text <> @p1 ") +
+							"ORDER BY upper(" + Def.Libelle + ") = upper(@p0) DESC, " + Def.Libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
-							texte, texte, IgnoreRef);
+							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
 				FixeValeur(trouves[0].Key, trouves[0].Value);
