@@ -9,5 +9,13 @@ namespace IOLicence
 		CREATE = 2,
 		MODIFY = 4,
 		DELETE = 8,
+		/// <summary>Accès au dossier (répertoire) de l'application</summary>
+		DOS = 16,
+		/// <summary>Tâches automatiques d'export</summary>
+		DOS_AutomateExport = 32,
+		/// <summary>Tâches automatiques d'import</summary>
+		DOS_AutomateImport = 64,
+		/// <summary>Gestion des fichiers</summary>
+		DOS_FileManager = 128,
 	}
 }

@@ -12,6 +12,13 @@ namespace PlugIns
 
 		protected abstract string GetName();
 
+		/// <summary>
+		/// Reçoit les paramètres optionnels de la librairie ; le socle n'en garde aucun
+		/// </summary>
+		public virtual void SetParamsList(TemplateObjet.ParamsControl.ParamsSet Params)
+		{
+		}
+
 		protected virtual PluginEntry[] GetEntries()
 		{
 			return new PluginEntry[0];

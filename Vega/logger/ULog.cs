@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
 
 namespace logger
 {
@@ -9,6 +9,8 @@ namespace logger
 	public class ULog
 	{
 		private static readonly ULog _AppLog = new ULog();
+		private readonly List<string> _Lignes = new List<string>();
+		private int _Avertissements;
 
 		/// <summary>
 		/// Journal de l'application
@@ -20,15 +22,57 @@ namespace logger
 		/// </summary>
 		public bool DebugMode { get; set; } = Environment.GetEnvironmentVariable("VEGA_DEBUG") == "1";
 
+		/// <summary>
+		/// Nom de l'opération journalisée (vide pour le journal de l'application)
+		/// </summary>
+		public string Nom { get; private set; } = "";
+
+		/// <summary>
+		/// Les lignes gardées par un journal d'opération
+		/// </summary>
+		public IList<string> Lignes { get { return _Lignes; } }
+
+		/// <summary>
+		/// Garder les informations, les avertissements ; écrire aussi sur la trace
+		/// </summary>
+		public bool GarderInfos { get; set; } = true;
+		public bool GarderAvertissements { get; set; } = true;
+		public bool Trace { get; set; } = true;
+
+		/// <summary>
+		/// Vrai dès qu'une erreur est écrite
+		/// </summary>
+		public bool HasErrors { get; private set; }
+		public bool HasWarning { get { return _Avertissements > 0; } }
+
+		/// <summary>
+		/// Crée le journal d'une opération : il garde ses lignes
+		/// </summary>
+		public ULog CreateLogOperation(string Nom)
+		{
+			return new ULog { Nom = Nom, DebugMode = DebugMode };
+		}
+
 		public void Debug(string Format, params object[] Args)
 		{
 			if (DebugMode)
 				Ecrire("Debug", Args.Length > 0 ? string.Format(Format, Args) : Format);
 		}
 
+		public void Info(string Texte)
+		{
+			if (GarderInfos)
+				Ecrire("Info", Texte);
+		}
+
 		public void Warning(string Format, params object[] Args)
 		{
 			Ecrire("Avertissement", Args.Length > 0 ? string.Format(Format, Args) : Format);
+		}
+
+		public void Warning(Exception Ex)
+		{
+			Ecrire("Avertissement", DebugMode ? Ex.ToString() : Ex.GetType().Name + " : " + Ex.Message);
 		}
 
 		public void Warning(Exception Ex, string Texte)
@@ -38,7 +82,18 @@ namespace logger
 
 		private void Ecrire(string Niveau, string Texte)
 		{
-			Trace.WriteLine(string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}", DateTime.Now, Niveau, Texte));
+			if (Niveau == "Avertissement")
+			{
+				_Avertissements++;
+				if (!GarderAvertissements)
+					return;
+			}
+			string ligne = string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}", DateTime.Now, Niveau, Texte);
+			if (Nom != "")
+				lock (_Lignes)
+					_Lignes.Add(ligne);
+			if (Trace)
+				System.Diagnostics.Trace.WriteLine(ligne);
 		}
 	}
 }

@@ -58,9 +58,18 @@ namespace VEGABoite
 		/// </summary>
 		public new MenuStrip Menu { get { return _Menu; } }
 
+		/// <summary>
+		/// Chemin de menu de l'entrée : une tâche planifiée est rangée sous sa rubrique
+		/// </summary>
+		private static string Chemin(PluginEntry Entree)
+		{
+			var cron = Entree as PluginCronTache;
+			return cron == null ? Entree.Title : cron.Categorie + "|" + Entree.Title;
+		}
+
 		private void Ajouter(PluginEntry Entree)
 		{
-			string[] niveaux = Entree.Title.Split('|');
+			string[] niveaux = Chemin(Entree).Split('|');
 			ToolStripItemCollection items = _Menu.Items;
 			ToolStripMenuItem item = null;
 			foreach (string niveau in niveaux)
@@ -74,7 +83,7 @@ namespace VEGABoite
 				items = item.DropDownItems;
 			}
 			item.Click += (s, e) => Ouvrir(Entree);
-			_Entrees[Entree.ToString()] = Entree;
+			_Entrees[Chemin(Entree).Replace("&", "")] = Entree;
 		}
 
 		/// <summary>
@@ -94,6 +103,9 @@ namespace VEGABoite
 
 		private Form Ouvrir(PluginEntry Entree)
 		{
+			var cron = Entree as PluginCronTache;
+			if (cron != null)
+				return cron.OuvrirEditeur(this, Path.Combine(Environment.CurrentDirectory, cron.Title + ".xml"));
 			var fenetre = Entree as VFormPluginEntry;
 			return fenetre == null ? null : fenetre.Ouvrir(this);
 		}

@@ -2,6 +2,8 @@
 // les plug-ins est écrit). Il charge les librairies de plug-ins posées à côté de lui, crée chacun de leurs
 // PlugIns.Plugin et construit le menu de sa fenêtre principale à partir de leurs GetEntries() ; un clic sur
 // une entrée ouvre sa fenêtre. --open "Menu|Entrée" ouvre une entrée dès le démarrage.
+// Une tâche planifiée du réplicateur (PluginCronTache) est rangée sous sa rubrique : son entrée ouvre l'éditeur
+// de ses arguments sur le fichier <titre>.xml du dossier courant, que lit `Replicateur cron`.
 // Le service de connexion n'est pas reconstruit : l'utilisateur est connecté en administrateur.
 using System;
 using System.IO;

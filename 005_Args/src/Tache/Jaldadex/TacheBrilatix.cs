@@ -8,7 +8,7 @@ using NetworkLayer.Utilitaires;
 using System.Text.RegularExpressions;
 using RepCommon;
 using RepGestionSQL.Utilitaire;
-using ralrifen_Systeme.Utilitaire;
+using piu_Systeme.Utilitaire;
 
 namespace velleMex
 { 

@@ -1,0 +1,9 @@
+namespace TemplateObjet.ParamsControl
+{
+	/// <summary>
+	/// Ensemble de paramètres transmis aux plug-ins
+	/// </summary>
+	public class ParamsSet
+	{
+	}
+}
