@@ -13,6 +13,16 @@ namespace LoadResources
 		private static readonly ResourceManager _Messages = new ResourceManager("Vega.LoadResources.Messages", typeof(LoadPack).Assembly);
 
 		/// <summary>
+		/// Nom du produit
+		/// </summary>
+		public static string ProductName { get { return "VEGA"; } }
+
+		/// <summary>
+		/// Version du produit : celle de l'assembly Vega
+		/// </summary>
+		public static Version ProductVersion { get { return typeof(LoadPack).Assembly.GetName().Version; } }
+
+		/// <summary>
 		/// Retourne la traduction du texte, c'est-à-dire le texte français lui-même
 		/// </summary>
 		public static string Translate(string Texte)

@@ -1096,7 +1096,7 @@ public class RestAPIManager : APIManager
         }
 
         var path = apiPath + (apiPath != "" ? "/" : "") + (attr.Route != null ? attr.Route : actionId);
-        var pathParts = path.Split('/');
+        var pathParts = path.TrimStart('/').Split('/'); // rang dans URI.AbsolutePath, qui commence par « / » // rang dans URI.AbsolutePath, qui commence par « / »
 
         // extrait la liste des paramètres
         var parameters = new List<RestApiParamInfo>();

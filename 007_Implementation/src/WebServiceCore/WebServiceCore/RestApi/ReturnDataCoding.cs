@@ -1,0 +1,11 @@
+namespace WebServiceCore.RestApi
+{
+	/// <summary>
+	/// Format des données répondues
+	/// </summary>
+	public enum ReturnDataCoding
+	{
+		XML,
+		JSON,
+	}
+}

@@ -1,0 +1,11 @@
+namespace logger
+{
+	/// <summary>
+	/// Gravité d'un message du journal
+	/// </summary>
+	public enum LogLevel
+	{
+		Warning,
+		Error,
+	}
+}

@@ -1,0 +1,24 @@
+/*
+ * Stand-in du serveur de réplication de VEGA (le Replicateur), qui n'est pas rebâti :
+ * il héberge juste assez pour faire tourner le code du projet qui s'y attache.
+ *   Replicateur serve --port N : l'API REST (RestAPIManager) et sa documentation, sur 127.0.0.1 (Serveur.cs)
+ */
+using System;
+
+namespace Replicateur
+{
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			switch (args.Length > 0 ? args[0] : "")
+			{
+				case "serve":
+					return Serveur.Executer(args);
+				default:
+					Console.Error.WriteLine("usage : Replicateur serve --port N");
+					return 2;
+			}
+		}
+	}
+}
