@@ -44,7 +44,7 @@ namespace RepGestionBase
 		public IDisposable UseLog(string Nom, bool Infos, bool Avertissements, bool Debug, bool Trace)
 		{
 			ULog precedent = Logs;
-			Logs = precedent.CreateLogOperation(Nom);
+			Logs = precedent.CreateLogOperation(Nom, true);
 			Logs.GarderInfos = Infos;
 			Logs.GarderAvertissements = Avertissements;
 			Logs.DebugMode |= Debug;

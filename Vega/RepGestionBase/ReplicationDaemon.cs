@@ -3,10 +3,15 @@ using IOLicence;
 namespace RepGestionBase
 {
 	/// <summary>
-	/// Démon de réplication qui exécute les tâches planifiées : sa configuration et sa licence
+	/// Le démon du serveur de réplication, qui porte les services qu'il héberge (API REST, tâches planifiées) :
+	/// sa configuration et sa licence
 	/// </summary>
 	public class ReplicationDaemon
 	{
+		public ReplicationDaemon() : this(new ReplicationDaemonConfig(), new Licence())
+		{
+		}
+
 		public ReplicationDaemon(ReplicationDaemonConfig Config, Licence Licence)
 		{
 			this.Config = Config;

@@ -11,6 +11,18 @@ namespace logger
 		private static readonly ULog _AppLog = new ULog();
 		private readonly List<string> _Lignes = new List<string>();
 		private int _Avertissements;
+		private bool _GarderLignes;
+
+		public ULog()
+		{
+		}
+
+		private ULog(string Nom, bool DebugMode, bool GarderLignes)
+		{
+			this.Nom = Nom;
+			this.DebugMode = DebugMode;
+			_GarderLignes = GarderLignes;
+		}
 
 		/// <summary>
 		/// Journal de l'application
@@ -28,7 +40,7 @@ namespace logger
 		public string Nom { get; private set; } = "";
 
 		/// <summary>
-		/// Les lignes gardées par un journal d'opération
+		/// Les lignes gardées par un journal d'opération qui les garde
 		/// </summary>
 		public IList<string> Lignes { get { return _Lignes; } }
 
@@ -44,14 +56,6 @@ namespace logger
 		/// </summary>
 		public bool HasErrors { get; private set; }
 		public bool HasWarning { get { return _Avertissements > 0; } }
-
-		/// <summary>
-		/// Crée le journal d'une opération : il garde ses lignes
-		/// </summary>
-		public ULog CreateLogOperation(string Nom)
-		{
-			return new ULog { Nom = Nom, DebugMode = DebugMode };
-		}
 
 		public void Debug(string Format, params object[] Args)
 		{
@@ -80,8 +84,28 @@ namespace logger
 			Ecrire("Avertissement", Texte + " : " + Ex.Message);
 		}
 
+		/// <summary>
+		/// Écrit le message et l'erreur qui l'accompagne
+		/// </summary>
+		public void Log(LogLevel Niveau, string Format, Exception Ex, params object[] Args)
+		{
+			string texte = Args.Length > 0 ? string.Format(Format, Args) : Format;
+			Ecrire(Niveau == LogLevel.Error ? "Erreur" : "Avertissement", Ex == null ? texte : texte + " : " + Ex);
+		}
+
+		/// <summary>
+		/// Journal d'une opération, dont les messages sur la trace sont préfixés de son nom
+		/// </summary>
+		/// <param name="GarderLignes">Le journal garde ses lignes (Lignes), pour les montrer à la fin de l'opération</param>
+		public ULog CreateLogOperation(string Nom, bool GarderLignes = false)
+		{
+			return new ULog(this.Nom == "" ? Nom : this.Nom + "/" + Nom, DebugMode, GarderLignes);
+		}
+
 		private void Ecrire(string Niveau, string Texte)
 		{
+			if (Niveau == "Erreur")
+				HasErrors = true;
 			if (Niveau == "Avertissement")
 			{
 				_Avertissements++;
@@ -89,11 +113,11 @@ namespace logger
 					return;
 			}
 			string ligne = string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}", DateTime.Now, Niveau, Texte);
-			if (Nom != "")
+			if (_GarderLignes)
 				lock (_Lignes)
 					_Lignes.Add(ligne);
 			if (Trace)
-				System.Diagnostics.Trace.WriteLine(ligne);
+				System.Diagnostics.Trace.WriteLine(Nom == "" ? ligne : string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] ({2}) {3}", DateTime.Now, Niveau, Nom, Texte));
 		}
 	}
 }

@@ -1,20 +1,26 @@
-// Stand-in du serveur de réplication de VEGA (non reconstruit : seul ce qui fait tourner ses tâches est écrit).
-// Commandes :
-//   cron <Assemblage> "<titre de l'entrée>" <arguments.xml> : exécute une fois la tâche planifiée (voir Cron.cs).
+/*
+ * Stand-in du serveur de réplication de VEGA (le Replicateur), qui n'est pas rebâti :
+ * il héberge juste assez pour faire tourner le code du projet qui s'y attache.
+ *   Replicateur serve --port N : l'API REST (RestAPIManager) et sa documentation, sur 127.0.0.1 (Serveur.cs)
+ *   Replicateur cron <Assemblage> "<titre de l'entrée>" <arguments.xml> : exécute une fois la tâche planifiée (Cron.cs)
+ */
 using System;
 
 namespace Replicateur
 {
-	internal static class Program
+	public static class Program
 	{
-		private static int Main(string[] args)
+		public static int Main(string[] args)
 		{
 			switch (args.Length > 0 ? args[0] : "")
 			{
+				case "serve":
+					return Serveur.Executer(args);
 				case "cron":
 					return Cron.Executer(args, Console.Out);
 				default:
-					Console.Error.WriteLine("Usage : Replicateur cron <Assemblage> \"<titre de l'entrée>\" <arguments.xml>");
+					Console.Error.WriteLine("usage : Replicateur serve --port N");
+					Console.Error.WriteLine("        Replicateur cron <Assemblage> \"<titre de l'entrée>\" <arguments.xml>");
 					return 2;
 			}
 		}
