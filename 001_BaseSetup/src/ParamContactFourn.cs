@@ -5,7 +5,6 @@ using Listes;
 using Browse;
 using IOLicence;
 using AvSaisie;
-using Filters;
 
 namespace BaseSetup
 {

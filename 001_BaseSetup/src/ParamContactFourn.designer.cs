@@ -4,7 +4,6 @@ using Templates;
 using Listes;
 using Browse;
 using AvSaisie;
-using Filters;
 
 
 namespace BaseSetup

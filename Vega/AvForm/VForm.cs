@@ -5,7 +5,7 @@ namespace AvForm
 	/// <summary>
 	/// Fenêtre de VEGA
 	/// </summary>
-	public class VForm : Form
+	public class VForm : ThemeForm
 	{
 		public VForm()
 		{

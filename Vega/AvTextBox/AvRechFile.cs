@@ -23,7 +23,14 @@ namespace AvTextBox
 		/// </summary>
 		public enum table
 		{
-			pays,
+			pays = 0,
+			PAYS = 0,
+			Pays = 0,
+			fournisseur = 1,
+			FOURNISSEURS = 1,
+			Fournisseur = 1,
+			marque = 2,
+			Marque = 2,
 		}
 
 		private class Definition
@@ -34,12 +41,16 @@ namespace AvTextBox
 		private static readonly Dictionary<table, Definition> _Tables = new Dictionary<table, Definition>
 		{
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
+			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
+			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
 		private readonly VButton _Bouton = new VButton { Text = "...", Width = 30, Dock = DockStyle.Right };
 		private string _Choix = "";
 		private string _Libelle = "";
+		private string _Jointure = "";
+		private string _Condition = "";
 
 		public AvRechFile()
 		{
@@ -57,6 +68,32 @@ namespace AvTextBox
 		}
 
 		public table TableToUse { get; set; }
+
+		/// <summary>
+		/// Longueur maximale du texte tapé
+		/// </summary>
+		public int MaxLength { get { return _Texte.MaxLength; } set { _Texte.MaxLength = value; } }
+
+		/// <summary>
+		/// Valeur qui restreint la liste ouverte pour la sélection (ManagingWindow.Filtre)
+		/// </summary>
+		public object Filtre { get; set; }
+
+		/// <summary>
+		/// Condition ajoutée à la recherche (" AND table.colonne = ..."), les colonnes nommées par leur table
+		/// </summary>
+		public void SetSQLAddCondition(string Condition)
+		{
+			_Condition = Condition ?? "";
+		}
+
+		/// <summary>
+		/// Jointure ajoutée à la recherche ("LEFT JOIN ... ON (...)")
+		/// </summary>
+		public void SetSQLAddJointure(string Jointure)
+		{
+			_Jointure = Jointure ?? "";
+		}
 
 		/// <summary>
 		/// Taille de la liste ouverte pour la sélection ; vide pour sa taille propre
@@ -138,9 +175,10 @@ namespace AvTextBox
 			}
 
 			var trouves = new List<KeyValuePair<string, string>>();
-			Contexte().Lire("SELECT " + Def.Cle + ", " + Def.Libelle + " FROM " + Def.Table +
-							" WHERE " + Def.Libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + Def.Cle + "::text <> @p1 ") +
-							"ORDER BY upper(" + Def.Libelle + ") = upper(@p0) DESC, " + Def.Libelle + " LIMIT 2",
+			string cle = Def.Table + "." + Def.Cle, libelle = Def.Table + "." + Def.Libelle;
+			Contexte().Lire("SELECT " + cle + ", " + libelle + " FROM " + Def.Table + " " + _Jointure +
+							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + _Condition +
+							" ORDER BY upper(" + libelle + ") = upper(@p0) DESC, " + libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
 							texte, IgnoreRef);
 
@@ -155,6 +193,8 @@ namespace AvTextBox
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;
+				if (Filtre != null)
+					liste.Filtre(Filtre);
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)

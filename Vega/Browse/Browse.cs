@@ -34,6 +34,27 @@ namespace Browse
 		public string SqlChampDeReference { get; set; }
 
 		/// <summary>
+		/// Bouton et requête d'un lien vers une autre liste
+		/// </summary>
+		public Button BLien { get; set; }
+		public string SQLLien { get; set; }
+
+		/// <summary>
+		/// Onglets liés à la ligne sélectionnée
+		/// </summary>
+		public AvForm.FormFlottante.ConteneurTabForm LinkedTabForms { get; set; }
+
+		/// <summary>
+		/// Les libellés des lignes sont traduits
+		/// </summary>
+		public bool SupportLocalization { get; set; }
+
+		/// <summary>
+		/// Juste avant la lecture de la liste : le moment d'ajuster la requête
+		/// </summary>
+		public event System.EventHandler EventAvantGesliste;
+
+		/// <summary>
 		/// La requête de la liste
 		/// </summary>
 		private string Requete
@@ -49,6 +70,8 @@ namespace Browse
 
 		public override void GeneListe()
 		{
+			if (EventAvantGesliste != null)
+				EventAvantGesliste(this, System.EventArgs.Empty);
 			var lignes = new List<ListViewItem>();
 			var lecteur = new SQLDirectReader(SGBDM.ListeConnexions, Requete);
 			lecteur.DatasTraitment += (r, res) =>
@@ -60,13 +83,14 @@ namespace Browse
 					{
 						var colonne = (BrowseColumnHeader)Columns[i];
 						object valeur = res.DataReader.GetValue(i + 1);
-						string texte = colonne.procStyle != null ? colonne.procStyle(null, null, new[] { valeur }) : Formate(colonne.FormatChamp, valeur);
+						string texte = colonne.procStyle != null ? colonne.procStyle(null, null, new[] { valeur }) : Formate(colonne, valeur);
 						ListViewItem.ListViewSubItem cellule = i == 0 ? ligne.SubItems[0] : ligne.SubItems.Add(texte);
 						cellule.Text = texte;
 						if (colonne.ColFont != null)
 							cellule.Font = colonne.ColFont;
 						cellule.ForeColor = colonne.ColForeColor;
 					}
+					Colorer(ligne, lignes.Count);
 					lignes.Add(ligne);
 				}
 			};
@@ -77,6 +101,7 @@ namespace Browse
 			Items.Clear();
 			Items.AddRange(lignes.ToArray());
 			EndUpdate();
+			OnApresGenerationList();
 		}
 	}
 }

@@ -25,6 +25,11 @@ namespace Listes
 		public ColumnCasing FormatChamp { get; set; }
 
 		/// <summary>
+		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
+		/// </summary>
+		public System.Func<object, string> FormatAuto { get; set; }
+
+		/// <summary>
 		/// La liste de la colonne
 		/// </summary>
 		public new BListView ListView { get; set; }
@@ -87,6 +92,44 @@ namespace Listes
 		public int Tailleligne { get; set; }
 		public int TailleSupHeader { get; set; }
 
+		/// <summary>Couleurs des lignes, alternées une ligne sur deux quand UneLigneSur_2</summary>
+		public Color BackColor_ligne1 { get; set; } = SystemColors.Window;
+		public Color BackColor_ligne2 { get; set; } = SystemColors.Window;
+		public Color ForeColor_ligne1 { get; set; } = SystemColors.WindowText;
+		public Color ForeColor_ligne2 { get; set; } = SystemColors.WindowText;
+		public bool UneLigneSur_2 { get; set; }
+		/// <summary>Couleur du texte des lignes en quarantaine</summary>
+		public Color ColorDisable { get; set; } = SystemColors.GrayText;
+		/// <summary>Couleurs de la grille, de la sélection et des totaux</summary>
+		public Color ColorFondTotal { get; set; }
+		public Color ColorGrille { get; set; }
+		public Color ColorPreSelectFond { get; set; }
+		public Color ColorSelectContour { get; set; }
+		public Color ColorSelectFond { get; set; }
+		public Color ColorTotal { get; set; }
+		/// <summary>Colonne qui porte l'arbre, null pour une liste plate</summary>
+		public BColumnHeader TreeColumn { get; set; }
+
+		/// <summary>
+		/// Donne à la ligne les couleurs de son rang
+		/// </summary>
+		protected void Colorer(ListViewItem Ligne, int Rang)
+		{
+			bool deuxieme = UneLigneSur_2 && Rang % 2 == 1;
+			foreach (ListViewItem.ListViewSubItem cellule in Ligne.SubItems)
+				cellule.BackColor = deuxieme ? BackColor_ligne2 : BackColor_ligne1;
+			if (Ligne.UseItemStyleForSubItems)
+				Ligne.ForeColor = deuxieme ? ForeColor_ligne2 : ForeColor_ligne1;
+		}
+
+		/// <summary>
+		/// Écrit la valeur dans la mise en forme de la colonne
+		/// </summary>
+		protected static string Formate(BColumnHeader Colonne, object Valeur)
+		{
+			return Colonne.FormatAuto != null ? Colonne.FormatAuto(Valeur) : Formate(Colonne.FormatChamp, Valeur);
+		}
+
 		/// <summary>
 		/// Écrit la valeur dans la mise en forme de la colonne
 		/// </summary>
@@ -104,6 +147,12 @@ namespace Listes
 					return s.ToLower();
 				case ColumnCasing.StringToInt:
 					return int.TryParse(s.Trim(), out n) ? n.ToString() : s;
+				case ColumnCasing.Upper:
+					return s.ToUpper();
+				case ColumnCasing.Capitalize:
+					return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(s.ToLower());
+				case ColumnCasing.DollardAvecNumerique:
+					return System.Convert.ToDecimal(Valeur).ToString("N2");
 				default:
 					return s;
 			}

@@ -16,6 +16,52 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
+		private Button _BCreer, _BModifier, _BSupprimer;
+
+		/// <summary>
+		/// Boutons qui créent, modifient et suppriment par la liste
+		/// </summary>
+		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
+		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
+		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
+		public Button BSelect { get; set; }
+
+		/// <summary>
+		/// La liste se remplit d'elle-même quand elle est créée à l'écran
+		/// </summary>
+		public bool ActiveLecture { get; set; }
+
+		/// <summary>
+		/// Niveau de l'arbre dont les lignes se sélectionnent
+		/// </summary>
+		public int SelectNiveauTree { get; set; }
+
+		/// <summary>
+		/// La fenêtre de saisie est construite, avant son ouverture
+		/// </summary>
+		public event PEventArpreConstructeur EventApresCreation;
+		public event PEventArpreConstructeur EventApresModification;
+		public event PEventArpreConstructeur EventApresSuppression;
+
+		/// <summary>
+		/// La liste vient d'être remplie
+		/// </summary>
+		public event EventHandler ApresGenerationList;
+
+		private Button Lier(Button Bouton, Action Action)
+		{
+			if (Bouton != null)
+				Bouton.Click += (s, e) => Action();
+			return Bouton;
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (ActiveLecture)
+				GeneListe();
+		}
+
 		/// <summary>
 		/// Remplit la liste
 		/// </summary>
@@ -23,47 +69,56 @@ namespace Listes
 		{
 		}
 
+		protected void OnApresGenerationList()
+		{
+			if (ApresGenerationList != null)
+				ApresGenerationList(this, EventArgs.Empty);
+		}
+
 		/// <summary>
 		/// La référence de la ligne sélectionnée, ou null
 		/// </summary>
-		public string ReferenceSelectionnee
+		public object ReferenceSelectionnee
 		{
-			get { return SelectedItems.Count > 0 ? (string)SelectedItems[0].Tag : null; }
+			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie())
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
 
 		public void Modifier()
 		{
-			string reference = ReferenceSelectionnee;
+			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie())
+			using (RecordMetier saisie = CreerSaisie(EventApresModification))
 				if (saisie.OuvrirModification(FindForm(), reference))
 					GeneListe();
 		}
 
 		public void Supprimer()
 		{
-			string reference = ReferenceSelectionnee;
+			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie())
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie()
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
 		{
-			return (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			if (Apres != null)
+				Apres(this, new EventRecord(saisie));
+			return saisie;
 		}
 	}
 }

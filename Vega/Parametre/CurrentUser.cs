@@ -9,6 +9,7 @@ namespace Parametre
 	public static class CurrentUser
 	{
 		private static readonly MetierParametre _Params = new MetierParametre();
+		private static readonly ConfortParams _ConfortParams = new ConfortParams();
 
 		public static string Nom { get; private set; }
 
@@ -21,6 +22,11 @@ namespace Parametre
 		/// Paramètres de l'utilisateur, de son profil et de son magasin
 		/// </summary>
 		public static MetierParametre Params { get { return _Params; } }
+
+		/// <summary>
+		/// Réglages de confort de l'utilisateur
+		/// </summary>
+		public static ConfortParams ConfortParams { get { return _ConfortParams; } }
 
 		/// <summary>
 		/// Connecte l'utilisateur en administrateur

@@ -7,13 +7,31 @@ namespace RepCommon
 	{
 		/// <summary>Texte tel quel</summary>
 		None = 0,
+		Aucune = 0,
+		Normal = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
-		MajFirstLetter,
+		MajFirstLetter = 1,
+		FirstLetter = 1,
+		Premiere = 1,
+		Casse = 1,
+		Capitalisation = 1,
+		SentenceCase = 1,
 		/// <summary>Tout en minuscules</summary>
-		Lower,
+		Lower = 2,
+		Minuscule = 2,
 		/// <summary>Code de culture ISO 639-1 (ex : fr-FR), affiché tel quel</summary>
-		COMMON_ISO_639_1,
+		COMMON_ISO_639_1 = 3,
 		/// <summary>Texte numérique affiché comme un entier</summary>
-		StringToInt,
+		StringToInt = 4,
+		/// <summary>Tout en majuscules</summary>
+		Upper = 5,
+		UpperCase = 5,
+		Majuscule = 5,
+		Capitale = 5,
+		/// <summary>Chaque mot commence par une majuscule</summary>
+		Capitalize = 6,
+		TitleCase = 6,
+		/// <summary>Nombre à deux décimales</summary>
+		DollardAvecNumerique = 7,
 	}
 }

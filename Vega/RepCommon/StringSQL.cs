@@ -59,6 +59,14 @@ namespace RepCommon
 		}
 
 		/// <summary>
+		/// La liste des valeurs d'un IN (...) : chaque valeur en littéral SQL, séparées par des virgules
+		/// </summary>
+		public static string GenerationIN(System.Collections.Generic.List<string> Valeurs)
+		{
+			return string.Join(", ", Valeurs.ConvertAll(v => "'" + (v ?? "").Replace("'", "''") + "'"));
+		}
+
+		/// <summary>
 		/// Écrit un décimal en littéral SQL
 		/// </summary>
 		public static string FormatSQLDecimal(decimal Valeur)

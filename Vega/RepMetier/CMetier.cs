@@ -26,8 +26,8 @@ namespace RepMetier
 
 		private readonly string _Table;
 		private readonly string _ChampCle;
-		private readonly Dictionary<string, object> _Valeurs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-		private readonly HashSet<string> _Modifies = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+		private Dictionary<string, object> _Valeurs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private HashSet<string> _Modifies = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 		private object _Cle;
 
 		/// <param name="Table">Table de l'objet</param>
@@ -52,6 +52,43 @@ namespace RepMetier
 		protected long Cle { get { return _Cle == null ? 0 : Convert.ToInt64(_Cle); } }
 
 		/// <summary>
+		/// La colonne de la clé
+		/// </summary>
+		protected string ChampCle { get { return _ChampCle; } }
+
+		/// <summary>
+		/// Copie de l'objet, modifiable sans toucher l'original
+		/// </summary>
+		protected CMetier Copier()
+		{
+			var res = (CMetier)MemberwiseClone();
+			res._Valeurs = new Dictionary<string, object>(_Valeurs, StringComparer.OrdinalIgnoreCase);
+			res._Modifies = new HashSet<string>(_Modifies, StringComparer.OrdinalIgnoreCase);
+			return res;
+		}
+
+		/// <summary>
+		/// Recopie les champs d'un objet dans un autre, où ils sont à écrire
+		/// </summary>
+		protected static void Recopier(CMetier Source, CMetier Destination, params string[] Champs)
+		{
+			foreach (string champ in Champs)
+			{
+				object v;
+				Source._Valeurs.TryGetValue(champ, out v);
+				Destination.Set(champ, v);
+			}
+		}
+
+		/// <summary>
+		/// La ligne de la clé existe dans la table
+		/// </summary>
+		protected static bool Existe(ContexteMetier ctx, string Table, string ChampCle, long Cle)
+		{
+			return ctx.Scalaire("SELECT 1 FROM " + Table + " WHERE " + ChampCle + " = @p0", Cle) != null;
+		}
+
+		/// <summary>
 		/// Charge la ligne de la clé indiquée
 		/// </summary>
 		protected void Charger(ContexteMetier ctx, string Reference)
@@ -60,13 +97,20 @@ namespace RepMetier
 			ctx.Lire("SELECT * FROM " + _Table + " WHERE " + _ChampCle + " = @p0", r =>
 			{
 				trouve = true;
-				for (int i = 0; i < r.FieldCount; i++)
-					_Valeurs[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
+				Remplir(r);
 			}, Convert.ToInt64(Reference, CultureInfo.InvariantCulture));
 
 			if (!trouve)
 				throw new KeyNotFoundException(string.Format(LoadResources.LoadPack.Translate("Enregistrement {0} introuvable dans {1}"), Reference, _Table));
+		}
 
+		/// <summary>
+		/// Prend les valeurs de la ligne lue, qui contient la clé
+		/// </summary>
+		protected internal void Remplir(System.Data.Common.DbDataReader r)
+		{
+			for (int i = 0; i < r.FieldCount; i++)
+				_Valeurs[r.GetName(i)] = r.IsDBNull(i) ? null : r.GetValue(i);
 			_Cle = _Valeurs[_ChampCle];
 			_Modifies.Clear();
 		}

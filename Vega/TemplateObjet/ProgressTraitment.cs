@@ -32,6 +32,13 @@ namespace TemplateObjet
 		}
 
 		/// <summary>
+		/// Crée un traitement sans titre, sans parent, sur le journal de l'application
+		/// </summary>
+		public ProgressTraitment() : this(null, null, null)
+		{
+		}
+
+		/// <summary>
 		/// Identifiant unique du traitement
 		/// </summary>
 		public ulong ID { get; private set; }

@@ -38,6 +38,16 @@ namespace TemplateRecord
 		private FileSchema _TableSchema;
 
 		/// <summary>
+		/// Bulles d'aide des contrôles
+		/// </summary>
+		protected ToolTip vToolTip = new ToolTip();
+
+		/// <summary>
+		/// La fenêtre qui porte la saisie peut être redimensionnée
+		/// </summary>
+		public bool ParentResizable { get; set; }
+
+		/// <summary>
 		/// Le schéma de la table de la saisie
 		/// </summary>
 		public FileSchema TableSchema
@@ -89,6 +99,13 @@ namespace TemplateRecord
 		/// Le métier est chargé : remplir les contrôles
 		/// </summary>
 		protected virtual void DataLoaded(object LoadedData)
+		{
+		}
+
+		/// <summary>
+		/// La saisie est placée dans sa fenêtre : appliquer les réglages de confort de l'utilisateur
+		/// </summary>
+		public virtual void UpdateIU(TemplateObjet.UserConfort UserConfort)
 		{
 		}
 
@@ -170,6 +187,8 @@ namespace TemplateRecord
 				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
 				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
 				fenetre.Text = Titre;
+				fenetre.NomDeSauveGarde = GetType().FullName;
+				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
 				fenetre.ClientSize = new Size(Width, Height + 37);
 				Location = new Point(0, 0);
 				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
@@ -179,6 +198,7 @@ namespace TemplateRecord
 				fenetre.Controls.Add(ok);
 				fenetre.Controls.Add(annuler);
 				fenetre.CancelButton = annuler;
+				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
 				ok.Click += (s, e) =>
 				{
 					if (Valider())
@@ -188,6 +208,13 @@ namespace TemplateRecord
 				fenetre.Controls.Remove(this);
 			}
 			return _ValidatedRecord;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				vToolTip.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private bool Valider()

@@ -35,6 +35,18 @@ namespace VegaControl
 		/// Icône du pack d'icônes
 		/// </summary>
 		public string ImageFromIconPack { get; set; }
+
+		/// <summary>
+		/// La case a changé d'état
+		/// </summary>
+		public event System.EventHandler DataChanged;
+
+		protected override void OnCheckedChanged(System.EventArgs e)
+		{
+			base.OnCheckedChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
 	}
 
 	public class VButton : Button

@@ -28,3 +28,103 @@ CREATE TABLE IF NOT EXISTS code_postal (
     lat            numeric(10, 8),
     lng            numeric(11, 8)
 );
+
+-- Marques et fournisseurs (ParamMarques, ParamMarquesModif, ParamFournisseurs, ParamFournisseursModif,
+-- MetierMarque, MetierFournisseur) et leurs liens (GestionMarques, GestionFournisseurs)
+CREATE TABLE IF NOT EXISTS marque (
+    no_marque      bigserial PRIMARY KEY,
+    nom            varchar(60) NOT NULL,
+    adresse1       varchar(60),
+    adresse2       varchar(60),
+    adresse3       varchar(60),
+    code_postal    varchar(10),
+    ville          varchar(60),
+    no_pays        bigint REFERENCES pays (no_pays),
+    tel1           varchar(20),
+    tel2           varchar(20),
+    fax            varchar(20),
+    mail_sc        varchar(100),
+    mail_sl        varchar(100),
+    mail_su        varchar(100),
+    no_fournisseur bigint
+);
+
+CREATE TABLE IF NOT EXISTS fournisseur (
+    no_fournisseur bigserial PRIMARY KEY,
+    nom            varchar(60) NOT NULL,
+    adresse1       varchar(60),
+    adresse2       varchar(60),
+    adresse3       varchar(60),
+    code_postal    varchar(10),
+    ville          varchar(60),
+    no_pays        bigint REFERENCES pays (no_pays),
+    tel1           varchar(20),
+    tel2           varchar(20),
+    fax            varchar(20),
+    mail_sc        varchar(100),
+    mail_sl        varchar(100),
+    mail_su        varchar(100),
+    code_compta    varchar(20),
+    code_client    varchar(20),
+    mult           numeric(6, 2) NOT NULL DEFAULT 1,
+    no_marque      bigint REFERENCES marque (no_marque) ON DELETE SET NULL,
+    franco         numeric(12, 2) NOT NULL DEFAULT 0,
+    paiment_lib    varchar(60),
+    def_custom_bon varchar(40),
+    affiliation    boolean NOT NULL DEFAULT false,
+    gdefectueux    integer NOT NULL DEFAULT 0,
+    gln            varchar(20),
+    siret          varchar(20),
+    coef_pa        numeric(6, 2) NOT NULL DEFAULT 0
+);
+
+DO $$ BEGIN
+    ALTER TABLE marque ADD CONSTRAINT marque_no_fournisseur_fkey FOREIGN KEY (no_fournisseur) REFERENCES fournisseur (no_fournisseur) ON DELETE SET NULL;
+EXCEPTION WHEN duplicate_object THEN NULL;
+END $$;
+
+CREATE TABLE IF NOT EXISTS lienfourmarque (
+    no_fournisseur bigint NOT NULL REFERENCES fournisseur (no_fournisseur) ON DELETE CASCADE,
+    no_marque      bigint NOT NULL REFERENCES marque (no_marque) ON DELETE CASCADE,
+    PRIMARY KEY (no_fournisseur, no_marque)
+);
+
+-- Contacts des fournisseurs et des marques (ParamContactFourn, ParamContactFournModif, ParamContactMarque,
+-- ParamContactMarqueModif, GestionContacts)
+CREATE TABLE IF NOT EXISTS contactfournisseur (
+    no_contactfournisseur bigserial PRIMARY KEY,
+    no_fournisseur        bigint NOT NULL REFERENCES fournisseur (no_fournisseur) ON DELETE CASCADE,
+    nom                   varchar(60) NOT NULL,
+    prenom                varchar(60),
+    adresse1              varchar(60),
+    adresse2              varchar(60),
+    adresse3              varchar(60),
+    code_postal           varchar(10),
+    ville                 varchar(60),
+    no_pays               bigint REFERENCES pays (no_pays),
+    tel1                  varchar(20),
+    tel2                  varchar(20),
+    tel3                  varchar(20),
+    fax                   varchar(20),
+    mail1                 varchar(100),
+    mail2                 varchar(100)
+);
+
+CREATE TABLE IF NOT EXISTS contactmarque (
+    no_contactmarque      bigserial PRIMARY KEY,
+    no_marque             bigint NOT NULL REFERENCES marque (no_marque) ON DELETE CASCADE,
+    nom                   varchar(60) NOT NULL,
+    prenom                varchar(60),
+    adresse1              varchar(60),
+    adresse2              varchar(60),
+    adresse3              varchar(60),
+    code_postal           varchar(10),
+    ville                 varchar(60),
+    no_pays               bigint REFERENCES pays (no_pays),
+    tel1                  varchar(20),
+    tel2                  varchar(20),
+    tel3                  varchar(20),
+    fax                   varchar(20),
+    mail1                 varchar(100),
+    mail2                 varchar(100)
+);

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AvForm;
+using AvForm.FormFlottante;
 using PlugIns;
 
 namespace VEGABoite
@@ -45,7 +46,10 @@ namespace VEGABoite
 
 			foreach (Plugin plugin in _Plugins.OrderByDescending(p => p.Priority))
 				foreach (PluginEntry entree in plugin.Entries)
-					Ajouter(entree);
+					if (entree is TabFormPluginEntry)
+						ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
+					else
+						Ajouter(entree);
 		}
 
 		/// <summary>

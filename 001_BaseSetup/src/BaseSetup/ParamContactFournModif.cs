@@ -15,7 +15,6 @@ using logger;
 using RepMetier;
 using RepGestionBase;
 using VegaControl;
-using VReport;
 using System.Security.Permissions;
 using AvForm;
 using piu_GestionStock.Metier.BaseSetup;

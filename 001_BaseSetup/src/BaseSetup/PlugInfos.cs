@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 
 using AvForm;
+using AvForm.FormFlottante;
 using LoadResources;
 using PlugIns;
 
@@ -26,10 +27,18 @@ namespace BaseSetup
 		protected override PluginEntry[] GetEntries()
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
+			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
 				new VFormPluginEntry("paramCodePostal", titre + LoadPack.Translate("&Codes postaux"), "", typeof(ParamCP)),
+				new VFormPluginEntry("paramMarque", achats + LoadPack.Translate("&Marques"), "", typeof(ParamMarques)),
+				new VFormPluginEntry("paramFournisseur", achats + LoadPack.Translate("&Fournisseurs"), "", typeof(ParamFournisseurs)),
+				new VFormPluginEntry("paramContactFournisseur", achats + LoadPack.Translate("Contacts f&ournisseurs"), "", typeof(ParamContactFourn)),
+				new VFormPluginEntry("paramContactMarque", achats + LoadPack.Translate("Contacts m&arques"), "", typeof(ParamContactMarque)),
+				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
+				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
+				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
 			};
 		}
 

@@ -34,13 +34,44 @@ namespace LienSGBDM.UIs
 		public enum TAffichage
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
-			Ecran,
+			Ecran = 0,
+			Normal = 0,
+			SANS = 0,
+			Texte = 0,
+			Adresse = 0,
+			/// <summary>Tout en majuscules</summary>
+			Majuscule = 1,
+			LED_MAJUSCULE = 1,
+			/// <summary>Tout en minuscules</summary>
+			Minuscule = 2,
+			MINUSCULE = 2,
+			NomDeVariable = 2,
+			/// <summary>La première lettre en majuscule</summary>
+			PremiereLettreMajuscule = 3,
 		}
 
 		private string _Champs;
 		private FileSchema _FileSchema;
 
-		public TAffichage Affichage { get; set; }
+		private TAffichage _Affichage;
+
+		public TAffichage Affichage
+		{
+			get { return _Affichage; }
+			set
+			{
+				_Affichage = value;
+				CharacterCasing = value == TAffichage.Majuscule ? CharacterCasing.Upper
+								: value == TAffichage.Minuscule ? CharacterCasing.Lower : CharacterCasing.Normal;
+			}
+		}
+
+		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+		{
+			if (_Affichage == TAffichage.PremiereLettreMajuscule && Text.Length > 0 && char.IsLower(Text[0]))
+				Text = char.ToUpper(Text[0]) + Text.Substring(1);
+			base.OnValidating(e);
+		}
 
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
@@ -73,6 +104,18 @@ namespace LienSGBDM.UIs
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
 
 		/// <summary>
+		/// La valeur a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		protected override void OnValueChanged(EventArgs e)
+		{
+			base.OnValueChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
+
+		/// <summary>
 		/// Les valeurs négatives sont permises
 		/// </summary>
 		public bool Negatif { get { return _Negatif; } set { _Negatif = value; Minimum = value ? -Maximum : 0; } }
@@ -84,6 +127,7 @@ namespace LienSGBDM.UIs
 			{
 				Maximum = (decimal)Math.Pow(10, c.Precision - c.Echelle) - (decimal)Math.Pow(10, -c.Echelle);
 				Minimum = _Negatif ? -Maximum : 0;
+				DecimalPlaces = c.Echelle;
 			}
 		}
 	}

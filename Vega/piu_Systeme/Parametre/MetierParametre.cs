@@ -14,7 +14,7 @@ namespace piu_Systeme.Parametre
 	}
 
 	/// <summary>
-	/// Comportement du poste. UCategorieN / UNiveauN valent -1 quand la catégorie ou le niveau n'est pas utilisé.
+	/// Comportement du poste (pays et choix par défaut des fiches). UCategorieN / UNiveauN valent -1 quand la catégorie ou le niveau n'est pas utilisé.
 	/// </summary>
 	public class Comportement
 	{
@@ -34,5 +34,14 @@ namespace piu_Systeme.Parametre
 		public string Niveau2 { get; set; } = "Niveau 2";
 		public string Niveau3 { get; set; } = "Niveau 3";
 		public string Niveau4 { get; set; } = "Niveau 4";
+
+		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
+		public string PaysDefaut { get; set; } = "";
+
+		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
+		public bool CreaFourMarqAssocie { get; set; }
+
+		/// <summary>Multiplicateur usuel d'un nouveau fournisseur</summary>
+		public decimal MultFourDefaut { get; set; } = 1m;
 	}
 }

@@ -5,7 +5,6 @@ using Templates;
 using RepCommon;
 using Listes;
 using PlugIns;
-using SqlPhotosCollection;
 using IOLicence;
 using Browse;
 namespace BaseSetup

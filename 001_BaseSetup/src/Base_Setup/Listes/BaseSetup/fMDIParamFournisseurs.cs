@@ -7,7 +7,6 @@ using Browse;
 using Templates;
 using RepCommon;
 using LienSGBDM;
-using Parametrage;
 
 namespace BaseSetup
 {

@@ -9,13 +9,10 @@ using Browse;
 using DesignProgress;
 using IOLicence;
 using Listes;
-using Parametrage;
-using RepClient;
 using RepCommon;
 using RepGestionBase;
 using RepMetier;
 using Templates;
-using utilitaires;
 using VegaControl;
 
 namespace BaseSetup

@@ -6,7 +6,6 @@ using AvForm;
 using AvForm.FormFlottante;
 using VegaControl;
 using VegaControl.Templates;
-using InfosReaders;
 using Browse;
 using Listes;
 using RepCommon;

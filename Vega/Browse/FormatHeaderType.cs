@@ -1,0 +1,23 @@
+namespace Browse
+{
+	/// <summary>
+	/// Mises en forme imposées aux colonnes par AutoFormat
+	/// </summary>
+	public enum FormatHeaderType
+	{
+		/// <summary>Pays d'une ligne : la valeur est { pays, province }</summary>
+		NomPays = 1,
+		/// <summary>Numéros de téléphone présentés par paires de chiffres</summary>
+		Fax = 9,
+		Telephone = 34,
+		Telephone2 = 35,
+		TelephoneFixe = 36,
+		TelephonePortable = 37,
+		TelephoneAutre = 38,
+		/// <summary>Numéros de téléphone sans aucun séparateur</summary>
+		Tel1NoSpace = 40,
+		Tel2NoSpace = 41,
+		Tel3NoSpace = 42,
+		FaxNoSpace = 43,
+	}
+}

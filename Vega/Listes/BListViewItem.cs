@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace Listes
+{
+	/// <summary>
+	/// Ligne d'une liste remplie valeur par valeur : data[i].donnee est la valeur de la colonne i ;
+	/// après les colonnes viennent la référence de la ligne puis son état de quarantaine
+	/// </summary>
+	public class BListViewItem : ListViewItem
+	{
+		/// <summary>
+		/// Une valeur de la ligne
+		/// </summary>
+		public class Donnee
+		{
+			public object donnee;
+		}
+
+		public BListViewItem(int NbColonnes)
+		{
+			data = new Donnee[NbColonnes + 2];
+			for (int i = 0; i < data.Length; i++)
+				data[i] = new Donnee();
+		}
+
+		public readonly Donnee[] data;
+	}
+}

@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using AvForm;
+using Xunit;
+
+namespace Vega.Tests
+{
+	/// <summary>
+	/// B1 : les marques, de la liste ParamMarques à la fiche ParamMarquesModif
+	/// </summary>
+	public class MarquesTests : FenetreListe
+	{
+		public MarquesTests()
+		{
+			Ihm.Sql("DELETE FROM fournisseur WHERE nom LIKE 'ZZTEST%'");
+			Ihm.Sql("DELETE FROM marque WHERE nom LIKE 'ZZTEST%'");
+			Ouvrir("Paramètres|Fournisseurs et marques|Marques");
+		}
+
+		[Fact]
+		public void Creer_modifier_supprimer_une_marque()
+		{
+			Saisir("Créer", f =>
+			{
+				Ihm.Controle<TextBox>(f, "vTextMarque").Text = "ZZTEST MARQUE";
+				Ihm.Controle<TextBox>(f, "avPhoneTelBureau").Text = "0123456789";
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM marque WHERE nom = 'ZZTEST MARQUE' AND tel1 = '0123456789'"));
+			Assert.Contains("ZZTEST MARQUE", Ihm.Lignes(_Browse, 0));
+			Assert.Contains("01 23 45 67 89", Ihm.Lignes(_Browse, 6));
+
+			Ihm.Selectionner(_Browse, 0, "ZZTEST MARQUE");
+			Saisir("Modifier", f =>
+			{
+				Assert.Equal("01 23 45 67 89", Ihm.Controle<TextBox>(f, "avPhoneTelBureau").Text);
+				Ihm.Controle<TextBox>(f, "vTextBoxVille").Text = "LYON";
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Assert.Equal("LYON", Ihm.Sql("SELECT ville FROM marque WHERE nom = 'ZZTEST MARQUE'"));
+
+			Ihm.Selectionner(_Browse, 0, "ZZTEST MARQUE");
+			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());
+			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM marque WHERE nom LIKE 'ZZTEST%'"));
+			Assert.DoesNotContain("ZZTEST MARQUE", Ihm.Lignes(_Browse, 0));
+		}
+
+		[Fact]
+		public void Une_marque_sans_nom_est_signalee_et_rien_n_est_ecrit()
+		{
+			long avant = (long)Ihm.Sql("SELECT count(*) FROM marque");
+			Saisir("Créer", f =>
+			{
+				Ihm.Bouton(f, "OK").PerformClick();
+				Assert.Equal(VCtrlHotSpot.CouleurErreur, Ihm.Controle<TextBox>(f, "vTextMarque").BackColor);
+				f.Close();
+			});
+			Assert.Equal(avant, Ihm.Sql("SELECT count(*) FROM marque"));
+		}
+	}
+}
