@@ -87,5 +87,31 @@ namespace Vega.Tests
 			});
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM code_postal WHERE ville = 'ZZTEST AUTRE' AND no_pays = @p0", _Franche));
 		}
+
+		[Fact]
+		public void Localiser_la_ville_reprend_la_position_connue_et_laisse_celle_d_une_ville_inconnue()
+		{
+			Ihm.Sql("INSERT INTO code_postal (code_poste, ville, no_pays, lat, lng) VALUES ('99003', 'ZZTEST CONNUE', @p0, 45.5, 4.25)", _France);
+			Saisir("Créer", f =>
+			{
+				var localiser = Ihm.Controle<Button>(f, "vButtonLocalise");
+				localiser.PerformClick();
+				Assert.Equal(VCtrlHotSpot.CouleurErreur, Ihm.Controle<TextBox>(f, "vTextBoxCP").BackColor);
+
+				Ihm.Controle<TextBox>(f, "vTextBoxCP").Text = "99003";
+				Ihm.Controle<TextBox>(f, "vTextBoxVille").Text = "zztest connue";
+				TextePays(f).Text = "zztest france";
+				f.ValidateChildren();
+				localiser.PerformClick();
+				Assert.Equal(45.5m, Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLat").Value);
+				Assert.Equal(4.25m, Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLng").Value);
+
+				Ihm.Controle<TextBox>(f, "vTextBoxVille").Text = "ZZTEST INCONNUE";
+				Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLat").Value = 1m;
+				localiser.PerformClick();
+				Assert.Equal(1m, Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLat").Value);
+				f.Close();
+			});
+		}
 	}
 }

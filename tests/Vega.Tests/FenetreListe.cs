@@ -11,7 +11,7 @@ namespace Vega.Tests
 	/// </summary>
 	public abstract class FenetreListe : IDisposable
 	{
-		private readonly FenetrePrincipale _Principale = new FenetrePrincipale(Path.GetDirectoryName(typeof(FenetreListe).Assembly.Location));
+		protected readonly FenetrePrincipale _Principale = new FenetrePrincipale(Path.GetDirectoryName(typeof(FenetreListe).Assembly.Location));
 		protected Form _Liste;
 		protected ListView _Browse;
 

@@ -56,5 +56,20 @@ namespace Vega.Tests
 			});
 			Assert.Equal(avant, Ihm.Sql("SELECT count(*) FROM marque"));
 		}
+
+		[Fact]
+		public void Une_marque_creee_avec_son_fournisseur_associe_le_lie_et_le_prend_par_defaut()
+		{
+			Saisir("Créer", f =>
+			{
+				Ihm.Controle<TextBox>(f, "vTextMarque").Text = "ZZTEST ASSOCIEE";
+				Ihm.Controle<TextBox>(f, "vTextBoxVille").Text = "NANTES";
+				Ihm.Controle<CheckBox>(f, "vCheckBoxAsso").Checked = true;
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM marque m JOIN fournisseur f ON (f.no_fournisseur = m.no_fournisseur AND f.no_marque = m.no_marque) " +
+									"JOIN lienfourmarque l ON (l.no_marque = m.no_marque AND l.no_fournisseur = f.no_fournisseur) " +
+									"WHERE m.nom = 'ZZTEST ASSOCIEE' AND f.nom = 'ZZTEST ASSOCIEE' AND f.ville = 'NANTES'"));
+		}
 	}
 }

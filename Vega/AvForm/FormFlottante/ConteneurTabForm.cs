@@ -47,7 +47,7 @@ namespace AvForm.FormFlottante
 				foreach (TabFormPluginEntry entree in entrees)
 				{
 					var onglet = (TabForm)Activator.CreateInstance(entree.TabFormType);
-					var page = new VTabPage { Text = onglet.Titre, Name = onglet.Name };
+					var page = new VTabPage { Text = onglet.Titre };
 					onglet.Dock = DockStyle.Fill;
 					page.Controls.Add(onglet);
 					TabPages.Add(page);
