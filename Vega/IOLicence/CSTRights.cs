@@ -17,5 +17,11 @@ namespace IOLicence
 		DOS_AutomateImport = 64,
 		/// <summary>Gestion des fichiers</summary>
 		DOS_FileManager = 128,
+		/// <summary>Réservé aux administrateurs</summary>
+		Administrateur = 256,
+		/// <summary>Création des fiches de base (marques...)</summary>
+		Droit_Creation = 512,
+		ParamContactFournisseur = 1024,
+		ParamContactMarque = 2048,
 	}
 }
