@@ -31,6 +31,8 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			Monnaies = 3,
+			Monnaie = 3,
 		}
 
 		private class Definition
@@ -43,6 +45,7 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -141,6 +144,14 @@ namespace AvTextBox
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+		}
+
+		/// <summary>
+		/// Efface le choix
+		/// </summary>
+		public void ResetObject()
+		{
+			FixeValeur("", "");
 		}
 
 		/// <summary>

@@ -28,6 +28,18 @@ namespace Browse
 				case FormatHeaderType.FaxNoSpace:
 					Colonne.FormatAuto = v => new string(Texte(v).Where(c => !char.IsWhiteSpace(c) && c != '.').ToArray());
 					break;
+				case FormatHeaderType.fhtPointage:
+				case FormatHeaderType.fhtlibre:
+					Colonne.FormatAuto = Texte;
+					break;
+				case FormatHeaderType.date:
+					Colonne.FormatAuto = v => v is DateTime ? ((DateTime)v).ToString("dd/MM/yyyy") : Texte(v);
+					break;
+				case FormatHeaderType.FIRST:
+					var colonne = Colonne as BrowseColumnHeader;
+					if (colonne != null)
+						colonne.ChampSQL = string.Join(", ", RepCommon.ProcedureFormatage.ChampsMagasin.Select(c => Alias[0] + "." + c));
+					break;
 				default:
 					Colonne.FormatAuto = Telephone;
 					break;

@@ -9,7 +9,9 @@ namespace Browse
 		NomPays = 1,
 		/// <summary>Numéros de téléphone présentés par paires de chiffres</summary>
 		Fax = 9,
+		fax = 9,
 		Telephone = 34,
+		telephone = 34,
 		Telephone2 = 35,
 		TelephoneFixe = 36,
 		TelephonePortable = 37,
@@ -19,5 +21,13 @@ namespace Browse
 		Tel2NoSpace = 41,
 		Tel3NoSpace = 42,
 		FaxNoSpace = 43,
+		/// <summary>Colonne de pointage (cases à cocher), texte tel quel</summary>
+		fhtPointage = 50,
+		/// <summary>Texte libre, tel quel</summary>
+		fhtlibre = 51,
+		/// <summary>Date (jour/mois/année)</summary>
+		date = 52,
+		/// <summary>Magasin d'une ligne : la colonne lit les champs de l'alias donné que ProcedureFormatage.PMagasin présente</summary>
+		FIRST = 53,
 	}
 }

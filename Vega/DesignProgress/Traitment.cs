@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using TemplateObjet;
 
@@ -26,6 +27,39 @@ namespace DesignProgress
 
 		public Traitment() : base(null, null, null)
 		{
+		}
+
+		/// <summary>
+		/// Lance le traitement en arrière-plan ; sa fin est signalée dans le fil de la fenêtre,
+		/// et une erreur non traitée par l'abonné y est affichée
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			ThreadPool.QueueUserWorkItem(x =>
+			{
+				Exception erreur = null;
+				try
+				{
+					if (TraitmentProc != null)
+						TraitmentProc(this, new ProgressStats());
+				}
+				catch (Exception ex)
+				{
+					erreur = ex;
+				}
+				Action fin = () =>
+				{
+					bool traitee = false;
+					if (TraitmentComplete != null)
+						TraitmentComplete(this, erreur, ref traitee);
+					if ((erreur != null) && !traitee)
+						MessageBox.Show(Owner, erreur.Message, LoadResources.LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				};
+				if (Owner != null && Owner.IsHandleCreated)
+					Owner.BeginInvoke(fin);
+				else
+					fin();
+			});
 		}
 
 		/// <summary>

@@ -107,6 +107,10 @@ namespace Listes
 		public Color ColorSelectContour { get; set; }
 		public Color ColorSelectFond { get; set; }
 		public Color ColorTotal { get; set; }
+		/// <summary>La liste peut s'ouvrir dans une fenêtre flottante</summary>
+		public bool FenetrePop { get; set; }
+		/// <summary>Présentation à plat, sans relief</summary>
+		public bool Metro { get; set; }
 		/// <summary>Colonne qui porte l'arbre, null pour une liste plate</summary>
 		public BColumnHeader TreeColumn { get; set; }
 
@@ -153,6 +157,14 @@ namespace Listes
 					return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(s.ToLower());
 				case ColumnCasing.DollardAvecNumerique:
 					return System.Convert.ToDecimal(Valeur).ToString("N2");
+				case ColumnCasing.Date:
+					return Valeur is System.DateTime ? ((System.DateTime)Valeur).ToString("dd/MM/yyyy") : s;
+				case ColumnCasing.DateTime:
+					return Valeur is System.DateTime ? ((System.DateTime)Valeur).ToString("dd/MM/yyyy HH:mm") : s;
+				case ColumnCasing.Boolean:
+					return System.Convert.ToBoolean(Valeur) ? LoadResources.LoadPack.Translate("Oui") : LoadResources.LoadPack.Translate("Non");
+				case ColumnCasing.Pourcentage:
+					return (System.Convert.ToDecimal(Valeur) * 100m).ToString("N2") + " %";
 				default:
 					return s;
 			}

@@ -14,6 +14,25 @@ namespace Listes
 		public class Donnee
 		{
 			public object donnee;
+
+			/// <summary>
+			/// État de la case d'une colonne à cocher
+			/// </summary>
+			public CheckState Check;
+
+			/// <summary>
+			/// Les valeurs lues pour la colonne (plusieurs quand elle lit plusieurs expressions)
+			/// </summary>
+			internal object[] Valeurs;
+		}
+
+		/// <summary>
+		/// Ligne d'une seule colonne, de ce texte
+		/// </summary>
+		public BListViewItem(string Texte) : this(1)
+		{
+			Text = Texte;
+			data[0].donnee = Texte;
 		}
 
 		public BListViewItem(int NbColonnes)
@@ -24,5 +43,10 @@ namespace Listes
 		}
 
 		public readonly Donnee[] data;
+
+		/// <summary>
+		/// Les valeurs lues en plus des colonnes (Browse.SqlAddColSelect)
+		/// </summary>
+		internal object[] DonneesAjoutees;
 	}
 }

@@ -37,6 +37,14 @@ namespace Listes
 		public int SelectNiveauTree { get; set; }
 
 		/// <summary>
+		/// Avant la création, la modification ou la suppression : l'abonné peut l'annuler, la refuser
+		/// par une RepCommon.UEG_Exception (son message est affiché) ou donner son contexte à la saisie
+		/// </summary>
+		public event EventData EventCreation;
+		public event EventData EventModification;
+		public event EventData EventSuppression;
+
+		/// <summary>
 		/// La fenêtre de saisie est construite, avant son ouverture
 		/// </summary>
 		public event PEventArpreConstructeur EventApresCreation;
@@ -85,39 +93,65 @@ namespace Listes
 
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+			object contexte;
+			if (!Autorise(EventCreation, out contexte))
+				return;
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
 
 		public void Modifier()
 		{
-			object reference = ReferenceSelectionnee;
-			if (reference == null)
+			object reference = ReferenceSelectionnee, contexte;
+			if (reference == null || !Autorise(EventModification, out contexte))
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresModification))
+			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte))
 				if (saisie.OuvrirModification(FindForm(), reference))
 					GeneListe();
 		}
 
 		public void Supprimer()
 		{
-			object reference = ReferenceSelectionnee;
-			if (reference == null)
+			object reference = ReferenceSelectionnee, contexte;
+			if (reference == null || !Autorise(EventSuppression, out contexte))
 				return;
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, contexte))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
+		/// <summary>
+		/// Demande l'accord des abonnés de l'événement
+		/// </summary>
+		/// <param name="Contexte">Le contexte qu'ils donnent à la saisie</param>
+		private bool Autorise(EventData Evenement, out object Contexte)
+		{
+			var args = new BrowseEventDataArgs();
+			Contexte = null;
+			try
+			{
+				if (Evenement != null)
+					Evenement(this, args);
+			}
+			catch (RepCommon.UEG_Exception ex)
+			{
+				MessageBox.Show(FindForm(), ex.Message, LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return false;
+			}
+			Contexte = args.BrowseContext;
+			return !args.Cancel;
+		}
+
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte)
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
+			saisie.SetBrowseContext(Contexte);
 			return saisie;
 		}
 	}

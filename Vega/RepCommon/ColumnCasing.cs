@@ -9,6 +9,10 @@ namespace RepCommon
 		None = 0,
 		Aucune = 0,
 		Normal = 0,
+		USER = 0,
+		Code = 0,
+		AvecAccentuation = 0,
+		AvecMajuscules = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
 		FirstLetter = 1,
@@ -16,9 +20,13 @@ namespace RepCommon
 		Casse = 1,
 		Capitalisation = 1,
 		SentenceCase = 1,
+		SENTENCECASE = 1,
+		PremiereLettreMajuscule = 1,
+		PREMIERE_EN_MAJUSCULE = 1,
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
+		TOUTES_EN_MINUSCULES = 2,
 		/// <summary>Code de culture ISO 639-1 (ex : fr-FR), affiché tel quel</summary>
 		COMMON_ISO_639_1 = 3,
 		/// <summary>Texte numérique affiché comme un entier</summary>
@@ -28,10 +36,26 @@ namespace RepCommon
 		UpperCase = 5,
 		Majuscule = 5,
 		Capitale = 5,
+		ccUpper = 5,
+		UPPERCASE = 5,
+		TOUTES_EN_MAJUSCULES = 5,
+		Maj = 5,
 		/// <summary>Chaque mot commence par une majuscule</summary>
 		Capitalize = 6,
 		TitleCase = 6,
+		ccCapitalize = 6,
+		ProperCase = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		/// <summary>Date (jour/mois/année)</summary>
+		Date = 8,
+		/// <summary>Date et heure</summary>
+		DateTime = 9,
+		/// <summary>Vrai ou faux, affiché Oui / Non</summary>
+		Boolean = 10,
+		YESNO = 10,
+		/// <summary>Fraction affichée en pourcentage (0.2 : 20,00 %)</summary>
+		Pourcentage = 11,
+		TauxTaxeFormated = 11,
 	}
 }

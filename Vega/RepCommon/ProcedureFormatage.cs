@@ -1,3 +1,4 @@
+using System;
 using TemplateObjet.ParamsControl;
 
 namespace RepCommon
@@ -11,6 +12,27 @@ namespace RepCommon
 		/// Transforme les valeurs lues (objects) en texte affiché
 		/// </summary>
 		public delegate string PTransform(IParamsValues UserParams, IDonneeTransform IDonneeTransform, object[] objects);
+
+		/// <summary>
+		/// Les champs d'un magasin que PMagasin présente, dans l'ordre de ses paramètres
+		/// </summary>
+		public static readonly string[] ChampsMagasin = { "no_magasin", "code_depot", "nom", "code_postal", "ville" };
+
+		/// <summary>
+		/// Présente un magasin : "code - nom (code postal ville)" ; vide sans magasin
+		/// </summary>
+		public static string PMagasin(IParamsValues UserParams, IDonneeTransform IDonneeTransform, object NoMagasin, object Code, object Nom, object CodePostal, object Ville)
+		{
+			if (NoMagasin == null || NoMagasin is DBNull)
+				return "";
+			string lieu = (Texte(CodePostal) + " " + Texte(Ville)).Trim();
+			return (Texte(Code) == "" ? "" : Texte(Code) + " - ") + Texte(Nom) + (lieu == "" ? "" : " (" + lieu + ")");
+		}
+
+		private static string Texte(object Valeur)
+		{
+			return Valeur == null || Valeur is DBNull ? "" : Convert.ToString(Valeur).Trim();
+		}
 	}
 
 	/// <summary>

@@ -44,6 +44,14 @@ namespace RepCommon
 			UError = new UError((int)Id, Message);
 		}
 
+		/// <summary>
+		/// Erreur connue par son numéro de message
+		/// </summary>
+		public UEG_Exception(int IdMessage) : base(LoadPack.Message(IdMessage))
+		{
+			UError = new UError(IdMessage, Message);
+		}
+
 		public UError UError { get; private set; }
 
 		/// <summary>

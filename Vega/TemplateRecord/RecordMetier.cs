@@ -62,6 +62,13 @@ namespace TemplateRecord
 
 		protected abstract string GetSQLTableName();
 
+		/// <summary>
+		/// Contexte donné par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext), avant son ouverture
+		/// </summary>
+		public virtual void SetBrowseContext(object Data)
+		{
+		}
+
 		protected virtual string GetTitleOnCreate()
 		{
 			return Text;

@@ -128,3 +128,35 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Monnaies et parités (ParamMonnaies, ParamMonnaiesModif, ParamPariteModif, MetierMonnaiesParites)
+CREATE TABLE IF NOT EXISTS monnaies (
+    no_monnaies   bigserial PRIMARY KEY,
+    nom           varchar(30) NOT NULL,
+    symbole       varchar(5),
+    code_int      varchar(3)
+);
+CREATE TABLE IF NOT EXISTS parites (
+    no_parites    bigserial PRIMARY KEY,
+    no_monnaies   bigint NOT NULL REFERENCES monnaies (no_monnaies) ON DELETE CASCADE,
+    date_validite date NOT NULL DEFAULT current_date,
+    parite        numeric(12,6) NOT NULL DEFAULT 1
+);
+
+-- Modes de règlement (ParamModeRegl, ParamModeReglModif, MetierReglement) ; flag 1 : mode réservé à VEGA
+CREATE TABLE IF NOT EXISTS reglement (
+    no_reglement  bigserial PRIMARY KEY,
+    type_reg      varchar(5) NOT NULL,
+    libelle       varchar(40),
+    libellecourt  varchar(15),
+    no_monnaies   bigint REFERENCES monnaies (no_monnaies),
+    comportement  integer NOT NULL DEFAULT 0,
+    flag          integer NOT NULL DEFAULT 0,
+    remiseaveugle boolean NOT NULL DEFAULT false
+);
+
+-- Types de règlement échéancier des fournisseurs (ParamTypeReglEcheancier, ParamTypeReglEcheancierModif, MetierRegEch)
+CREATE TABLE IF NOT EXISTS regech (
+    no_regech     bigserial PRIMARY KEY,
+    libelle       varchar(40)
+);

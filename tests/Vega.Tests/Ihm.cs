@@ -111,6 +111,31 @@ namespace Vega.Tests
 			return Liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[Colonne].Text).ToArray();
 		}
 
+		/// <summary>
+		/// Clique dans la cellule de la colonne sur la ligne dont la première colonne porte ce texte
+		/// </summary>
+		public static void Cocher(ListView Liste, string Texte, int Colonne)
+		{
+			ListViewItem ligne = Liste.Items.Cast<ListViewItem>().Single(i => i.Text == Texte);
+			System.Drawing.Rectangle r = ligne.SubItems[Colonne].Bounds;
+			var clic = new MouseEventArgs(MouseButtons.Left, 1, r.X + 4, r.Y + r.Height / 2, 0);
+			typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Liste, new object[] { clic });
+		}
+
+		/// <summary>
+		/// Laisse la main à la fenêtre jusqu'à ce que la condition soit remplie (10 s au plus)
+		/// </summary>
+		public static void Attendre(Func<bool> Condition)
+		{
+			var chrono = System.Diagnostics.Stopwatch.StartNew();
+			while (!Condition())
+			{
+				Assert.True(chrono.ElapsedMilliseconds < 10000, "Condition non remplie au bout de 10 s");
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+		}
+
 		public static void Selectionner(ListView Liste, int Colonne, string Texte)
 		{
 			ListViewItem ligne = Liste.Items.Cast<ListViewItem>().Single(i => i.SubItems[Colonne].Text == Texte);

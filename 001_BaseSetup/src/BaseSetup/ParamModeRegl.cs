@@ -6,36 +6,28 @@ using System.Collections.Generic;
 using Templates;
 
 using ConstEnum;
-using GestionCadencier;
-using Divers;
-using CachedListes;
-using Filters;
 
 using System.ComponentModel;
 
 using AvControl;
 using AvForm;
-using AvDataGridView;
 using AvSaisie;
 using IOLicence;
 
 using LoadResources;
-using AvTemplate;
-using LienSGBD;
 using LienSGBDM;
 using RepMetier;
 using RepGestionBase;
 using RepGestionSQL;
 using RepCommon;
 
-using utilitaires;
 using logger;
 using Browse;
 using Listes;
 using System.Drawing;
 using DesignProgress;
 using TemplateObjet;
-using ralrifen_GestionStock.Metier.BaseSetup;
+using piu_GestionStock.Metier.BaseSetup;
 using Parametre;
 
 namespace BaseSetup
@@ -86,7 +78,7 @@ namespace BaseSetup
         {
             if ((Convert.ToInt32(browse.GetCustomData((int)TCDRight.Cl_ed)) & (int)CTypeEnt.RegTout) != 0)
             {
-                throw new logger.UEG_Exception(16777256);
+                throw new RepCommon.UEG_Exception(16777256);
             }
         }
 
@@ -94,7 +86,7 @@ namespace BaseSetup
         {
             if ((Convert.ToInt32(browse.GetCustomData((int)TCDRight.Cl_ed)) & (int)CTypeEnt.RegTout) != 0)
             {
-                throw new logger.UEG_Exception(16777256);
+                throw new RepCommon.UEG_Exception(16777256);
             }
         }
 

@@ -5,30 +5,23 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LoadResources;
-using AvTemplate;
 using AvTextBox;
 using Browse;
 using ConstEnum;
-using ConstGraphe;
-using utilitaires;
 using logger;
-using LienSGBD;
 using IOLicence;
 using Listes;
-using GestionCadencier;
 
 using AvControl;
 using AvForm;
-using AvDataGridView;
 using AvSaisie;
-using Filters;
 
 using RepMetier;
 using RepGestionBase;
 using RepGestionSQL;
 using RepCommon;
 
-using ralrifen_GestionStock.Metier.BaseSetup;
+using piu_GestionStock.Metier.BaseSetup;
 
 namespace BaseSetup
 {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using LoadResources;
-using AvTemplate;
-using LienSGBD;
 using RepMetier;
 using RepGestionBase;
 using RepGestionSQL;
@@ -19,7 +17,7 @@ using RepCommon;
 
 using IOLicence;
 
-using ralrifen_GestionStock.Metier.BaseSetup;
+using piu_GestionStock.Metier.BaseSetup;
 using AvControl;
 using AvForm;
 using TemplateObjet;

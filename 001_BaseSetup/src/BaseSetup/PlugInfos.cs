@@ -28,6 +28,7 @@ namespace BaseSetup
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
+			string finances = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("F&inances") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -36,6 +37,8 @@ namespace BaseSetup
 				new VFormPluginEntry("paramFournisseur", achats + LoadPack.Translate("&Fournisseurs"), "", typeof(ParamFournisseurs)),
 				new VFormPluginEntry("paramContactFournisseur", achats + LoadPack.Translate("Contacts f&ournisseurs"), "", typeof(ParamContactFourn)),
 				new VFormPluginEntry("paramContactMarque", achats + LoadPack.Translate("Contacts m&arques"), "", typeof(ParamContactMarque)),
+				new VFormPluginEntry("paramModReg", finances + LoadPack.Translate("&Modes de règlement"), "", typeof(ParamModeRegl)),
+				new VFormPluginEntry("paramRegEch", finances + LoadPack.Translate("&Types de règlement échéancier"), "", typeof(ParamTypeReglEcheancier)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),

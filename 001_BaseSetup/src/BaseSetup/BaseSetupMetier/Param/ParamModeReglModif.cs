@@ -15,6 +15,7 @@ using piu_GestionStock.Metier.BaseSetup;
 
 using TemplateRecord;
 using AvTextBox;
+using LienSGBDM.UIs;
 using Listes;
 using VegaControl;
 using AvControl;

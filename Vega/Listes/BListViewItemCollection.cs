@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Listes
+{
+	/// <summary>
+	/// Les lignes d'une liste, dans leur ordre
+	/// </summary>
+	public class BListViewItemCollection : List<BListViewItem>
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Listes
+{
+	/// <summary>
+	/// Une liste va créer, modifier ou supprimer un enregistrement
+	/// </summary>
+	public delegate void EventData(object sender, BrowseEventDataArgs e);
+}
