@@ -160,3 +160,40 @@ CREATE TABLE IF NOT EXISTS regech (
     no_regech     bigserial PRIMARY KEY,
     libelle       varchar(40)
 );
+
+-- Images des fiches (SqlPhotosCollection.Diaporama : logo des sociétés, photos des classifications)
+CREATE SEQUENCE IF NOT EXISTS sequencephoto;
+CREATE TABLE IF NOT EXISTS photo (
+    no_photo         bigserial PRIMARY KEY,
+    no_sequencephoto bigint NOT NULL,
+    image            bytea NOT NULL
+);
+
+-- Sociétés (ParamSocietes, ParamSocietesModif, MetierSociete)
+CREATE TABLE IF NOT EXISTS societe (
+    no_societe       bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL,
+    adresse1         varchar(60),
+    adresse2         varchar(60),
+    adresse3         varchar(60),
+    code_postal      varchar(10),
+    ville            varchar(60),
+    no_pays          bigint REFERENCES pays (no_pays),
+    tel              varchar(20),
+    fax              varchar(20),
+    mail1            varchar(100),
+    web1             varchar(100),
+    siret            varchar(14),
+    code_naf         varchar(6),
+    tva_intra        varchar(20),
+    ordrecheque      varchar(60),
+    fact_lib         text,
+    codefsoc         varchar(3),
+    formejuridique   varchar(20),
+    capitalsocial    varchar(20),
+    rcs              varchar(40),
+    villedugreffe    varchar(40),
+    rm               varchar(40),
+    date_exercice    date,
+    no_sequencephoto bigint
+);

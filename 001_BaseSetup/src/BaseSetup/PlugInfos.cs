@@ -39,6 +39,7 @@ namespace BaseSetup
 				new VFormPluginEntry("paramContactMarque", achats + LoadPack.Translate("Contacts m&arques"), "", typeof(ParamContactMarque)),
 				new VFormPluginEntry("paramModReg", finances + LoadPack.Translate("&Modes de règlement"), "", typeof(ParamModeRegl)),
 				new VFormPluginEntry("paramRegEch", finances + LoadPack.Translate("&Types de règlement échéancier"), "", typeof(ParamTypeReglEcheancier)),
+				new VFormPluginEntry("paramSociete", finances + LoadPack.Translate("&Sociétés"), "", typeof(ParamSocietes)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),

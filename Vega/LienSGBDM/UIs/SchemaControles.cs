@@ -39,6 +39,9 @@ namespace LienSGBDM.UIs
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
+			Schema = 0,
+			Value = 0,
+			multiline = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
 			LED_MAJUSCULE = 1,
@@ -48,6 +51,8 @@ namespace LienSGBDM.UIs
 			NomDeVariable = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
+			/// <summary>Chaque mot commence par une majuscule</summary>
+			NomPropre = 4,
 		}
 
 		private string _Champs;
@@ -70,6 +75,8 @@ namespace LienSGBDM.UIs
 		{
 			if (_Affichage == TAffichage.PremiereLettreMajuscule && Text.Length > 0 && char.IsLower(Text[0]))
 				Text = char.ToUpper(Text[0]) + Text.Substring(1);
+			else if (_Affichage == TAffichage.NomPropre)
+				Text = System.Text.RegularExpressions.Regex.Replace(Text, @"(^|[\s'-])(\p{Ll})", m => m.Groups[1].Value + m.Groups[2].Value.ToUpper());
 			base.OnValidating(e);
 		}
 
