@@ -33,6 +33,9 @@ namespace AvTextBox
 			Marque = 2,
 			Monnaies = 3,
 			Monnaie = 3,
+			aPays = 0,
+			ttPays = 0,
+			banque = 4,
 		}
 
 		private class Definition
@@ -45,6 +48,7 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
 			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
@@ -125,6 +129,15 @@ namespace AvTextBox
 				return long.TryParse(_Choix, out n) ? n : 0;
 			}
 			set { Choix = value > 0 ? value.ToString() : ""; }
+		}
+
+		/// <summary>
+		/// La référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
 		}
 
 		/// <summary>

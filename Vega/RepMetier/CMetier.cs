@@ -115,6 +115,14 @@ namespace RepMetier
 			_Modifies.Clear();
 		}
 
+		/// <summary>
+		/// La valeur lue ou donnée du champ, si l'objet le connaît
+		/// </summary>
+		internal bool Valeur(string Champ, out object Valeur)
+		{
+			return _Valeurs.TryGetValue(Champ, out Valeur);
+		}
+
 		protected T Get<T>(string Champ)
 		{
 			object v;

@@ -99,7 +99,24 @@ namespace TemplateRecord
 			var trt = new Traitment();
 			trt.TraitmentProc += (Source, Stats) => _CMetier = ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
+			if (_CMetier != null)
+				RemplirSchema(Controls);
 			DataLoaded(_CMetier);
+		}
+
+		/// <summary>
+		/// Donne aux zones de texte liées à une colonne de la table (Champs) la valeur chargée de cette colonne
+		/// </summary>
+		private void RemplirSchema(ControlCollection Controles)
+		{
+			foreach (Control c in Controles)
+			{
+				var zone = c as SchemaTextBox;
+				object valeur;
+				if (zone != null && zone.FileSchema != null && zone.FileSchema == _TableSchema && !string.IsNullOrEmpty(zone.Champs) && _CMetier.Valeur(zone.Champs, out valeur))
+					zone.Text = System.Convert.ToString(valeur);
+				RemplirSchema(c.Controls);
+			}
 		}
 
 		/// <summary>

@@ -197,3 +197,25 @@ CREATE TABLE IF NOT EXISTS societe (
     date_exercice    date,
     no_sequencephoto bigint
 );
+
+-- Banques et comptes bancaires (ParamBanque, ParamBanqueModif, ParamCompteBanque, ParamCompteBanqueModif, MetierBanque, MetierCompteBanque)
+CREATE TABLE IF NOT EXISTS banque (
+    no_banque     bigserial PRIMARY KEY,
+    nom           varchar(60) NOT NULL,
+    adresse1      varchar(60),
+    adresse2      varchar(60),
+    adresse3      varchar(60),
+    code_postal   varchar(10),
+    ville         varchar(60),
+    no_pays       bigint REFERENCES pays (no_pays)
+);
+CREATE TABLE IF NOT EXISTS comptebanque (
+    no_comptebanque bigserial PRIMARY KEY,
+    nom             varchar(60) NOT NULL,
+    no_banque       bigint NOT NULL REFERENCES banque (no_banque),
+    domiciliation   varchar(60),
+    codebanque      varchar(5),
+    codeguichet     varchar(5),
+    numerocompte    varchar(11),
+    clerib          varchar(2)
+);

@@ -15,8 +15,8 @@ namespace Vega.Tests
 		public SocietesTests()
 		{
 			Ihm.Sql("DELETE FROM societe WHERE nom LIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM pays WHERE pays LIKE 'ZZTEST%'");
-			_Pays = (long)Ihm.Sql("INSERT INTO pays (pays, iso_3166a2) VALUES ('ZZTEST FRANCE', 'FR') RETURNING no_pays");
+			Ihm.Sql("DELETE FROM pays WHERE pays = 'ZZFIN FRANCE'");
+			_Pays = (long)Ihm.Sql("INSERT INTO pays (pays, iso_3166a2) VALUES ('ZZFIN FRANCE', 'FR') RETURNING no_pays");
 			Ouvrir("Paramètres|Finances|Sociétés");
 		}
 
@@ -43,7 +43,7 @@ namespace Vega.Tests
 			Ihm.Selectionner(_Browse, 0, "Zztest societe");
 			Saisir("Modifier", f =>
 			{
-				Assert.Equal("ZZTEST FRANCE", Ihm.Controle<AvRechFile>(f, "avPays1").Text);
+				Assert.Equal("ZZFIN FRANCE", Ihm.Controle<AvRechFile>(f, "avPays1").Text);
 				Ihm.Controle<TextBox>(f, "vTextBoxVille").Text = "LYON";
 				Ihm.Bouton(f, "OK").PerformClick();
 			});

@@ -40,6 +40,8 @@ namespace BaseSetup
 				new VFormPluginEntry("paramModReg", finances + LoadPack.Translate("&Modes de règlement"), "", typeof(ParamModeRegl)),
 				new VFormPluginEntry("paramRegEch", finances + LoadPack.Translate("&Types de règlement échéancier"), "", typeof(ParamTypeReglEcheancier)),
 				new VFormPluginEntry("paramSociete", finances + LoadPack.Translate("&Sociétés"), "", typeof(ParamSocietes)),
+				new VFormPluginEntry("paramBanque", finances + LoadPack.Translate("&Banques"), "", typeof(ParamBanque)),
+				new VFormPluginEntry("paramCompteBanque", finances + LoadPack.Translate("&Comptes bancaires"), "", typeof(ParamCompteBanque)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
