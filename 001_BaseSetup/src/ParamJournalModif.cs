@@ -11,7 +11,6 @@ using LienSGBDM;
 using LienSGBDM.UIs;
 using VegaControl;
 using Browse;
-using RepClient;
 using piu_GestionStock.Metier.BaseSetup;
 using RepCommon;
 using RepGestionBase;

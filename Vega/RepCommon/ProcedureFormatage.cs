@@ -29,6 +29,19 @@ namespace RepCommon
 			return (Texte(Code) == "" ? "" : Texte(Code) + " - ") + Texte(Nom) + (lieu == "" ? "" : " (" + lieu + ")");
 		}
 
+		/// <summary>
+		/// Présentation d'une valeur d'énumération lue en base (son numéro) : sa description
+		/// </summary>
+		public static class CEnum<T> where T : struct
+		{
+			public static string PEnum(IParamsValues UserParams, IDonneeTransform IDonneeTransform, object[] objects)
+			{
+				if (objects.Length == 0 || objects[0] == null || objects[0] is DBNull)
+					return "";
+				return TemplateObjet.EnumDescription.ReturnDescription(Enum.ToObject(typeof(T), objects[0]));
+			}
+		}
+
 		private static string Texte(object Valeur)
 		{
 			return Valeur == null || Valeur is DBNull ? "" : Convert.ToString(Valeur).Trim();

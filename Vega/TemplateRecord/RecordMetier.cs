@@ -79,6 +79,19 @@ namespace TemplateRecord
 			return Text;
 		}
 
+		/// <summary>
+		/// Types des saisies qui ont déjà créé un enregistrement pendant la session
+		/// </summary>
+		private static readonly System.Collections.Generic.HashSet<System.Type> _CreationsValidees = new System.Collections.Generic.HashSet<System.Type>();
+
+		/// <summary>
+		/// Une nouvelle création reprend les derniers choix : une saisie de ce type a déjà créé un enregistrement pendant la session
+		/// </summary>
+		protected bool GetIfWantToBeRecalled()
+		{
+			return _CreationsValidees.Contains(GetType());
+		}
+
 		protected virtual CMetier CreationMetier()
 		{
 			return null;
@@ -179,7 +192,10 @@ namespace TemplateRecord
 		{
 			_Reference = null;
 			OnOpeningCreation();
-			return Afficher(Proprietaire, GetTitleOnCreate());
+			if (!Afficher(Proprietaire, GetTitleOnCreate()))
+				return false;
+			_CreationsValidees.Add(GetType());
+			return true;
 		}
 
 		/// <summary>

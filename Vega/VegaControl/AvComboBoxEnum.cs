@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using TemplateObjet;
@@ -18,6 +19,12 @@ namespace VegaControl
 		public Color ForeColor_ligne1 { get; set; } = SystemColors.WindowText;
 		public Color ForeColor_ligne2 { get; set; } = SystemColors.WindowText;
 
+		public AvComboBoxEnum()
+		{
+			FormattingEnabled = true;
+			DropDownStyle = ComboBoxStyle.DropDownList;
+		}
+
 		/// <summary>
 		/// Nom du type de l'énumération proposée
 		/// </summary>
@@ -29,9 +36,21 @@ namespace VegaControl
 				_Enumeration = value ?? "";
 				Items.Clear();
 				if (_Enumeration != "")
-					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)))
+					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)).Cast<object>().Distinct())
 						Items.Add(v);
+				if (Items.Count > 0)
+					SelectedIndex = 0;
 			}
+		}
+
+		/// <summary>
+		/// Une valeur s'affiche par sa description
+		/// </summary>
+		protected override void OnFormat(ListControlConvertEventArgs e)
+		{
+			base.OnFormat(e);
+			if (e.ListItem is Enum)
+				e.Value = EnumDescription.ReturnDescription(e.ListItem);
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e)

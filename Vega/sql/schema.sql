@@ -219,3 +219,54 @@ CREATE TABLE IF NOT EXISTS comptebanque (
     numerocompte    varchar(11),
     clerib          varchar(2)
 );
+
+-- Magasins, dans la forme la plus simple que lisent les comptes et journaux de comptabilité (ProcedureFormatage.PMagasin)
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin    bigserial PRIMARY KEY,
+    code_depot    varchar(10),
+    nom           varchar(60) NOT NULL,
+    code_postal   varchar(10),
+    ville         varchar(60),
+    no_societe    bigint REFERENCES societe (no_societe)
+);
+
+-- Comptes et journaux de comptabilité (ParamCompta, ParamComptaModif, ParamJournal, ParamJournalModif, MetierCptCompte, MetierCptJournal)
+-- lien : RepCommon.LienCompta, sens : RepCommon.SensCompta, type : RepCommon.JournauxCompta ; caisse -1 : aucune
+CREATE TABLE IF NOT EXISTS cpt_compte (
+    no_cpt_compte    bigserial PRIMARY KEY,
+    compte           varchar(20) NOT NULL,
+    libelle          varchar(60),
+    lien             integer NOT NULL DEFAULT 0,
+    sens             integer NOT NULL DEFAULT 0,
+    no_societe       bigint REFERENCES societe (no_societe),
+    no_magasin       bigint REFERENCES magasin (no_magasin),
+    cpt_acomptetva   boolean NOT NULL DEFAULT false,
+    no_familleclient bigint,
+    no_fournisseur   bigint,
+    no_membre        bigint,
+    no_groupe_taxe   bigint
+);
+-- Mode de règlement lié à un compte (lien 'M')
+CREATE TABLE IF NOT EXISTS cpt_lie_mode_reglement (
+    no_compte_site    bigint NOT NULL REFERENCES cpt_compte (no_cpt_compte) ON DELETE CASCADE,
+    no_mode_reglement bigint NOT NULL,
+    lien              char(1) NOT NULL DEFAULT 'M'
+);
+-- Sous-familles liées à un compte
+CREATE TABLE IF NOT EXISTS cpt_compte_classification (
+    no_cpt_compte     bigint NOT NULL REFERENCES cpt_compte (no_cpt_compte) ON DELETE CASCADE,
+    no_classification bigint NOT NULL
+);
+CREATE OR REPLACE VIEW mode_reglement AS SELECT no_reglement AS no_mode_reglement, type_reg AS code FROM reglement;
+CREATE TABLE IF NOT EXISTS cpt_journal (
+    no_cpt_journal bigserial PRIMARY KEY,
+    codejournal    varchar(10) NOT NULL,
+    type           integer NOT NULL DEFAULT 0,
+    no_societe     bigint REFERENCES societe (no_societe),
+    no_magasin     bigint REFERENCES magasin (no_magasin),
+    caisse         integer NOT NULL DEFAULT -1
+);
+-- GROUP_CONCAT et IFNULL, que la liste des comptes emploie
+CREATE OR REPLACE FUNCTION ifnull(anyelement, anyelement) RETURNS anyelement AS 'SELECT COALESCE($1, $2)' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION group_concat_suite(text, text) RETURNS text AS 'SELECT CASE WHEN $1 IS NULL THEN $2 ELSE $1 || '','' || $2 END' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE AGGREGATE group_concat(text) (SFUNC = group_concat_suite, STYPE = text);

@@ -42,6 +42,8 @@ namespace BaseSetup
 				new VFormPluginEntry("paramSociete", finances + LoadPack.Translate("&Sociétés"), "", typeof(ParamSocietes)),
 				new VFormPluginEntry("paramBanque", finances + LoadPack.Translate("&Banques"), "", typeof(ParamBanque)),
 				new VFormPluginEntry("paramCompteBanque", finances + LoadPack.Translate("&Comptes bancaires"), "", typeof(ParamCompteBanque)),
+				new VFormPluginEntry("paramCompta", finances + LoadPack.Translate("Comptes de c&omptabilité"), "", typeof(ParamCompta)),
+				new VFormPluginEntry("paramJournal", finances + LoadPack.Translate("&Journaux de comptabilité"), "", typeof(ParamJournal)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),

@@ -95,7 +95,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone numérique liée à une colonne : ses bornes sont celles de la précision de la colonne
 	/// </summary>
-	public class SchemaNumericUpDown : NumericUpDown
+	public class SchemaNumericUpDown : VNumericUpDown
 	{
 		private string _Champs;
 		private FileSchema _FileSchema;
@@ -109,18 +109,6 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
-
-		/// <summary>
-		/// La valeur a changé
-		/// </summary>
-		public event EventHandler DataChanged;
-
-		protected override void OnValueChanged(EventArgs e)
-		{
-			base.OnValueChanged(e);
-			if (DataChanged != null)
-				DataChanged(this, e);
-		}
 
 		/// <summary>
 		/// Les valeurs négatives sont permises

@@ -6,6 +6,22 @@ namespace TemplateObjet.API
 	public static class FormatString
 	{
 		/// <summary>
+		/// Le nom présenté : chaque mot commence par une majuscule, le reste en minuscules
+		/// </summary>
+		public static string Style(string Texte)
+		{
+			return string.IsNullOrEmpty(Texte) ? "" : System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Texte.Trim().ToLower());
+		}
+
+		/// <summary>
+		/// Le prénom présenté : une majuscule au début et après chaque espace, tiret ou apostrophe
+		/// </summary>
+		public static string StylePrenom(string Texte)
+		{
+			return string.IsNullOrEmpty(Texte) ? "" : System.Text.RegularExpressions.Regex.Replace(Texte.Trim().ToLower(), @"(^|[\s'-])(\p{Ll})", m => m.Groups[1].Value + m.Groups[2].Value.ToUpper());
+		}
+
+		/// <summary>
 		/// Le texte coupé à la longueur maximale, sa fin remplacée par le caractère de suite
 		/// </summary>
 		public static string Trunc(string Texte, int LongueurMax, char Suite)

@@ -11,7 +11,6 @@ using RepMetier;
 using RepCommon;
 using VegaControl;
 using AvTextBox;
-using RepClient;
 using AvControl;
 using AvForm;
 using logger;
