@@ -17,11 +17,11 @@ namespace Vega.Tests
 		{
 			Ihm.Sql("DELETE FROM cpt_compte WHERE libelle LIKE 'ZZTEST%'");
 			Ihm.Sql("DELETE FROM cpt_journal WHERE codejournal LIKE 'Z%'");
-			Ihm.Sql("DELETE FROM magasin WHERE nom LIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM societe WHERE nom = 'ZZTEST COMPTA'");
+			Ihm.Sql("DELETE FROM magasin WHERE nom LIKE 'ZZCPT%'");
+			Ihm.Sql("DELETE FROM societe WHERE nom = 'ZZCPT COMPTA'");
 			Ihm.Sql("DELETE FROM reglement WHERE type_reg = 'ZCPT'");
-			_Societe = (long)Ihm.Sql("INSERT INTO societe (nom) VALUES ('ZZTEST COMPTA') RETURNING no_societe");
-			_Magasin = (long)Ihm.Sql("INSERT INTO magasin (code_depot, nom, ville, no_societe) VALUES ('ZM1', 'ZZTEST MAGASIN', 'LILLE', @p0) RETURNING no_magasin", _Societe);
+			_Societe = (long)Ihm.Sql("INSERT INTO societe (nom) VALUES ('ZZCPT COMPTA') RETURNING no_societe");
+			_Magasin = (long)Ihm.Sql("INSERT INTO magasin (code_depot, nom, ville, no_societe) VALUES ('ZM1', 'ZZCPT MAGASIN', 'LILLE', @p0) RETURNING no_magasin", _Societe);
 			_Reglement = (long)Ihm.Sql("INSERT INTO reglement (type_reg, libelle, libellecourt) VALUES ('ZCPT', 'ZZTEST ESPECES', 'ESP') RETURNING no_reglement");
 		}
 
@@ -43,7 +43,7 @@ namespace Vega.Tests
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM cpt_compte c JOIN cpt_lie_mode_reglement l ON (l.no_compte_site = c.no_cpt_compte AND l.no_mode_reglement = @p1) " +
 									"WHERE c.compte = '530000' AND c.no_magasin = @p0 AND c.no_societe IS NULL AND c.lien = 5 AND c.sens = 0", _Magasin, _Reglement));
 			Ihm.Selectionner(_Browse, 4, "ZZTEST CAISSE");
-			Assert.Contains("ZM1 - ZZTEST MAGASIN (LILLE)", Ihm.Lignes(_Browse, 1));
+			Assert.Contains("ZM1 - ZZCPT MAGASIN (LILLE)", Ihm.Lignes(_Browse, 1));
 			Assert.Contains("Mode de règlement", Ihm.Lignes(_Browse, 2));
 			Assert.Contains("Zcpt", Ihm.Lignes(_Browse, 5));
 
@@ -107,7 +107,7 @@ namespace Vega.Tests
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM cpt_journal WHERE codejournal = 'ZCA' AND no_societe = @p0 AND no_magasin IS NULL AND caisse = -1", _Societe));
-			Assert.Contains("Zztest Compta", Ihm.Lignes(_Browse, 1));
+			Assert.Contains("Zzcpt Compta", Ihm.Lignes(_Browse, 1));
 
 			Ihm.Selectionner(_Browse, 0, "ZCA");
 			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());
