@@ -79,7 +79,13 @@ namespace AvTextBox
 			Controls.Add(_Texte);
 			Controls.Add(_Bouton);
 			Height = 21;
-			_Texte.Validated += (s, e) => Rechercher();
+			_Texte.Validated += (s, e) =>
+			{
+				Rechercher();
+				EventHandler fin = ChoixNo > 0 ? AvValidated : AvNonValidated;
+				if (fin != null)
+					fin(this, EventArgs.Empty);
+			};
 			_Texte.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -107,6 +113,30 @@ namespace AvTextBox
 		{
 			_Condition = Condition ?? "";
 		}
+
+		/// <summary>
+		/// Condition de base de la recherche, comme SetSQLAddCondition ; "" pour aucune
+		/// </summary>
+		public void SetBaseModifier(string Condition)
+		{
+			SetSQLAddCondition(Condition);
+		}
+
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// Un enregistrement vient d'être choisi (par l'utilisateur ou par Choix)
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// L'utilisateur a quitté la recherche sur un enregistrement choisi, ou sans choix
+		/// </summary>
+		public event EventHandler AvValidated;
+		public event EventHandler AvNonValidated;
 
 		/// <summary>
 		/// Jointure ajoutée à la recherche ("LEFT JOIN ... ON (...)")
@@ -168,9 +198,14 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
+			bool change = (No ?? "") != _Choix;
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+			if (change && DataChanged != null)
+				DataChanged(this, EventArgs.Empty);
+			if (_Choix != "" && DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
 		}
 
 		/// <summary>

@@ -67,6 +67,11 @@ namespace Browse
 		public bool AutorisationDeModification { get; set; }
 
 		/// <summary>
+		/// La liste vient d'être construite
+		/// </summary>
+		public event EventBrowse ApresConstructionListe;
+
+		/// <summary>
 		/// L'utilisateur a coché ou décoché les cases des lignes
 		/// </summary>
 		public event EventHandler<EventArgsCheckBox> EvCheckBoxChange;
@@ -178,6 +183,8 @@ namespace Browse
 			Items.AddRange(lignes.ToArray());
 			EndUpdate();
 			OnApresGenerationList();
+			if (ApresConstructionListe != null)
+				ApresConstructionListe(this, new EventBrowseArgs());
 		}
 
 		/// <summary>

@@ -39,6 +39,19 @@ namespace LoadResources
 		}
 
 		/// <summary>
+		/// Culture de l'utilisateur, modifiable (ses formats de nombres et de monnaie)
+		/// </summary>
+		public static CultureInfo CurrentCulture { get; } = (CultureInfo)CultureInfo.GetCultureInfo("fr-FR").Clone();
+
+		/// <summary>
+		/// Traduit le format puis le remplit avec les arguments, dans la culture donnée
+		/// </summary>
+		public static string StringLangFormat(CultureInfo Culture, string Format, params object[] Args)
+		{
+			return string.Format(Culture, Translate(Format), Args);
+		}
+
+		/// <summary>
 		/// Retourne le texte du message numéroté de la ressource
 		/// </summary>
 		public static string Message(int IdMessage)

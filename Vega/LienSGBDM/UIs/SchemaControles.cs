@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using RepGestionSQL;
 using VegaControl;
@@ -109,6 +110,19 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
+
+		/// <summary>
+		/// La valeur en nombre à virgule flottante
+		/// </summary>
+		public double ValueDouble { get { return (double)Value; } set { Value = (decimal)value; } }
+
+		/// <summary>
+		/// La sélection dans le texte de la zone
+		/// </summary>
+		public int SelectionStart { get { return _Texte == null ? 0 : _Texte.SelectionStart; } set { if (_Texte != null) _Texte.SelectionStart = value; } }
+		public int SelectionLength { get { return _Texte == null ? 0 : _Texte.SelectionLength; } set { if (_Texte != null) _Texte.SelectionLength = value; } }
+
+		private TextBox _Texte { get { return Controls.OfType<TextBox>().FirstOrDefault(); } }
 
 		/// <summary>
 		/// Les valeurs négatives sont permises

@@ -38,6 +38,9 @@ namespace piu_Systeme.Parametre
 		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
 		public string PaysDefaut { get; set; } = "";
 
+		/// <summary>Nombre de décimales des montants</summary>
+		public int TailleDecimal { get; set; } = 2;
+
 		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
 		public bool CreaFourMarqAssocie { get; set; }
 

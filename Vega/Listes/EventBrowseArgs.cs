@@ -1,0 +1,11 @@
+using System;
+
+namespace Listes
+{
+	/// <summary>
+	/// Arguments de EventBrowse
+	/// </summary>
+	public class EventBrowseArgs : EventArgs
+	{
+	}
+}
