@@ -40,6 +40,42 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
+		/// Exécute un travail sur la base pour la fenêtre, puis sa suite dans le fil de la fenêtre
+		/// </summary>
+		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite)
+		{
+			Action(Owner, Travail, Suite, null, false);
+		}
+
+		/// <summary>
+		/// Exécute un travail sur la base pour la fenêtre, puis sa suite dans le fil de la fenêtre ;
+		/// une erreur du travail est remise à Erreur (sinon affichée), et la suite n'est pas appelée
+		/// </summary>
+		/// <param name="Attendre">Le travail est fait avant le retour (sinon en arrière-plan)</param>
+		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite, Action<Exception> Erreur, bool Attendre)
+		{
+			var trt = new DesignProgress.Traitment();
+			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
+			trt.TraitmentComplete += (DesignProgress.Traitment Source, Exception Error, ref bool Traitee) =>
+			{
+				if (Error == null)
+				{
+					if (Suite != null)
+						Suite(Source);
+				}
+				else if (Erreur != null)
+				{
+					Erreur(Error);
+					Traitee = true;
+				}
+			};
+			if (Attendre)
+				trt.Execute(Owner);
+			else
+				trt.BeginExecute(Owner);
+		}
+
+		/// <summary>
 		/// Adresse de la base décrite par une chaîne de connexion Npgsql
 		/// </summary>
 		public static VNWURL Adresse(string ChaineConnexion)

@@ -25,6 +25,35 @@ namespace Listes
 		public ColumnCasing FormatChamp { get; set; }
 
 		/// <summary>
+		/// Alignement du texte des cellules
+		/// </summary>
+		public ContentAlignment ColAlign
+		{
+			get { return TextAlign == HorizontalAlignment.Right ? ContentAlignment.MiddleRight : TextAlign == HorizontalAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft; }
+			set { TextAlign = (value & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? HorizontalAlignment.Right : (value & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0 ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
+		}
+
+		private int _LargeurVisible;
+
+		/// <summary>
+		/// La colonne est cachée (largeur nulle) ; montrée, elle reprend sa largeur
+		/// </summary>
+		public bool NonVisible
+		{
+			get { return Width == 0 && _LargeurVisible > 0; }
+			set
+			{
+				if (value && Width > 0)
+				{
+					_LargeurVisible = Width;
+					Width = 0;
+				}
+				else if (!value && Width == 0 && _LargeurVisible > 0)
+					Width = _LargeurVisible;
+			}
+		}
+
+		/// <summary>
 		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
 		/// </summary>
 		public System.Func<object, string> FormatAuto { get; set; }

@@ -169,6 +169,14 @@ namespace TemplateRecord
 			return null;
 		}
 
+		/// <summary>
+		/// Priorité des écritures de la saisie auprès de la base
+		/// </summary>
+		protected virtual RepCommon.Constantes.RepPriorities GetOpPriority()
+		{
+			return RepCommon.Constantes.RepPriorities.Normal;
+		}
+
 		protected virtual void WritingData(Traitment WritingTraitment, object Data)
 		{
 			_CMetier.Enregistrer(new ContexteFrontEnd(WritingTraitment));

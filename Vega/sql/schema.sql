@@ -270,3 +270,27 @@ CREATE TABLE IF NOT EXISTS cpt_journal (
 CREATE OR REPLACE FUNCTION ifnull(anyelement, anyelement) RETURNS anyelement AS 'SELECT COALESCE($1, $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION group_concat_suite(text, text) RETURNS text AS 'SELECT CASE WHEN $1 IS NULL THEN $2 ELSE $1 || '','' || $2 END' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE AGGREGATE group_concat(text) (SFUNC = group_concat_suite, STYPE = text);
+
+-- Groupes de taxe, leurs taxes par pays et leurs taux datés (ParamTaxes, ParamGroupe_TaxeModif, avTauxTaxe, ParamTauxTaxeModif,
+-- MetierGroupeTaxe) ; ordre 1 : TVA, 10 : taxe fédérale ; taux en fraction (0.2 : 20 %) ; quarantaine 1 : retiré
+CREATE TABLE IF NOT EXISTS groupe_taxe (
+    no_groupe_taxe bigserial PRIMARY KEY,
+    libelle        varchar(40) NOT NULL,
+    code_tva       integer NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS taxe (
+    no_taxe        bigserial PRIMARY KEY,
+    no_groupe_taxe bigint NOT NULL REFERENCES groupe_taxe (no_groupe_taxe) ON DELETE CASCADE,
+    no_pays        bigint NOT NULL,
+    ordre          integer NOT NULL DEFAULT 1,
+    quarantaine    integer NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS tauxtaxe (
+    no_tauxtaxe    bigserial PRIMARY KEY,
+    no_taxe        bigint NOT NULL REFERENCES taxe (no_taxe) ON DELETE CASCADE,
+    date_debut     date NOT NULL,
+    date_fin       date NOT NULL,
+    taux           numeric(10,6) NOT NULL DEFAULT 0,
+    taux2          numeric(10,6) NOT NULL DEFAULT 0,
+    quarantaine    integer NOT NULL DEFAULT 0
+);

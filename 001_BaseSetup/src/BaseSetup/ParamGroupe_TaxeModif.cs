@@ -13,7 +13,6 @@ using RepGestionBase.Replication;
 using RepGestionSQL;
 
 using static piu_GestionStock.Metier.BaseSetup.MetierGroupeTaxe;
-using static TemplateObjet.TemplateDb;
 
 namespace BaseSetup
 {
@@ -104,7 +103,7 @@ namespace BaseSetup
 		//A commenter, déclaré en override pour mettre Le titre de la fenêtre de saisie en modification
 		protected override string GetTitleOnUpdate()
 		{
-			return LoadPack.Translate("Création d'un groupe de taxe");
+			return LoadPack.Translate("Modification d'un groupe de taxe");
 		}
 		
 		private string _No_Pays = "";
@@ -395,7 +394,7 @@ namespace BaseSetup
 							AvForm.VCtrlHotSpot hs1 = new AvForm.VCtrlHotSpot(vTextBoxLibelle, 150994945);
 							break;
 						case ErreursMetier.CodeTVAExistant:
-							AvForm.VCtrlHotSpot hs2 = new AvForm.VCtrlHotSpot(vTextBoxLibelle, 150995077);
+							AvForm.VCtrlHotSpot hs2 = new AvForm.VCtrlHotSpot(vNumericUpDown1, 150995077);
 							break;
 					}
 				}

@@ -5,8 +5,6 @@ using Listes;
 using RepCommon;
 using VegaControl;
 using VegaControl.Templates;
-using VegaControl.Utilitaires;
-using Parametrage.Donnees;
 using piu_GestionStock.Metier.BaseSetup;
 using RepGestionBase.Replication;
 

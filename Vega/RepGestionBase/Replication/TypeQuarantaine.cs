@@ -7,5 +7,7 @@ namespace RepGestionBase.Replication
 	{
 		/// <summary>La ligne n'est pas en quarantaine</summary>
 		NonDefini = 0,
+		/// <summary>La ligne est retirée : elle ne compte plus, mais reste pour la réplication</summary>
+		Supprimee = 1,
 	}
 }

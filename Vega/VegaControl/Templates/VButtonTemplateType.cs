@@ -5,8 +5,9 @@ namespace VegaControl.Templates
 	/// </summary>
 	public enum VButtonTemplateType
 	{
-		Creer,
-		Modifier,
-		Supprimer,
+		Creer = 0,
+		Ajouter = 0,
+		Modifier = 1,
+		Supprimer = 2,
 	}
 }

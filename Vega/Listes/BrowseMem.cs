@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Listes;
 using RepGestionBase.Replication;
 
-namespace Browse
+namespace Listes
 {
 	/// <summary>
 	/// Liste d'objets tenus en mémoire : AppelLigneParLigne remplit chaque ligne (ses valeurs, puis sa référence
@@ -30,6 +29,19 @@ namespace Browse
 				_Liste = value ?? new List<T>();
 				Afficher();
 			}
+		}
+
+		/// <summary>
+		/// Bouton qui duplique la ligne sélectionnée, null sans duplication
+		/// </summary>
+		public System.Windows.Forms.Button BClone { get; set; }
+
+		/// <summary>
+		/// Remplit la liste tout de suite, dans le fil de l'appelant
+		/// </summary>
+		public void GeneListeNonThread()
+		{
+			GeneListe();
 		}
 
 		public override void GeneListe()
