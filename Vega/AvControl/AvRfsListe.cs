@@ -25,7 +25,7 @@ namespace AvControl
 		public AvRfsListe()
 		{
 			Size = new Size(350, 120);
-			_Recherche.Filtre = new object[] { 0, "" };
+			_Recherche.Filtre = new object[] { 0, "c.use = 1" };
 			_Ajouter.Location = new Point(Width - 145, 0);
 			_Retirer.Location = new Point(Width - 70, 0);
 			_Recherche.Width = Width - 150;

@@ -45,6 +45,11 @@ namespace AvTextBox
 			famille_client = 9,
 			Membre = 10,
 			classification = 11,
+			etiquetage = 12,
+			saison = 13,
+			nomencla = 7,
+			grille_taille = 14,
+			informations_site_internet = 15,
 		}
 
 		private class Definition
@@ -63,6 +68,10 @@ namespace AvTextBox
 			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
 			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
 			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
+			{ table.etiquetage, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
+			{ table.saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.grille_taille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
+			{ table.informations_site_internet, new Definition { Table = "informations_site_internet", Cle = "no_informations_site_internet", Libelle = "nom" } },
 			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
@@ -131,6 +140,11 @@ namespace AvTextBox
 		/// Un enregistrement vient d'être choisi (par l'utilisateur ou par Choix)
 		/// </summary>
 		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Un enregistrement vient d'être choisi dans la liste ouverte par le bouton
+		/// </summary>
+		public event ManagingParent.SelectEventHandler ApresSelectionParBouton;
 
 		/// <summary>
 		/// L'utilisateur a quitté la recherche sur un enregistrement choisi, ou sans choix
@@ -263,6 +277,8 @@ namespace AvTextBox
 
 		private void Parcourir()
 		{
+			if (Def.Fenetre == null)
+				return;
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;
@@ -271,7 +287,11 @@ namespace AvTextBox
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
+				{
 					Choix = liste.ChoixReference;
+					if (ApresSelectionParBouton != null)
+						ApresSelectionParBouton(this, new Listes.BrowseEventDataArgs { BrowseContext = Choix });
+				}
 				else
 					_Texte.Text = _Libelle;
 			}

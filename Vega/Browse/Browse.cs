@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LienSGBDM;
 using LoadResources;
 using Listes;
+using System.Drawing;
 using RepCommon;
 using RepGestionSQL;
 using TemplateObjet;
@@ -65,6 +66,31 @@ namespace Browse
 		/// Les enregistrements de la liste peuvent être modifiés
 		/// </summary>
 		public bool AutorisationDeModification { get; set; }
+
+		/// <summary>
+		/// Ordre des lignes ; vide pour la première colonne
+		/// </summary>
+		public string SqlAddOrder { get; set; }
+
+		/// <summary>
+		/// Le nombre de lignes lues est limité
+		/// </summary>
+		public bool ActiveLimite { get; set; }
+
+		/// <summary>
+		/// Un clic sur un en-tête trie la liste
+		/// </summary>
+		public bool HeaderCliquable { get; set; }
+
+		/// <summary>
+		/// Place de chaque ligne dans l'arbre, tiré des valeurs de la colonne TreeColumn
+		/// </summary>
+		public PTreeFormat TreeFormat { get; set; }
+
+		/// <summary>
+		/// Toutes les lignes de l'arbre, affichées ou cachées sous un nœud fermé
+		/// </summary>
+		private readonly BListViewItemCollection _Arbre = new BListViewItemCollection();
 
 		/// <summary>
 		/// La liste vient d'être construite
@@ -136,7 +162,7 @@ namespace Browse
 				return "SELECT " + string.Join(", ", new[] { SqlChampDeReference }.Concat(Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)).Concat(Expressions(SqlAddColSelect))) +
 					   " FROM " + SqlAddTable +
 					   (string.IsNullOrEmpty(SqlAddWhere) ? "" : " WHERE " + SqlAddWhere) +
-					   " ORDER BY 2";
+					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
 			}
 		}
 
@@ -165,6 +191,7 @@ namespace Browse
 						ligne.data[i].Valeurs = valeurs;
 					}
 					ligne.data[colonnes.Length].donnee = ligne.Tag;
+					Placer(ligne, lignes);
 					ligne.DonneesAjoutees = new object[nbAjoutees];
 					for (int j = 0; j < nbAjoutees; j++)
 						ligne.DonneesAjoutees[j] = lu.IsDBNull(pos + j) ? null : lu.GetValue(pos + j);
@@ -178,6 +205,13 @@ namespace Browse
 			using (var trt = new ProgressTraitment(LString.From("Chargement de la liste"), null, null))
 				lecteur.Execute(trt);
 
+			_Arbre.Clear();
+			if (TreeColumn != null && TreeFormat != null)
+			{
+				_Arbre.AddRange(lignes);
+				foreach (BListViewItem l in lignes)
+					Afficher(l);
+			}
 			BeginUpdate();
 			Items.Clear();
 			Items.AddRange(lignes.ToArray());
@@ -185,6 +219,52 @@ namespace Browse
 			OnApresGenerationList();
 			if (ApresConstructionListe != null)
 				ApresConstructionListe(this, new EventBrowseArgs());
+		}
+
+		/// <summary>
+		/// Place la ligne dans l'arbre, sous le dernier nœud moins profond lu avant elle
+		/// </summary>
+		private void Placer(BListViewItem Ligne, BListViewItemCollection Precedentes)
+		{
+			int i = Columns.Cast<BColumnHeader>().ToList().IndexOf(TreeColumn);
+			if (i < 0 || TreeFormat == null)
+				return;
+			object[] refs, quarantaines;
+			object[] libelles = TreeFormat(this, Ligne.data[i].Valeurs, out refs, out quarantaines);
+			int profondeur = Array.FindLastIndex(libelles, l => l != null);
+			Ligne.NiveauAbs = profondeur;
+			Ligne.data[i].donnee = libelles[profondeur];
+			Ligne.data[i].Valeurs = null;
+			Ligne.Rafraichir = AfficherArbre;
+			for (int j = Precedentes.Count - 1; j >= 0; j--)
+				if (Precedentes[j].NiveauAbs < profondeur)
+				{
+					Ligne.Node = Precedentes[j];
+					Ligne.Node.AEnfants = true;
+					break;
+				}
+			string quarantaine = quarantaines != null && profondeur < quarantaines.Length ? Convert.ToString(quarantaines[profondeur]) : "0";
+			if (quarantaine != "" && quarantaine != "0")
+				Ligne.ForeColor = ColorDisable;
+		}
+
+		/// <summary>
+		/// Affiche les lignes de l'arbre dont les ancêtres sont ouverts
+		/// </summary>
+		private void AfficherArbre()
+		{
+			object selection = ReferenceSelectionnee;
+			BeginUpdate();
+			Items.Clear();
+			foreach (BListViewItem l in _Arbre)
+			{
+				Afficher(l);
+				if (l.Visible)
+					Items.Add(l);
+			}
+			foreach (BListViewItem l in Items)
+				l.Selected = selection != null && Equals(l.Tag, selection);
+			EndUpdate();
 		}
 
 		/// <summary>
@@ -201,6 +281,8 @@ namespace Browse
 				string texte = colonne.procStyle != null ? colonne.procStyle(null, null, valeurs) : Formate(colonne, Ligne.data[i].donnee);
 				if (colonne.CheckBox)
 					texte = (Ligne.data[i].Check == CheckState.Checked ? "\u2611 " : "\u2610 ") + texte;
+				if (colonne == TreeColumn && Ligne.NiveauAbs > 0)
+					texte = new string(' ', 4 * (Ligne.NiveauAbs - 1)) + (Ligne.AEnfants ? (Ligne.Niveau < 0 ? "[+] " : "[-] ") : "    ") + texte;
 				ListViewItem.ListViewSubItem cellule = Ligne.SubItems[i];
 				cellule.Text = texte;
 				if (colonne.ColFont != null)
@@ -220,6 +302,11 @@ namespace Browse
 			if (ligne == null || info.SubItem == null)
 				return;
 			int i = ligne.SubItems.IndexOf(info.SubItem);
+			if (i >= 0 && i < Columns.Count && Columns[i] == TreeColumn && ligne.AEnfants && e.X - info.SubItem.Bounds.X < 8 * (ligne.NiveauAbs + 2))
+			{
+				ligne.Basculer(ligne.Niveau > 0);
+				return;
+			}
 			var colonne = i >= 0 && i < Columns.Count ? Columns[i] as BrowseColumnHeader : null;
 			if (colonne == null || !colonne.CheckBox)
 				return;
@@ -227,6 +314,22 @@ namespace Browse
 			Afficher(ligne);
 			if (EvCheckBoxChange != null)
 				EvCheckBoxChange(this, new EventArgsCheckBox(new[] { ligne }));
+		}
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public bool SelectValide()
+		{
+			return SelectedItem != null;
+		}
+
+		/// <summary>
+		/// La référence de la ligne sélectionnée, en tête du tableau ; vide sans sélection
+		/// </summary>
+		public object[] GetSelectedNoInterne()
+		{
+			return SelectedItem == null ? new object[0] : new[] { SelectedItem.Tag };
 		}
 
 		/// <summary>

@@ -20,5 +20,10 @@ namespace LienSGBDM
 		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
 		{
 		}
+
+		/// <summary>
+		/// Les paramètres de l'utilisateur connecté
+		/// </summary>
+		public TemplateObjet.ParamsControl.IParamsValues UserParams { get { return Parametre.CurrentUser.Params; } }
 	}
 }

@@ -40,18 +40,18 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// Exécute un travail sur la base pour la fenêtre, puis sa suite dans le fil de la fenêtre
+		/// Exécute un travail sur la base pour la fenêtre, puis sa suite, avant de rendre la main
 		/// </summary>
 		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite)
 		{
-			Action(Owner, Travail, Suite, null, false);
+			Action(Owner, Travail, Suite, null, true);
 		}
 
 		/// <summary>
 		/// Exécute un travail sur la base pour la fenêtre, puis sa suite dans le fil de la fenêtre ;
 		/// une erreur du travail est remise à Erreur (sinon affichée), et la suite n'est pas appelée
 		/// </summary>
-		/// <param name="Attendre">Le travail est fait avant le retour (sinon en arrière-plan)</param>
+		/// <param name="Attendre">Le travail est fait avant le retour (sinon en arrière-plan, quand la fenêtre est affichée)</param>
 		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite, Action<Exception> Erreur, bool Attendre)
 		{
 			var trt = new DesignProgress.Traitment();
@@ -69,7 +69,7 @@ namespace LienSGBDM
 					Traitee = true;
 				}
 			};
-			if (Attendre)
+			if (Attendre || Owner == null || !Owner.IsHandleCreated)
 				trt.Execute(Owner);
 			else
 				trt.BeginExecute(Owner);

@@ -105,9 +105,19 @@ namespace Listes
 	{
 		private readonly ListColumnHeader _Colonnes;
 
+		/// <summary>
+		/// La ligne sélectionnée a changé
+		/// </summary>
+		public delegate void PSelectedIndexChanged(object sender, System.EventArgs e);
+
+		public new event PSelectedIndexChanged SelectedIndexChanged;
+
+		private readonly BListViewItemCollection _Lignes;
+
 		public BListView()
 		{
 			_Colonnes = new ListColumnHeader(this);
+			_Lignes = new BListViewItemCollection(base.Items);
 			View = View.Details;
 			FullRowSelect = true;
 			HideSelection = false;
@@ -115,6 +125,37 @@ namespace Listes
 		}
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
+
+		/// <summary>
+		/// Les lignes affichées
+		/// </summary>
+		public new BListViewItemCollection Items { get { return _Lignes; } }
+
+		/// <summary>
+		/// La ligne sélectionnée, ou null
+		/// </summary>
+		public BListViewItem SelectedItem { get { return SelectedItems.Count > 0 ? SelectedItems[0] as BListViewItem : null; } }
+
+		/// <summary>
+		/// Le rang de la ligne sélectionnée, -1 pour aucune
+		/// </summary>
+		public int Selected
+		{
+			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+			set
+			{
+				SelectedItems.Clear();
+				if (value >= 0 && value < _Lignes.Count)
+					_Lignes[value].Selected = true;
+			}
+		}
+
+		protected override void OnSelectedIndexChanged(System.EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (SelectedIndexChanged != null)
+				SelectedIndexChanged(this, e);
+		}
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }

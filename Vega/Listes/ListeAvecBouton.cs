@@ -91,6 +91,14 @@ namespace Listes
 			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
+		/// <summary>
+		/// Crée un enregistrement, comme le bouton Créer
+		/// </summary>
+		public void AppelCreation(object sender)
+		{
+			Creer();
+		}
+
 		public void Creer()
 		{
 			object contexte;

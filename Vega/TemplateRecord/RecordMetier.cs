@@ -43,6 +43,11 @@ namespace TemplateRecord
 		protected ToolTip vToolTip = new ToolTip();
 
 		/// <summary>
+		/// La saisie crée un nouvel enregistrement
+		/// </summary>
+		protected bool IsInCreation { get; private set; }
+
+		/// <summary>
 		/// La fenêtre qui porte la saisie peut être redimensionnée
 		/// </summary>
 		public bool ParentResizable { get; set; }
@@ -199,6 +204,7 @@ namespace TemplateRecord
 		public bool OuvrirCreation(IWin32Window Proprietaire)
 		{
 			_Reference = null;
+			IsInCreation = true;
 			OnOpeningCreation();
 			if (!Afficher(Proprietaire, GetTitleOnCreate()))
 				return false;
@@ -213,6 +219,7 @@ namespace TemplateRecord
 		public bool OuvrirModification(IWin32Window Proprietaire, object Reference)
 		{
 			_Reference = Reference;
+			IsInCreation = false;
 			OnOpeningUpdate();
 			return Afficher(Proprietaire, GetTitleOnUpdate());
 		}

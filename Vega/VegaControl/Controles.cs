@@ -27,6 +27,18 @@ namespace VegaControl
 		public bool ForceColor { get; set; }
 		public bool SupportTransparency { get; set; }
 		public string TextInterieur { get; set; }
+
+		/// <summary>
+		/// Le texte a changé
+		/// </summary>
+		public event System.EventHandler DataChanged;
+
+		protected override void OnTextChanged(System.EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
 	}
 
 	public class VCheckBox : CheckBox

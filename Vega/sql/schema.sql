@@ -294,3 +294,87 @@ CREATE TABLE IF NOT EXISTS tauxtaxe (
     taux2          numeric(10,6) NOT NULL DEFAULT 0,
     quarantaine    integer NOT NULL DEFAULT 0
 );
+
+-- Saisons, étiquettes, grilles de tailles et sites internet, dans la forme la plus simple que lit la classification
+CREATE TABLE IF NOT EXISTS saison (
+    no_saison        bigserial PRIMARY KEY,
+    libelle          varchar(40) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS etiquette (
+    no_etiquette     bigserial PRIMARY KEY,
+    libelle          varchar(40) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS grille_taille (
+    no_grille_taille bigserial PRIMARY KEY,
+    libelle          varchar(40) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS informations_site_internet (
+    no_informations_site_internet bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL
+);
+
+-- Classification des articles : rayons, familles, sous-familles (ParamRFS, ParamRFSRFSModif, MetierClassification).
+-- t_coderef (le code complet : celui du parent suivi du sien) et t_niveau (1 au rayon) sont tenus par la base.
+CREATE TABLE IF NOT EXISTS classification (
+    no_classification      bigserial PRIMARY KEY,
+    no_classification_lien bigint REFERENCES classification (no_classification),
+    code                   varchar(10) NOT NULL DEFAULT '',
+    t_coderef              varchar(60) NOT NULL DEFAULT '',
+    t_niveau               integer NOT NULL DEFAULT 1,
+    libelle                varchar(60),
+    libellecourt           varchar(20),
+    hscode                 varchar(20),
+    options                text,
+    terminal               boolean NOT NULL DEFAULT false,
+    protected              boolean NOT NULL DEFAULT false,
+    quarantaine            integer NOT NULL DEFAULT 0,
+    use                    integer NOT NULL DEFAULT 1,
+    no_groupe_taxe         bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison              bigint REFERENCES saison (no_saison),
+    no_etiquette           bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille       bigint REFERENCES grille_taille (no_grille_taille)
+);
+-- Informations d'une classification sur un site internet
+CREATE TABLE IF NOT EXISTS si_classification (
+    no_classification             bigint NOT NULL REFERENCES classification (no_classification) ON DELETE CASCADE,
+    no_informations_site_internet bigint NOT NULL REFERENCES informations_site_internet (no_informations_site_internet),
+    libelle                       varchar(60),
+    description                   text,
+    summary                       text,
+    ordre                         integer NOT NULL DEFAULT 0,
+    no_sequencephoto              bigint,
+    PRIMARY KEY (no_classification, no_informations_site_internet)
+);
+CREATE OR REPLACE FUNCTION classification_coderef() RETURNS trigger AS $$
+DECLARE
+    parent classification%ROWTYPE;
+BEGIN
+    IF NEW.no_classification_lien IS NULL THEN
+        NEW.t_coderef := rtrim(NEW.code);
+        NEW.t_niveau := 1;
+    ELSE
+        SELECT * INTO parent FROM classification WHERE no_classification = NEW.no_classification_lien;
+        NEW.t_coderef := rtrim(parent.t_coderef) || rtrim(NEW.code);
+        NEW.t_niveau := parent.t_niveau + 1;
+    END IF;
+    RETURN NEW;
+END $$ LANGUAGE plpgsql;
+CREATE OR REPLACE TRIGGER classification_coderef BEFORE INSERT OR UPDATE ON classification FOR EACH ROW EXECUTE FUNCTION classification_coderef();
+CREATE OR REPLACE FUNCTION classification_enfants() RETURNS trigger AS $$
+BEGIN
+    IF NEW.t_coderef IS DISTINCT FROM OLD.t_coderef THEN
+        UPDATE classification SET code = code WHERE no_classification_lien = NEW.no_classification;
+    END IF;
+    RETURN NULL;
+END $$ LANGUAGE plpgsql;
+CREATE OR REPLACE TRIGGER classification_enfants AFTER UPDATE ON classification FOR EACH ROW EXECUTE FUNCTION classification_enfants();
+-- Les libellés d'une classification et de ses ancêtres, du rayon à elle
+CREATE OR REPLACE FUNCTION getnomclassification(bigint) RETURNS text[] AS $$
+    WITH RECURSIVE chemin (no, lien, libelle, niveau) AS (
+        SELECT no_classification, no_classification_lien, libelle, t_niveau FROM classification WHERE no_classification = $1
+        UNION ALL
+        SELECT c.no_classification, c.no_classification_lien, c.libelle, c.t_niveau FROM classification c JOIN chemin ON (c.no_classification = chemin.lien))
+    SELECT array_agg(rtrim(libelle) ORDER BY niveau) FROM chemin
+$$ LANGUAGE sql STABLE;
+-- Une classification présentée par son code complet et ses libellés
+CREATE OR REPLACE FUNCTION classlibelle(text, text) RETURNS text AS 'SELECT upper(rtrim($1)) || '' '' || $2' LANGUAGE sql IMMUTABLE;

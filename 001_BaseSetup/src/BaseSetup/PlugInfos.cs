@@ -46,6 +46,7 @@ namespace BaseSetup
 				new VFormPluginEntry("paramJournal", finances + LoadPack.Translate("&Journaux de comptabilité"), "", typeof(ParamJournal)),
 				new VFormPluginEntry("paramParite", finances + LoadPack.Translate("Mo&nnaies et parités"), "", typeof(ParamMonnaies)),
 				new VFormPluginEntry("paramMonnaies", finances + LoadPack.Translate("T&axes"), "", typeof(ParamTaxes)),
+				new VFormPluginEntry("paramRFS", LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Articles") + "|" + LoadPack.Translate("&Classification"), "", typeof(ParamRFS)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),

@@ -5,5 +5,9 @@ namespace TemplateObjet.ParamsControl
 	/// </summary>
 	public interface IParamsValues
 	{
+		/// <summary>
+		/// Comportement du poste de l'utilisateur
+		/// </summary>
+		piu_Systeme.Parametre.Comportement LocalComportement { get; }
 	}
 }

@@ -3,7 +3,7 @@ namespace piu_Systeme.Parametre
 	/// <summary>
 	/// Paramètres de l'utilisateur connecté
 	/// </summary>
-	public class MetierParametre
+	public class MetierParametre : TemplateObjet.ParamsControl.IParamsValues
 	{
 		private readonly Comportement _LocalComportement = new Comportement();
 
@@ -37,6 +37,12 @@ namespace piu_Systeme.Parametre
 
 		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
 		public string PaysDefaut { get; set; } = "";
+
+		/// <summary>Site internet proposé dans les fiches (no_informations_site_internet), "" pour aucun</summary>
+		public string NoWebsiteDefaut { get; set; } = "";
+
+		/// <summary>Noms des niveaux de la classification des articles, du rayon à la sous-famille</summary>
+		public System.Collections.Generic.List<string> NiveauxClassification { get; set; } = new System.Collections.Generic.List<string> { "Rayon", "Famille", "Sous-famille" };
 
 		/// <summary>Nombre de décimales des montants</summary>
 		public int TailleDecimal { get; set; } = 2;
