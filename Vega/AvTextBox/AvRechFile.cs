@@ -31,6 +31,10 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			MONNAIES = 3,
+			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
+			MEMBRE = 4,
+			REF_TIERS = 4,
 		}
 
 		private class Definition
@@ -43,6 +47,8 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -125,6 +131,15 @@ namespace AvTextBox
 		}
 
 		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
+		/// <summary>
 		/// Le libellé affiché
 		/// </summary>
 		public override string Text
@@ -146,10 +161,15 @@ namespace AvTextBox
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		public void CheckMustExist(bool MustExist)
+		/// <returns>false si c'est le cas</returns>
+		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+			{
 				new VCtrlHotSpot(_Texte, 150999044);
+				return false;
+			}
+			return true;
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }
@@ -190,6 +210,12 @@ namespace AvTextBox
 
 		private void Parcourir()
 		{
+			if (Def.Fenetre == null)
+			{
+				// Pas de liste pour cette table : le texte tapé doit désigner un seul enregistrement
+				_Texte.Text = _Libelle;
+				return;
+			}
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;

@@ -39,7 +39,7 @@ namespace DesignProgress
 			try
 			{
 				if (TraitmentProc != null)
-					TraitmentProc(this, new ProgressStats());
+					TraitmentProc(this, Stats);
 			}
 			catch (Exception ex)
 			{

@@ -20,5 +20,10 @@ namespace LienSGBDM
 		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
 		{
 		}
+
+		/// <summary>
+		/// Le traitement du contexte
+		/// </summary>
+		public ProgressTraitment ProgressTraitment { get { return Traitment; } }
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -37,6 +39,31 @@ namespace LienSGBDM
 					return _ListeConnexions;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Exécute un travail sur la base pour la fenêtre, dans un traitement qui lui donne son contexte ;
+		/// Fin est appelée quand il a réussi. Une erreur est montrée à l'utilisateur quand MontrerErreur, relancée sinon.
+		/// </summary>
+		/// <param name="Titre">Titre du message d'erreur, celui de la fenêtre par défaut</param>
+		public static void Action(Form Owner, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, string Titre = null, bool MontrerErreur = true)
+		{
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
+			trt.TraitmentComplete += (Traitment Source, Exception Error, ref bool ExceptionHandled) =>
+			{
+				if (Error == null)
+				{
+					if (Fin != null)
+						Fin(Source);
+				}
+				else if (MontrerErreur)
+				{
+					MessageBox.Show(Owner, Error.Message, Titre ?? (Owner == null ? LoadResources.LoadPack.ProductName : Owner.Text), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					ExceptionHandled = true;
+				}
+			};
+			trt.Execute(Owner);
 		}
 
 		/// <summary>

@@ -5,6 +5,6 @@ namespace Listes
 	/// </summary>
 	public interface IBrowseRecordFormTemplateContainer
 	{
-		object GetContain();
+		IBrowseRecordFormTemplate GetContain();
 	}
 }

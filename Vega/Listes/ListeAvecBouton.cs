@@ -16,6 +16,11 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
+		/// <summary>
+		/// Nom du type de la fenêtre de création, quand ce n'est pas TypeFormSaisie
+		/// </summary>
+		public string TypeFormCreation { get; set; }
+
 		private Button _BCreer, _BModifier, _BSupprimer;
 
 		/// <summary>
@@ -85,8 +90,9 @@ namespace Listes
 
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
-				if (saisie.OuvrirCreation(FindForm()))
+			using (Control saisie = CreerSaisie(string.IsNullOrEmpty(TypeFormCreation) ? TypeFormSaisie : TypeFormCreation, EventApresCreation))
+				if (saisie is IBrowseRecordFormTemplateContainer ? Ouvrir((IBrowseRecordFormTemplateContainer)saisie, null)
+														   : ((RecordMetier)saisie).OuvrirCreation(FindForm()))
 					GeneListe();
 		}
 
@@ -95,9 +101,23 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresModification))
-				if (saisie.OuvrirModification(FindForm(), reference))
+			using (Control saisie = CreerSaisie(TypeFormSaisie, EventApresModification))
+				if (saisie is IBrowseRecordFormTemplateContainer ? Ouvrir((IBrowseRecordFormTemplateContainer)saisie, reference)
+														   : ((RecordMetier)saisie).OuvrirModification(FindForm(), reference))
 					GeneListe();
+		}
+
+		/// <summary>
+		/// Ouvre la fenêtre de saisie sur la référence (null en création)
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		private bool Ouvrir(IBrowseRecordFormTemplateContainer Conteneur, object Reference)
+		{
+			IBrowseRecordFormTemplate saisie = Conteneur.GetContain();
+			saisie.CreateRecordWindow(FindForm());
+			saisie.SetBrowseContext(null);
+			saisie.LoadData(Reference);
+			return saisie.GetIfRecordValidated();
 		}
 
 		public void Supprimer()
@@ -108,14 +128,14 @@ namespace Listes
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
+			using (var saisie = (RecordMetier)CreerSaisie(TypeFormSaisie, EventApresSuppression))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
+		private Control CreerSaisie(string Type, PEventArpreConstructeur Apres)
 		{
-			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			var saisie = (Control)Activator.CreateInstance(TypeLoader.Resoudre(Type));
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

@@ -22,6 +22,23 @@ namespace RepMetier
 			}
 
 			public int Erreur { get; private set; }
+
+			/// <summary>
+			/// Erreurs des bons (MetierBon)
+			/// </summary>
+			public static class TErreur
+			{
+				/// <summary>Aucune monnaie</summary>
+				public const int MONNAIES = 1;
+				/// <summary>Ni montant ni pourcentage</summary>
+				public const int VALEURS = 2;
+				/// <summary>Montant négatif ou pourcentage au-delà de 100</summary>
+				public const int MONTANT = 3;
+				/// <summary>Un pourcentage sur un bon qui n'est pas de réduction</summary>
+				public const int TYPEBON = 4;
+				/// <summary>Aucun libellé</summary>
+				public const int LIBELLE = 5;
+			}
 		}
 
 		private readonly string _Table;

@@ -45,6 +45,13 @@ namespace TemplateObjet
 
 		public LString Titre { get; private set; }
 
+		private readonly ProgressStats _Stats = new ProgressStats();
+
+		/// <summary>
+		/// Avancement du traitement
+		/// </summary>
+		public ProgressStats Stats { get { return _Stats; } }
+
 		/// <summary>
 		/// Journal du traitement
 		/// </summary>
@@ -138,6 +145,17 @@ namespace TemplateObjet
 	/// </summary>
 	public class ProgressStats
 	{
+		/// <summary>
+		/// L'étape atteinte et le nombre d'étapes
+		/// </summary>
+		public int Etape { get; private set; }
+		public int Total { get; private set; }
+
+		public void ChangeToStep(int Etape, int Total)
+		{
+			this.Etape = Etape;
+			this.Total = Total;
+		}
 	}
 
 	/// <summary>

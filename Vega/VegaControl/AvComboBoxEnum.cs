@@ -7,11 +7,17 @@ namespace VegaControl
 {
 	/// <summary>
 	/// Liste déroulante des valeurs d'une énumération, nommée par Enumeration ("Espace.Classe+Enum, Assemblage") ;
+	/// sa première valeur est choisie d'emblée, chacune s'affiche par sa description ([Description]) ;
 	/// les lignes alternent les couleurs ligne1 / ligne2
 	/// </summary>
 	public class AvComboBoxEnum : ComboBox
 	{
 		private string _Enumeration = "";
+
+		public AvComboBoxEnum()
+		{
+			FormattingEnabled = true;
+		}
 
 		public Color BackColor_ligne1 { get; set; } = SystemColors.Window;
 		public Color BackColor_ligne2 { get; set; } = SystemColors.Window;
@@ -31,7 +37,14 @@ namespace VegaControl
 				if (_Enumeration != "")
 					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)))
 						Items.Add(v);
+				if (Items.Count > 0)
+					SelectedIndex = 0;
 			}
+		}
+
+		protected override void OnFormat(ListControlConvertEventArgs e)
+		{
+			e.Value = EnumDescription.ReturnDescription(e.ListItem);
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e)

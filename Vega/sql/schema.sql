@@ -128,3 +128,109 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Monnaies, magasins, familles de clients et clients que lisent les bons (CreationBons, ModifBons, MetierBon)
+CREATE TABLE IF NOT EXISTS monnaies (
+    no_monnaies bigserial PRIMARY KEY,
+    nom         varchar(30) NOT NULL,
+    symbole     varchar(5),
+    code_int    varchar(3)
+);
+
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin  bigserial PRIMARY KEY,
+    nom         varchar(60) NOT NULL,
+    no_monnaies bigint REFERENCES monnaies (no_monnaies)
+);
+
+CREATE TABLE IF NOT EXISTS familleclient (
+    no_familleclient bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL,
+    no_magasin       bigint REFERENCES magasin (no_magasin)
+);
+
+CREATE TABLE IF NOT EXISTS membre (
+    no_membre        bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL,
+    prenom           varchar(60),
+    no_familleclient bigint REFERENCES familleclient (no_familleclient)
+);
+
+-- Bons d'achat et de réduction (ListeBons, CreationBons, ModifBons, MetierBon)
+CREATE TABLE IF NOT EXISTS bon (
+    no_bon       bigserial PRIMARY KEY,
+    dateemis     timestamp NOT NULL DEFAULT now(),
+    typebon      smallint NOT NULL DEFAULT 0,
+    libelle      varchar(50) NOT NULL,
+    montant      numeric(10, 2) NOT NULL DEFAULT 0,
+    p100         numeric(5, 2),
+    pluscher     boolean NOT NULL DEFAULT false,
+    seuil        numeric(10, 2) NOT NULL DEFAULT 0,
+    no_monnaies  bigint NOT NULL REFERENCES monnaies (no_monnaies),
+    no_membre    bigint REFERENCES membre (no_membre),
+    datevalidite date
+);
+
+-- Groupes de promotions et leurs composants (ListePromoGroup, SaisiePormo, PromoGroup, PromoUnite)
+CREATE TABLE IF NOT EXISTS promogroup (
+    no_promogroup bigserial PRIMARY KEY,
+    libelle       varchar(50) NOT NULL,
+    vterfs        boolean NOT NULL DEFAULT false,
+    solde         boolean NOT NULL DEFAULT false,
+    isnonlimite   boolean NOT NULL DEFAULT false,
+    pourcentage   numeric(5, 2) NOT NULL DEFAULT 0,
+    isfixe        boolean NOT NULL DEFAULT false,
+    pvfixe        numeric(10, 2) NOT NULL DEFAULT 0,
+    isdernier     boolean NOT NULL DEFAULT false,
+    isroundeuro   boolean NOT NULL DEFAULT false,
+    remisemontant boolean NOT NULL DEFAULT false,
+    montantbase   numeric(10, 2) NOT NULL DEFAULT 0,
+    montantremise numeric(10, 2) NOT NULL DEFAULT 0,
+    tousles       boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS promounite (
+    no_promounite bigserial PRIMARY KEY,
+    no_promogroup bigint NOT NULL REFERENCES promogroup (no_promogroup) ON DELETE CASCADE,
+    qte           integer NOT NULL DEFAULT 1,
+    filtrexml     text
+);
+
+-- Modèles, leurs déclinaisons (critmod) et leur stock par magasin, filtrés par les promotions et les plans de soldes
+CREATE TABLE IF NOT EXISTS modele (
+    no_modele bigserial PRIMARY KEY,
+    code      varchar(20) NOT NULL,
+    nom       varchar(60) NOT NULL,
+    pv        numeric(10, 2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS critmod (
+    no_critmod bigserial PRIMARY KEY,
+    no_modele  bigint NOT NULL REFERENCES modele (no_modele) ON DELETE CASCADE,
+    taille     varchar(10),
+    couleur    varchar(30)
+);
+
+CREATE TABLE IF NOT EXISTS stock (
+    no_critmod bigint NOT NULL REFERENCES critmod (no_critmod) ON DELETE CASCADE,
+    no_magasin bigint NOT NULL REFERENCES magasin (no_magasin) ON DELETE CASCADE,
+    qte        integer NOT NULL DEFAULT 0,
+    PRIMARY KEY (no_critmod, no_magasin)
+);
+
+-- Plans de soldes ou de promotions et leurs prix soldés par déclinaison (ListeSoldes, PlanSolde, MetierSolde)
+CREATE TABLE IF NOT EXISTS soldeentete (
+    no_soldeentete bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL,
+    datedebut      date,
+    datefin        date,
+    arrondi        numeric(6, 2) NOT NULL DEFAULT 0.01,
+    sensarrondi    smallint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS soldeprix (
+    no_soldeentete bigint NOT NULL REFERENCES soldeentete (no_soldeentete) ON DELETE CASCADE,
+    no_critmod     bigint NOT NULL REFERENCES critmod (no_critmod) ON DELETE CASCADE,
+    prix           numeric(10, 2) NOT NULL,
+    PRIMARY KEY (no_soldeentete, no_critmod)
+);

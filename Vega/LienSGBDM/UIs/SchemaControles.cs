@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using RepGestionSQL;
 using VegaControl;
@@ -8,8 +9,17 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Table dont les contrôles de saisie prennent la description des colonnes dans le schéma de la base
 	/// </summary>
-	public class FileSchema
+	public class FileSchema : Component
 	{
+		public FileSchema()
+		{
+		}
+
+		public FileSchema(IContainer Conteneur)
+		{
+			Conteneur.Add(this);
+		}
+
 		public string Table { get; set; }
 
 		/// <summary>
@@ -26,7 +36,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone de texte liée à une colonne : sa longueur maximale est celle de la colonne
 	/// </summary>
-	public class SchemaTextBox : VTextBox
+	public class SchemaTextBox : VTextBox, ISupportInitialize
 	{
 		/// <summary>
 		/// Présentation du texte
@@ -77,6 +87,26 @@ namespace LienSGBDM.UIs
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
 
+		/// <summary>
+		/// Signale que la donnée a changé, comme une frappe : les erreurs signalées sur la zone s'effacent
+		/// </summary>
+		public void OnDataChanged()
+		{
+			OnTextChanged(EventArgs.Empty);
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		/// <summary>
+		/// Fin de l'initialisation par le concepteur : la colonne, dont la table est maintenant connue, s'applique
+		/// </summary>
+		public void EndInit()
+		{
+			Appliquer();
+		}
+
 		private void Appliquer()
 		{
 			InfoColonne c = _FileSchema == null ? null : _FileSchema.Colonne(_Champs);
@@ -88,7 +118,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone numérique liée à une colonne : ses bornes sont celles de la précision de la colonne
 	/// </summary>
-	public class SchemaNumericUpDown : NumericUpDown
+	public class SchemaNumericUpDown : VNumericUpDown
 	{
 		private string _Champs;
 		private FileSchema _FileSchema;

@@ -27,6 +27,12 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
+					case VButtonTemplateType.OK:
+						Text = LoadPack.Translate("&OK");
+						break;
+					case VButtonTemplateType.Annuler:
+						Text = LoadPack.Translate("&Annuler");
+						break;
 				}
 			}
 		}

@@ -8,5 +8,11 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		/// <summary>Nouvel élément d'une liste en mémoire</summary>
+		New = Creer,
+		Del = Supprimer,
+		/// <summary>Boutons de validation d'une fenêtre</summary>
+		OK,
+		Annuler,
 	}
 }

@@ -38,6 +38,9 @@ namespace piu_Systeme.Parametre
 		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
 		public string PaysDefaut { get; set; } = "";
 
+		/// <summary>Monnaie proposée dans les nouveaux bons (no_monnaies), "" pour aucune</summary>
+		public string MonnaieDefaut { get; set; } = "";
+
 		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
 		public bool CreaFourMarqAssocie { get; set; }
 

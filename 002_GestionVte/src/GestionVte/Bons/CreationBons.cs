@@ -1,7 +1,6 @@
 using AvForm;
 using AvTextBox;
 using DesignProgress;
-using GestionBase;
 using piu_GestionStock.Metier.Vente;
 using LienSGBDM;
 using LienSGBDM.UIs;
