@@ -48,6 +48,14 @@ namespace AvForm
 		/// </summary>
 		public string Message { get; private set; }
 
+		/// <summary>
+		/// Efface l'erreur signalée
+		/// </summary>
+		public void Close()
+		{
+			Retablir(_Control, EventArgs.Empty);
+		}
+
 		private void Retablir(object sender, EventArgs e)
 		{
 			_Control.TextChanged -= Retablir;

@@ -97,10 +97,7 @@ namespace Browse
 			using (var trt = new ProgressTraitment(LString.From("Chargement de la liste"), null, null))
 				lecteur.Execute(trt);
 
-			BeginUpdate();
-			Items.Clear();
-			Items.AddRange(lignes.ToArray());
-			EndUpdate();
+			Regenerer(lignes.ToArray());
 			OnApresGenerationList();
 		}
 	}

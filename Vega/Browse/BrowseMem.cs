@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Listes;
 using RepGestionBase.Replication;
 
@@ -20,7 +21,7 @@ namespace Browse
 		private List<T> _Liste = new List<T>();
 
 		/// <summary>
-		/// Les objets de la liste ; la liste est réaffichée
+		/// Les objets de la liste ; la liste est réaffichée, sans sélection
 		/// </summary>
 		public List<T> Liste
 		{
@@ -28,20 +29,35 @@ namespace Browse
 			set
 			{
 				_Liste = value ?? new List<T>();
-				Afficher();
+				Afficher(false);
 			}
 		}
 
 		public override void GeneListe()
 		{
-			Afficher();
+			Afficher(true);
 			OnApresGenerationList();
 		}
 
-		private void Afficher()
+		/// <summary>
+		/// Remplit la liste sans attendre
+		/// </summary>
+		public void GeneListeNonThread()
 		{
-			BeginUpdate();
-			Items.Clear();
+			GeneListe();
+		}
+
+		/// <summary>
+		/// L'objet de la ligne sélectionnée, ou null
+		/// </summary>
+		public object ChampDeReference
+		{
+			get { return SelectValide() ? (object)_Liste[Selected] : null; }
+		}
+
+		private void Afficher(bool GarderSelection)
+		{
+			var lignes = new List<ListViewItem>();
 			foreach (T donnee in _Liste)
 			{
 				var ligne = new BListViewItem(Columns.Count);
@@ -56,12 +72,12 @@ namespace Browse
 						ligne.SubItems.Add(texte);
 				}
 				ligne.Tag = ligne.data[Columns.Count].donnee;
-				Colorer(ligne, Items.Count);
+				Colorer(ligne, lignes.Count);
 				if (ligne.data[Columns.Count + 1].donnee is int && (int)ligne.data[Columns.Count + 1].donnee != (int)TypeQuarantaine.NonDefini)
 					ligne.ForeColor = ColorDisable;
-				Items.Add(ligne);
+				lignes.Add(ligne);
 			}
-			EndUpdate();
+			Regenerer(lignes.ToArray(), GarderSelection);
 		}
 	}
 }

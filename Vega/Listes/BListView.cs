@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using RepCommon;
@@ -23,6 +25,8 @@ namespace Listes
 		public Rectangle MargeColumn { get; set; }
 		/// <summary>Mise en forme du texte des cellules</summary>
 		public ColumnCasing FormatChamp { get; set; }
+		/// <summary>Réglage du concepteur : tri de la liste sur la colonne</summary>
+		public bool AutoTrie { get; set; }
 
 		/// <summary>
 		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
@@ -86,6 +90,112 @@ namespace Listes
 		}
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
+
+		public delegate void PSelectedIndexChanged(object sender, EventArgs e);
+
+		private int _Selection = -1;
+		private bool _Regeneration;
+
+		/// <summary>
+		/// La ligne sélectionnée a changé
+		/// </summary>
+		public new event PSelectedIndexChanged SelectedIndexChanged;
+
+		/// <summary>
+		/// La ligne sélectionnée va changer : Selected, SelectValide() désignent encore l'ancienne
+		/// </summary>
+		public event EventHandler<CancelEventArgs> EvAvantSelectedIndexChanged;
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			int nouvelle = SelectedIndices.Count > 0 ? SelectedIndices[0] : -1;
+			if (_Regeneration || nouvelle == _Selection)
+				return;
+			if (EvAvantSelectedIndexChanged != null)
+				EvAvantSelectedIndexChanged(this, new CancelEventArgs());
+			_Selection = nouvelle;
+			AnnounceNewSelection();
+		}
+
+		/// <summary>
+		/// Le rang de la ligne sélectionnée, -1 sans sélection (il peut dépasser les lignes d'une liste
+		/// qui vient de raccourcir) ; l'affecter sélectionne la ligne
+		/// </summary>
+		public int Selected
+		{
+			get { return _Selection; }
+			set
+			{
+				if (value >= 0 && value < Items.Count)
+				{
+					Items[value].Selected = true;
+					Items[value].Focused = true;
+					EnsureVisible(value);
+				}
+				else
+					SelectedItems.Clear();
+			}
+		}
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public bool SelectValide()
+		{
+			return _Selection >= 0 && _Selection < Items.Count;
+		}
+
+		/// <summary>
+		/// Annonce la sélection aux abonnés, comme si elle venait de changer
+		/// </summary>
+		public void AnnounceNewSelection()
+		{
+			if (SelectedIndexChanged != null)
+				SelectedIndexChanged(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Remplace les lignes de la liste ; la ligne du même rang reste sélectionnée quand GarderSelection,
+		/// sinon aucune ne l'est, ce qui est annoncé
+		/// </summary>
+		protected void Regenerer(ListViewItem[] Lignes, bool GarderSelection = true)
+		{
+			bool perdue = !GarderSelection && _Selection >= 0;
+			if (!GarderSelection)
+				_Selection = -1;
+			_Regeneration = true;
+			try
+			{
+				BeginUpdate();
+				base.Items.Clear();
+				base.Items.AddRange(Lignes);
+				if (_Selection >= 0 && _Selection < Lignes.Length)
+					Lignes[_Selection].Selected = true;
+				EndUpdate();
+			}
+			finally
+			{
+				_Regeneration = false;
+			}
+			if (perdue)
+				AnnounceNewSelection();
+		}
+
+		/// <summary>
+		/// La liste s'ouvre dans une fenêtre à part, le contrôle n'en montre qu'un bouton
+		/// </summary>
+		public bool FenetrePop { get; set; }
+
+		/// <summary>
+		/// La liste montre des données personnelles (RGPD)
+		/// </summary>
+		public bool isRGPD { get; set; }
+
+		/// <summary>
+		/// Présentation « Metro » de la liste
+		/// </summary>
+		public bool Metro { get; set; }
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }

@@ -30,6 +30,13 @@ namespace Listes
 		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
 		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
 		public Button BSelect { get; set; }
+		public Button BClone { get; set; }
+
+		/// <summary>
+		/// Création ou suppression demandée : l'abonné peut la faire lui-même et l'annuler (Cancel)
+		/// </summary>
+		public event EventData EventCreation;
+		public event EventData EventSuppression;
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
@@ -88,8 +95,19 @@ namespace Listes
 			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
+		/// <returns>true si l'abonné a annulé l'action</returns>
+		private bool Annule(EventData Evenement)
+		{
+			var e = new BrowseEventDataArgs();
+			if (Evenement != null)
+				Evenement(this, e);
+			return e.Cancel;
+		}
+
 		public void Creer()
 		{
+			if (Annule(EventCreation))
+				return;
 			using (Control saisie = CreerSaisie(string.IsNullOrEmpty(TypeFormCreation) ? TypeFormSaisie : TypeFormCreation, EventApresCreation))
 				if (saisie is IBrowseRecordFormTemplateContainer ? Ouvrir((IBrowseRecordFormTemplateContainer)saisie, null)
 														   : ((RecordMetier)saisie).OuvrirCreation(FindForm()))
@@ -122,6 +140,8 @@ namespace Listes
 
 		public void Supprimer()
 		{
+			if (Annule(EventSuppression))
+				return;
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;

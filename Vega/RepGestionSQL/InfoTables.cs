@@ -43,6 +43,19 @@ namespace RepGestionSQL
 		}
 
 		/// <summary>
+		/// Les colonnes de la table, par nom
+		/// </summary>
+		public List<InfoColonne> GetColonnes(string Table)
+		{
+			var res = new List<InfoColonne>();
+			foreach (InfoColonne c in _Colonnes.Values)
+				if (string.Equals(c.Table, Table, StringComparison.OrdinalIgnoreCase))
+					res.Add(c);
+			res.Sort((a, b) => string.CompareOrdinal(a.Nom, b.Nom));
+			return res;
+		}
+
+		/// <summary>
 		/// La colonne de la table, ou null
 		/// </summary>
 		public InfoColonne GetColonne(string Table, string Colonne)

@@ -17,6 +17,7 @@ namespace GestionVte
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("", titre + LoadPack.Translate("&Bons"), "", typeof(Bons.ListeBons)),
+				new VFormPluginEntry("", titre + LoadPack.Translate("&Groupes de promotions"), "", typeof(Lot.GestionPromo.ListePromoGroup)),
 			};
 		}
 

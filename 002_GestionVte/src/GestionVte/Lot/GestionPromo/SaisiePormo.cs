@@ -8,9 +8,7 @@ using VegaControl;
 using VegaControl.Templates;
 
 using AvForm;
-using AvForm.VirtualForms;
 
-using LienSGBDM.Migration;
 using LienSGBDM;
 using LienSGBDM.UIs;
 
@@ -18,7 +16,6 @@ using RepGestionSQL;
 
 using AvSaisie;
 
-using SelectionUniversel.Panels;
 
 using piu_GestionStock.Metier.Mouvement.MetierLotPlan;
 
@@ -26,7 +23,6 @@ using Listes;
 using Filters;
 
 using ExtractionWindow;
-using ExtractionWindow.Panels;
 
 namespace GestionVte.Lot.GestionPromo
 {
@@ -142,7 +138,7 @@ namespace GestionVte.Lot.GestionPromo
             }
             else
             {
-                vQte.Value = 0;
+                vQte.Value = vQte.Minimum;
                 frontEndFilterComponent1.XMLFilter = "";
                 vSplitContainer1.Panel2.Enabled = false;
             }
