@@ -12,5 +12,18 @@ namespace TemplateObjet
 		}
 
 		public string NomDeSauveGarde { get; private set; }
+
+		/// <summary>
+		/// Le réglage de la fenêtre, ou la valeur par défaut s'il n'a jamais été fait
+		/// </summary>
+		public object LoadParam(string Cle, object ValeurParDefaut)
+		{
+			return Parametre.CurrentUser.ConfortParams.GetParam(NomDeSauveGarde, Cle, ValeurParDefaut);
+		}
+
+		public void SauvParam(string Cle, object Valeur)
+		{
+			Parametre.CurrentUser.ConfortParams.SetParam(NomDeSauveGarde, Cle, Valeur);
+		}
 	}
 }

@@ -18,6 +18,7 @@ namespace GestionVte
 			{
 				new VFormPluginEntry("", titre + LoadPack.Translate("&Bons"), "", typeof(Bons.ListeBons)),
 				new VFormPluginEntry("", titre + LoadPack.Translate("&Groupes de promotions"), "", typeof(Lot.GestionPromo.ListePromoGroup)),
+				new VFormPluginEntry("", titre + LoadPack.Translate("&Plans de soldes ou de promotions"), "", typeof(Solde.ListeSoldes)),
 			};
 		}
 

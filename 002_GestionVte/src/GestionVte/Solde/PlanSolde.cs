@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using SelectionUniversel.Critere;
-using RepGestionBase.Repartition;
-using RepMetier.Critere;
 using RepGestionBase;
-using RepMetier.Metier;
 using TemplateRecord.Block;
 using TemplateRecord.Blockstructure;
-using SelectionUniversel;
 using piu_GestionStock.Metier.Mouvement;
 using LoadResources;
 
@@ -114,7 +109,7 @@ namespace GestionVte.Solde
 				_Prix = prix;
 
 			//Fichestock (vient des Plugins)
-			Control c = (Control)Activator.CreateInstance(Type.GetType("FicheStock.TabFicheStock, FicheStock"));
+			Control c = (Control)Activator.CreateInstance(Type.GetType("FicheStock.TabFicheStock, GestionVte"));
 			c.Dock = DockStyle.Fill;
 			vSplitContainerInfo.Panel2.Controls.Add(c);
 			(c as TemplateRecord.Block.ITabFicheStock).BrowseCritmod = blcPrincipal.browseListe;
