@@ -1,4 +1,7 @@
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using VegaControl;
 
 namespace AvForm
 {
@@ -7,10 +10,40 @@ namespace AvForm
 	/// </summary>
 	public class VForm : ThemeForm
 	{
+		/// <summary>
+		/// Bulles d'aide des contrôles de la fenêtre
+		/// </summary>
+		protected VTooltip vToolTip;
+		private readonly IContainer _ComposantsVForm = new Container();
+
 		public VForm()
 		{
 			StartPosition = FormStartPosition.CenterParent;
 			KeyPreview = true;
+			vToolTip = new VTooltip(_ComposantsVForm);
+		}
+
+		/// <summary>
+		/// La fenêtre ouverte par ShowOwned est fermée et sa fenêtre parente est de nouveau active
+		/// </summary>
+		public event EventHandler ApresParentReactive;
+
+		/// <summary>
+		/// Ouvre la fenêtre au-dessus de sa fenêtre parente, inactive jusqu'à sa fermeture ;
+		/// ApresParentReactive est alors levé
+		/// </summary>
+		public void ShowOwned(Form Parent)
+		{
+			ShowDialog(Parent);
+			if (ApresParentReactive != null)
+				ApresParentReactive(this, EventArgs.Empty);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_ComposantsVForm.Dispose();
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -17,7 +17,6 @@ namespace Browse
 	{
 		public bool AutoGt { get; set; }
 		public string ChampSQL { get; set; }
-		public string InfoToolTip { get; set; }
 		public ProcedureFormatage.PTransform procStyle;
 	}
 

@@ -57,5 +57,13 @@ namespace DesignProgress
 			if ((erreur != null) && !traitee)
 				ExceptionDispatchInfo.Capture(erreur).Throw();
 		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
+		}
 	}
 }

@@ -23,5 +23,13 @@ namespace IOLicence
 		Droit_Creation = 512,
 		ParamContactFournisseur = 1024,
 		ParamContactMarque = 2048,
+		/// <summary>Liste des campagnes de publipostage</summary>
+		Mailing_Mailing_Liste = 4096,
+		/// <summary>Consultation des campagnes envoyées</summary>
+		Mailing_Campagne_Envoyee = 8192,
+		/// <summary>Campagnes de SMS : envoi et gestion</summary>
+		Mailing_Campagne_SMS = 16384,
+		/// <summary>Confirmation et annulation des envois de publipostage</summary>
+		MAILING = 32768,
 	}
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
+using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -54,6 +58,40 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté et ses droits
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -23,6 +23,10 @@ namespace Listes
 		public Rectangle MargeColumn { get; set; }
 		/// <summary>Mise en forme du texte des cellules</summary>
 		public ColumnCasing FormatChamp { get; set; }
+		/// <summary>Tri de la liste par un clic sur l'en-tête de la colonne ; les listes de cette version ne trient pas au clic</summary>
+		public bool AutoTrie { get; set; }
+		/// <summary>Bulle d'aide de l'en-tête</summary>
+		public string InfoToolTip { get; set; }
 
 		/// <summary>
 		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
@@ -109,6 +113,15 @@ namespace Listes
 		public Color ColorTotal { get; set; }
 		/// <summary>Colonne qui porte l'arbre, null pour une liste plate</summary>
 		public BColumnHeader TreeColumn { get; set; }
+
+		/// <summary>
+		/// L'en-tête des colonnes est affiché
+		/// </summary>
+		public bool HeaderVisible
+		{
+			get { return HeaderStyle != ColumnHeaderStyle.None; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None; }
+		}
 
 		/// <summary>
 		/// Donne à la ligne les couleurs de son rang

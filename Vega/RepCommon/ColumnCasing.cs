@@ -16,6 +16,7 @@ namespace RepCommon
 		Casse = 1,
 		Capitalisation = 1,
 		SentenceCase = 1,
+		PremiereLettreEnMajuscule = 1,
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
@@ -33,5 +34,6 @@ namespace RepCommon
 		TitleCase = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		MontantNumerique = 7,
 	}
 }

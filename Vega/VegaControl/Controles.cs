@@ -5,6 +5,10 @@ namespace VegaControl
 {
 	public class VLabel : Label
 	{
+		/// <summary>
+		/// Le libellé garde ses propres couleurs, le thème ne les change pas
+		/// </summary>
+		public bool ColorFix { get; set; }
 	}
 
 	public class VGroupBox : GroupBox
@@ -62,7 +66,7 @@ namespace VegaControl
 	}
 
 	/// <summary>
-	/// Trait horizontal de séparation
+	/// Trait horizontal de séparation, sur un fond dégradé de ColorStart (à gauche) à ColorEnd (à droite)
 	/// </summary>
 	public class VSeparator : Control
 	{
@@ -71,8 +75,14 @@ namespace VegaControl
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
 
+		public Color ColorStart { get; set; } = SystemColors.Control;
+		public Color ColorEnd { get; set; } = SystemColors.Control;
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			if (Width > 0 && Height > 0)
+				using (var fond = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(fond, ClientRectangle);
 			int y = Height / 2;
 			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
 			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);

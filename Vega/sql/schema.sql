@@ -128,3 +128,40 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Clients (membre) : les colonnes que lisent les campagnes de publipostage ; tel1 est le téléphone portable
+CREATE TABLE IF NOT EXISTS membre (
+    no_membre bigserial PRIMARY KEY,
+    nom text NOT NULL DEFAULT '',
+    prenom text NOT NULL DEFAULT '',
+    tel1 text NOT NULL DEFAULT ''
+);
+
+-- Campagnes de publipostage (Mailing : ListePublipostage, BrowseStat, BMailingFilter, SaisieSMS, MetierMailing) :
+-- support 0 courrier, 1 e-mail, 2 SMS ; sms_message est le texte du SMS, ses balises #Nom#, #Prenom# remplacées pour chaque client
+CREATE TABLE IF NOT EXISTS mailing (
+    no_mailing bigserial PRIMARY KEY,
+    libelle text NOT NULL DEFAULT '',
+    date_exp timestamp,
+    support smallint NOT NULL DEFAULT 0,
+    sms_message text NOT NULL DEFAULT ''
+);
+-- Statistiques de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_info (
+    no_mailing_info bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    nom text NOT NULL,
+    num numeric NOT NULL DEFAULT 0
+);
+-- Filtres avec lesquels les clients de chaque campagne ont été choisis
+CREATE TABLE IF NOT EXISTS mailing_filtre (
+    no_mailing_filtre bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    filtre text NOT NULL
+);
+-- Clients de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_membre (
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    no_membre bigint NOT NULL REFERENCES membre ON DELETE CASCADE,
+    PRIMARY KEY (no_mailing, no_membre)
+);

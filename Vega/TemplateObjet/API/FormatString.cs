@@ -14,5 +14,13 @@ namespace TemplateObjet.API
 				return Texte;
 			return Texte.Substring(0, LongueurMax - 1) + Suite;
 		}
+
+		/// <summary>
+		/// Les lignes du texte, quelle que soit sa fin de ligne
+		/// </summary>
+		public static string[] TransformIntoLines(this string Texte)
+		{
+			return (Texte ?? "").Replace("\r\n", "\n").Split('\n');
+		}
 	}
 }

@@ -27,6 +27,15 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
+					case VButtonTemplateType.Valider:
+						Text = LoadPack.Translate("&Valider");
+						break;
+					case VButtonTemplateType.Annuler:
+						Text = LoadPack.Translate("&Annuler");
+						break;
+					case VButtonTemplateType.Fermer:
+						Text = LoadPack.Translate("&Fermer");
+						break;
 				}
 			}
 		}

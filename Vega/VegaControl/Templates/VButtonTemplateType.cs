@@ -8,5 +8,8 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		Valider,
+		Annuler,
+		Fermer,
 	}
 }

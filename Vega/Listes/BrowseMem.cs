@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Listes;
 using RepGestionBase.Replication;
 
-namespace Browse
+namespace Listes
 {
 	/// <summary>
 	/// Liste d'objets tenus en mémoire : AppelLigneParLigne remplit chaque ligne (ses valeurs, puis sa référence
