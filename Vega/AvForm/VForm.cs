@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using VegaControl;
 
@@ -11,26 +13,44 @@ namespace AvForm
 		/// <summary>
 		/// Bulles d'aide des contrôles de la fenêtre
 		/// </summary>
-		protected VTooltip vToolTip = new VTooltip();
+		protected VTooltip vToolTip;
+		private readonly IContainer _ComposantsVForm = new Container();
 
 		public VForm()
 		{
 			StartPosition = FormStartPosition.CenterParent;
 			KeyPreview = true;
+			vToolTip = new VTooltip(_ComposantsVForm);
 		}
 
 		/// <summary>
-		/// Affiche la fenêtre au-dessus de sa propriétaire (Owner), qui attend sa fermeture
+		/// La fenêtre ouverte par ShowOwned est fermée et sa fenêtre parente est de nouveau active
+		/// </summary>
+		public event EventHandler ApresParentReactive;
+
+		/// <summary>
+		/// Ouvre la fenêtre au-dessus de sa fenêtre parente, inactive jusqu'à sa fermeture ;
+		/// ApresParentReactive est alors levé
+		/// </summary>
+		public void ShowOwned(Form Parent)
+		{
+			ShowDialog(Parent);
+			if (ApresParentReactive != null)
+				ApresParentReactive(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Ouvre la fenêtre au-dessus de sa propriétaire (Owner)
 		/// </summary>
 		public void ShowOwned()
 		{
-			ShowDialog(Owner);
+			ShowOwned(Owner);
 		}
 
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
-				vToolTip.Dispose();
+				_ComposantsVForm.Dispose();
 			base.Dispose(disposing);
 		}
 	}

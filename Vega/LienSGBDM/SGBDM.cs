@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DesignProgress;
+using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -81,6 +83,19 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté et ses droits
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

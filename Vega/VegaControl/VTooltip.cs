@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Bulles d'aide des contrôles d'une fenêtre
+	/// Bulle d'aide des contrôles VEGA
 	/// </summary>
 	public class VTooltip : ToolTip
 	{

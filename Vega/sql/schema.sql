@@ -149,10 +149,12 @@ CREATE TABLE IF NOT EXISTS familleclient (
     no_magasin       bigint REFERENCES magasin (no_magasin)
 );
 
+-- tel1 est le téléphone portable, que lisent aussi les campagnes de publipostage (Mailing)
 CREATE TABLE IF NOT EXISTS membre (
     no_membre        bigserial PRIMARY KEY,
-    nom              varchar(60) NOT NULL,
-    prenom           varchar(60),
+    nom              text NOT NULL DEFAULT '',
+    prenom           text NOT NULL DEFAULT '',
+    tel1             text NOT NULL DEFAULT '',
     no_familleclient bigint REFERENCES familleclient (no_familleclient)
 );
 
@@ -233,4 +235,33 @@ CREATE TABLE IF NOT EXISTS soldeprix (
     no_critmod     bigint NOT NULL REFERENCES critmod (no_critmod) ON DELETE CASCADE,
     prix           numeric(10, 2) NOT NULL,
     PRIMARY KEY (no_soldeentete, no_critmod)
+);
+
+-- Campagnes de publipostage (Mailing : ListePublipostage, BrowseStat, BMailingFilter, SaisieSMS, MetierMailing) :
+-- support 0 courrier, 1 e-mail, 2 SMS ; sms_message est le texte du SMS, ses balises #Nom#, #Prenom# remplacées pour chaque client
+CREATE TABLE IF NOT EXISTS mailing (
+    no_mailing bigserial PRIMARY KEY,
+    libelle text NOT NULL DEFAULT '',
+    date_exp timestamp,
+    support smallint NOT NULL DEFAULT 0,
+    sms_message text NOT NULL DEFAULT ''
+);
+-- Statistiques de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_info (
+    no_mailing_info bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    nom text NOT NULL,
+    num numeric NOT NULL DEFAULT 0
+);
+-- Filtres avec lesquels les clients de chaque campagne ont été choisis
+CREATE TABLE IF NOT EXISTS mailing_filtre (
+    no_mailing_filtre bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    filtre text NOT NULL
+);
+-- Clients de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_membre (
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    no_membre bigint NOT NULL REFERENCES membre ON DELETE CASCADE,
+    PRIMARY KEY (no_mailing, no_membre)
 );

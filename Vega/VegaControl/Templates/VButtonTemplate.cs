@@ -30,8 +30,14 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.OK:
 						Text = LoadPack.Translate("&OK");
 						break;
+					case VButtonTemplateType.Valider:
+						Text = LoadPack.Translate("&Valider");
+						break;
 					case VButtonTemplateType.Annuler:
 						Text = LoadPack.Translate("&Annuler");
+						break;
+					case VButtonTemplateType.Fermer:
+						Text = LoadPack.Translate("&Fermer");
 						break;
 				}
 			}

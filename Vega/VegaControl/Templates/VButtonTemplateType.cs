@@ -11,8 +11,9 @@ namespace VegaControl.Templates
 		/// <summary>Nouvel élément d'une liste en mémoire</summary>
 		New = Creer,
 		Del = Supprimer,
-		/// <summary>Boutons de validation d'une fenêtre</summary>
-		OK,
+		Valider,
 		Annuler,
+		Fermer,
+		OK,
 	}
 }

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.ComponentModel;
 using Browse;
+using Listes;
 using ExtractionWindow;
 using LoadResources;
 using piu_GestionStock.Metier.Mouvement.MetierLotPlan;

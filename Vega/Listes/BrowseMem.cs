@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Listes;
 using RepGestionBase.Replication;
 
-namespace Browse
+namespace Listes
 {
 	/// <summary>
 	/// Liste d'objets tenus en mémoire : AppelLigneParLigne remplit chaque ligne (ses valeurs, puis sa référence
