@@ -21,18 +21,12 @@ namespace ExtractionWindow
 
 		public FiltersControl()
 		{
-			var saisie = new TableLayoutPanel { Dock = DockStyle.Top, Height = 58, ColumnCount = 4, RowCount = 2 };
-			saisie.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40));
-			saisie.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110));
-			saisie.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60));
-			saisie.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80));
-			foreach (Control c in new Control[] { vChamp, vOperateur, vValeur, vAjouter })
-			{
-				c.Dock = DockStyle.Fill;
-				saisie.Controls.Add(c);
-			}
-			vRetirer.Dock = DockStyle.Fill;
-			saisie.Controls.Add(vRetirer, 3, 1);
+			var saisie = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30, WrapContents = false };
+			vChamp.Width = 140;
+			vOperateur.Width = 100;
+			vValeur.Width = 140;
+			vAjouter.Width = vRetirer.Width = 70;
+			saisie.Controls.AddRange(new Control[] { vChamp, vOperateur, vValeur, vAjouter, vRetirer });
 			vConditions.Dock = DockStyle.Fill;
 			Controls.Add(vConditions);
 			Controls.Add(saisie);

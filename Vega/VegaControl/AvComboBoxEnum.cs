@@ -7,7 +7,7 @@ namespace VegaControl
 {
 	/// <summary>
 	/// Liste déroulante des valeurs d'une énumération, nommée par Enumeration ("Espace.Classe+Enum, Assemblage") ;
-	/// sa première valeur est choisie d'emblée, chacune s'affiche par sa description ([Description]) ;
+	/// sa première valeur est choisie à l'affichage si aucune ne l'est, chacune s'affiche par sa description ([Description]) ;
 	/// les lignes alternent les couleurs ligne1 / ligne2
 	/// </summary>
 	public class AvComboBoxEnum : ComboBox
@@ -37,9 +37,17 @@ namespace VegaControl
 				if (_Enumeration != "")
 					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)))
 						Items.Add(v);
-				if (Items.Count > 0)
-					SelectedIndex = 0;
 			}
+		}
+
+		/// <summary>
+		/// À l'affichage, la première valeur est choisie si aucune ne l'est
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (SelectedIndex < 0 && Items.Count > 0)
+				SelectedIndex = 0;
 		}
 
 		protected override void OnFormat(ListControlConvertEventArgs e)

@@ -57,6 +57,7 @@ namespace Vega.Tests
 				Assert.False(Ihm.Controle<NumericUpDown>(f, "vMontant").Enabled);
 				Assert.False(Ihm.Controle<ComboBox>(f, "vtypeBon").Enabled);
 				Assert.False(Ihm.Controle<AvRechFile>(f, "vClient").Enabled);
+				Assert.True(Ihm.Controle<NumericUpDown>(f, "vSeuil").Enabled);
 				Ihm.Controle<TextBox>(f, "vlibelle").Text = "ZZNoël 2";
 				var validite = Ihm.Controle<AvDateNull>(f, "vDate");
 				validite.IsUsed = true;

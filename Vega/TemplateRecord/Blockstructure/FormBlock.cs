@@ -59,8 +59,9 @@ namespace TemplateRecord.Blockstructure
 			Controls.Add(vSplitContainerInfo);
 			Controls.Add(vMenu);
 			Controls.Add(bas);
-			ClientSize = new Size(1100, 650);
-			vSplitContainerInfo.SplitterDistance = 760;
+			ClientSize = new Size(980, 600);
+			StartPosition = FormStartPosition.CenterScreen;
+			vSplitContainerInfo.SplitterDistance = 540;
 			FormBorderStyle = FormBorderStyle.Sizable;
 			CancelButton = annuler;
 			UserConfort = new UserConfort(NomDeSauveGarde);
@@ -202,9 +203,13 @@ namespace TemplateRecord.Blockstructure
 			{
 				Bouton(p, new List<BlockParametre.ParametreIBlock> { p }, 0);
 				if (p == _Chemin[0])
+				{
+					// Une option commune à plusieurs niveaux du chemin n'a qu'un bouton, au premier
+					var vues = new HashSet<BlockParametre.ParametreIBlock>();
 					for (int i = 0; i < _Chemin.Count; i++)
-						foreach (BlockParametre.ParametreIBlock o in _Chemin[i].OptionBlock)
+						foreach (BlockParametre.ParametreIBlock o in _Chemin[i].OptionBlock.Where(vues.Add))
 							Bouton(o, _Chemin.Take(i + 1).Concat(new[] { o }).ToList(), i + 1);
+				}
 			}
 			Bouton(_Parametre.BlockListe, new List<BlockParametre.ParametreIBlock> { _Parametre.BlockListe }, 0);
 			if (!string.IsNullOrEmpty(_Parametre.DocumentDAide))

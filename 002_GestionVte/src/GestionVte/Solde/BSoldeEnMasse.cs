@@ -26,6 +26,7 @@ namespace GestionVte.Solde
 
 		public BSoldeEnMasse()
 		{
+			Size = new Size(516, 210);
 			frontEndFilterComponent1 = new FrontEndFilterComponent(new Container());
 			frontEndFilterComponent1.FilterQuery("SELECT c.no_critmod FROM critmod AS c LEFT JOIN modele AS m ON (m.no_modele = c.no_modele)");
 			filtersControl1.ExtractComponent = frontEndFilterComponent1;

@@ -19,29 +19,32 @@ namespace GestionVte.Lot.GestionPromo
 	public class ListePromoGroup : VForm
 	{
 		private readonly Browse.Browse browse = new Browse.Browse { Name = "browse", Dock = DockStyle.Fill };
-		private readonly SaisiePormo vSaisie = new SaisiePormo { Name = "vSaisie", Dock = DockStyle.Fill };
+		// La saisie garde la taille et les positions de son concepteur
+		private readonly SaisiePormo vSaisie = new SaisiePormo { Name = "vSaisie", Dock = DockStyle.Fill, AutoScaleMode = AutoScaleMode.None };
 
 		public ListePromoGroup()
 		{
 			Text = LoadPack.Translate("Groupes de promotions");
+			Size taille = vSaisie.Size;
 			browse.SqlAddTable = "promogroup AS p";
 			browse.SqlChampDeReference = "p.no_promogroup";
 			browse.Columns.AddRange(new BColumnHeader[]
 			{
-				new BrowseColumnHeader { Text = LoadPack.Translate("Groupe"), ChampSQL = "p.libelle", Width = 150 },
+				new BrowseColumnHeader { Text = LoadPack.Translate("Groupe"), ChampSQL = "p.libelle", Width = 120 },
 				new BrowseColumnHeader { Text = "%", ChampSQL = "p.pourcentage", Width = 50 },
 			});
-			var nouveau = new VButton { Text = LoadPack.Translate("&Nouveau"), Size = new Size(75, 23), Location = new Point(0, 5) };
-			var enregistrer = new VButton { Text = LoadPack.Translate("&Enregistrer"), Size = new Size(75, 23), Location = new Point(80, 5) };
-			var fermer = new VButton { Text = LoadPack.Translate("&Fermer"), Size = new Size(75, 23), Location = new Point(160, 5) };
+			var nouveau = new VButton { Text = LoadPack.Translate("&Nouveau"), Size = new Size(60, 23), Location = new Point(0, 5) };
+			var enregistrer = new VButton { Text = LoadPack.Translate("&Enregistrer"), Size = new Size(70, 23), Location = new Point(62, 5) };
+			var fermer = new VButton { Text = LoadPack.Translate("&Fermer"), Size = new Size(55, 23), Location = new Point(134, 5) };
 			var boutons = new Panel { Name = "vBoutons", Dock = DockStyle.Bottom, Height = 33 };
 			boutons.Controls.AddRange(new Control[] { nouveau, enregistrer, fermer });
-			var gauche = new Panel { Dock = DockStyle.Left, Width = 240 };
+			var gauche = new Panel { Dock = DockStyle.Left, Width = 190 };
 			gauche.Controls.Add(browse);
 			gauche.Controls.Add(boutons);
 			Controls.Add(vSaisie);
 			Controls.Add(gauche);
-			ClientSize = new Size(1060, 600);
+			ClientSize = new Size(gauche.Width + taille.Width, taille.Height);
+			StartPosition = FormStartPosition.CenterScreen;
 			CancelButton = fermer;
 
 			nouveau.Click += (s, e) =>
