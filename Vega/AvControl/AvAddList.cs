@@ -13,7 +13,7 @@ namespace AvControl
 	public class AvAddList : UserControl
 	{
 		private readonly AvRechFile _Recherche = new AvRechFile { Location = new Point(0, 0), Size = new Size(220, 21) };
-		private readonly Browse.Browse _Browse = new Browse.Browse { Location = new Point(0, 27), Size = new Size(496, 120) };
+		private readonly Browse.Browse _Browse = new Browse.Browse { Location = new Point(0, 27), Size = new Size(496, 120), ActiveLecture = false };
 		private readonly VButton _Ajouter = new VButton { Name = "vButtonAjouter", Text = LoadPack.Translate("&Ajouter"), Location = new Point(226, 0), Size = new Size(75, 21) };
 		private readonly VButton _Retirer = new VButton { Name = "vButtonRetirer", Text = LoadPack.Translate("&Retirer"), Location = new Point(306, 0), Size = new Size(75, 21) };
 

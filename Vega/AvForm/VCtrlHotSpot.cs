@@ -43,6 +43,10 @@ namespace AvForm
 			Ctrl.TextChanged += Retablir;
 		}
 
+		public VCtrlHotSpot(Control Ctrl, long IdMessage) : this(Ctrl, (int)IdMessage)
+		{
+		}
+
 		/// <summary>
 		/// Le message affiché
 		/// </summary>

@@ -29,6 +29,11 @@ namespace AvForm
 			_Rights = Rights;
 		}
 
+		public override bool IsDirectLaunchable()
+		{
+			return true;
+		}
+
 		public string Icone { get; private set; }
 		public string Description { get; private set; }
 
@@ -44,6 +49,8 @@ namespace AvForm
 				return null;
 			}
 			var fenetre = (Form)Activator.CreateInstance(_FormType);
+			if (fenetre is VForm)
+				((VForm)fenetre).PluginEntry = this;
 			fenetre.Show(Proprietaire);
 			return fenetre;
 		}

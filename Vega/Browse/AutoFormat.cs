@@ -19,6 +19,9 @@ namespace Browse
 		{
 			switch (Type)
 			{
+				case FormatHeaderType.MONETAIRE:
+					Colonne.FormatAuto = Montant;
+					break;
 				case FormatHeaderType.NomPays:
 					Colonne.FormatAuto = NomPays;
 					break;
@@ -53,6 +56,15 @@ namespace Browse
 			for (int i = s.Length % 2; i < s.Length; i += 2)
 				paires.Add(s.Substring(i, 2));
 			return string.Join(" ", paires);
+		}
+
+		/// <summary>
+		/// "1 234,50" : un nombre à deux décimales ; une valeur qui n'est pas un nombre reste telle quelle
+		/// </summary>
+		private static string Montant(object Valeur)
+		{
+			return Valeur is decimal || Valeur is double || Valeur is float || Valeur is int || Valeur is long || Valeur is short
+				? Convert.ToDecimal(Valeur).ToString("N2") : Texte(Valeur);
 		}
 
 		private static string NomPays(object Valeur)

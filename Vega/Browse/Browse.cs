@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,15 +19,26 @@ namespace Browse
 		public bool AutoGt { get; set; }
 		public string ChampSQL { get; set; }
 		public string InfoToolTip { get; set; }
-		public ProcedureFormatage.PTransform procStyle;
+
+		/// <summary>
+		/// Impose une mise en forme à la colonne (AutoFormat.ForceFormat)
+		/// </summary>
+		public void ForceFormat(FormatHeaderType Type, params string[] Alias)
+		{
+			AutoFormat.ForceFormat(this, Type, Alias);
+		}
 	}
 
 	/// <summary>
-	/// Liste des lignes d'une requête : SELECT SqlChampDeReference, ChampSQL des colonnes FROM SqlAddTable WHERE SqlAddWhere,
-	/// triée sur la première colonne. La référence de chaque ligne est gardée dans son Tag.
+	/// Liste des lignes d'une requête : SELECT SqlChampDeReference, ChampSQL des colonnes, SqlAddColSelect FROM SqlAddTable
+	/// WHERE SqlAddWhere (et les restrictions de son filtre), triée sur la première colonne. Chaque ligne garde sa référence
+	/// dans son Tag (en texte) et après ses colonnes (telle que lue), ses valeurs SqlAddColSelect dans CustomData.
+	/// En MultiSelect, les lignes se cochent.
 	/// </summary>
 	public class Browse : ListeAvecBouton
 	{
+		private readonly Filters.FilterComponent _Filtre = new Filters.FilterComponent();
+
 		public string GuidBrowse { get; set; }
 		public bool SauveIcone { get; set; }
 		public string SqlAddTable { get; set; }
@@ -34,9 +46,14 @@ namespace Browse
 		public string SqlChampDeReference { get; set; }
 
 		/// <summary>
-		/// Bouton et requête d'un lien vers une autre liste
+		/// Valeurs lues en plus des colonnes, sans être affichées (GetCustomData)
 		/// </summary>
-		public Button BLien { get; set; }
+		public string SqlAddColSelect { get; set; }
+
+		/// <summary>
+		/// Liste liée et sa requête
+		/// </summary>
+		public Browse BLien { get; set; }
 		public string SQLLien { get; set; }
 
 		/// <summary>
@@ -50,9 +67,32 @@ namespace Browse
 		public bool SupportLocalization { get; set; }
 
 		/// <summary>
+		/// Styles des cellules, désignés par leur Apparence
+		/// </summary>
+		public List<BStyle> StyleCase { get; } = new List<BStyle>();
+
+		/// <summary>
 		/// Juste avant la lecture de la liste : le moment d'ajuster la requête
 		/// </summary>
 		public event System.EventHandler EventAvantGesliste;
+
+		/// <summary>
+		/// La liste est construite, avant son affichage : ses lignes peuvent être retouchées (Apparence...)
+		/// </summary>
+		public event EventBrowse ApresConstructionListe;
+
+		/// <summary>
+		/// Une ligne a été cochée ou décochée
+		/// </summary>
+		public event System.EventHandler EvMultiSelectCheckChange;
+
+		/// <summary>
+		/// Le filtre des données de la liste
+		/// </summary>
+		public Filters.FilterComponent GetFilterComponent()
+		{
+			return _Filtre;
+		}
 
 		/// <summary>
 		/// La requête de la liste
@@ -61,10 +101,10 @@ namespace Browse
 		{
 			get
 			{
+				string conditions = (string.IsNullOrEmpty(SqlAddWhere) ? "TRUE" : "(" + SqlAddWhere + ")") + _Filtre.Condition(SqlAddTable);
 				return "SELECT " + SqlChampDeReference + ", " + string.Join(", ", Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)) +
-					   " FROM " + SqlAddTable +
-					   (string.IsNullOrEmpty(SqlAddWhere) ? "" : " WHERE " + SqlAddWhere) +
-					   " ORDER BY 2";
+					   (string.IsNullOrEmpty(SqlAddColSelect) ? "" : ", " + SqlAddColSelect) +
+					   " FROM " + SqlAddTable + " WHERE " + conditions + " ORDER BY 2";
 			}
 		}
 
@@ -72,17 +112,19 @@ namespace Browse
 		{
 			if (EventAvantGesliste != null)
 				EventAvantGesliste(this, System.EventArgs.Empty);
-			var lignes = new List<ListViewItem>();
+			var lignes = new List<BListViewItem>();
 			var lecteur = new SQLDirectReader(SGBDM.ListeConnexions, Requete);
 			lecteur.DatasTraitment += (r, res) =>
 			{
 				while (res.DataReader.Read())
 				{
-					var ligne = new ListViewItem { Tag = System.Convert.ToString(res.DataReader.GetValue(0)), UseItemStyleForSubItems = false };
+					var ligne = new BListViewItem(Columns.Count) { Tag = System.Convert.ToString(res.DataReader.GetValue(0)), UseItemStyleForSubItems = false };
+					ligne.data[Columns.Count].donnee = res.DataReader.GetValue(0);
 					for (int i = 0; i < Columns.Count; i++)
 					{
-						var colonne = (BrowseColumnHeader)Columns[i];
+						var colonne = Columns[i];
 						object valeur = res.DataReader.GetValue(i + 1);
+						ligne.data[i].donnee = valeur;
 						string texte = colonne.procStyle != null ? colonne.procStyle(null, null, new[] { valeur }) : Formate(colonne, valeur);
 						ListViewItem.ListViewSubItem cellule = i == 0 ? ligne.SubItems[0] : ligne.SubItems.Add(texte);
 						cellule.Text = texte;
@@ -90,6 +132,8 @@ namespace Browse
 							cellule.Font = colonne.ColFont;
 						cellule.ForeColor = colonne.ColForeColor;
 					}
+					ligne.CustomData = Enumerable.Range(Columns.Count + 1, res.DataReader.FieldCount - Columns.Count - 1)
+												 .Select(res.DataReader.GetValue).Select(v => v is System.DBNull ? null : v).ToArray();
 					Colorer(ligne, lignes.Count);
 					lignes.Add(ligne);
 				}
@@ -100,8 +144,99 @@ namespace Browse
 			BeginUpdate();
 			Items.Clear();
 			Items.AddRange(lignes.ToArray());
+			if (ApresConstructionListe != null)
+				ApresConstructionListe(this, new EventBrowseArgs(Items));
+			foreach (BListViewItem ligne in lignes)
+				for (int i = 0; i < Columns.Count; i++)
+				{
+					int style = ligne.data[i].Apparence - 2;
+					if (style >= 0 && style < StyleCase.Count)
+					{
+						ligne.SubItems[i].ForeColor = StyleCase[style].ForeColor;
+						ligne.SubItems[i].BackColor = StyleCase[style].BackColor;
+						if (StyleCase[style].Font != null)
+							ligne.SubItems[i].Font = StyleCase[style].Font;
+					}
+				}
 			EndUpdate();
 			OnApresGenerationList();
+		}
+
+		protected override void OnItemChecked(ItemCheckedEventArgs e)
+		{
+			base.OnItemChecked(e);
+			if (EvMultiSelectCheckChange != null)
+				EvMultiSelectCheckChange(this, e);
+		}
+
+		/// <summary>
+		/// Index de la ligne sélectionnée, -1 sans sélection
+		/// </summary>
+		public int Selected
+		{
+			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+		}
+
+		/// <summary>
+		/// Valeur SqlAddColSelect n° Colonne de la ligne sélectionnée, null sans sélection
+		/// </summary>
+		public object GetCustomData(int Colonne)
+		{
+			return Selected < 0 ? null : GetCustomData(Items, Selected, Colonne);
+		}
+
+		/// <summary>
+		/// Valeur SqlAddColSelect n° Colonne de la ligne n° Ligne
+		/// </summary>
+		public object GetCustomData(BListViewItemCollection Lignes, int Ligne, int Colonne)
+		{
+			return Lignes[Ligne].CustomData[Colonne];
+		}
+
+		/// <summary>
+		/// La référence de la ligne, telle que lue en base
+		/// </summary>
+		public object GetChampDeReference(BListViewItem Ligne)
+		{
+			return Ligne.data[Columns.Count].donnee;
+		}
+
+		/// <summary>
+		/// Index de la ligne de la référence, -1 si elle n'est pas dans la liste
+		/// </summary>
+		public int IndexReference(string Reference)
+		{
+			for (int i = 0; i < Items.Count; i++)
+				if ((string)Items[i].Tag == Reference)
+					return i;
+			return -1;
+		}
+
+		/// <summary>
+		/// Coche la ligne
+		/// </summary>
+		public void AddMultiCheck(BListViewItem Ligne)
+		{
+			if (!Ligne.Checked)
+				Ligne.Checked = true;
+		}
+
+		/// <summary>
+		/// Coche la ligne n° Index ; un index hors de la liste est ignoré
+		/// </summary>
+		public void AddMultiCheck(int Index)
+		{
+			if (Index >= 0 && Index < Items.Count)
+				AddMultiCheck(Items[Index]);
+		}
+
+		/// <summary>
+		/// Les références des lignes cochées (ou sélectionnées si CheckedOnly est faux)
+		/// </summary>
+		public IEnumerable<string> GetSelectedNoInterne(bool CheckedOnly)
+		{
+			IEnumerable lignes = CheckedOnly ? (IEnumerable)CheckedItems : SelectedItems;
+			return lignes.Cast<ListViewItem>().Select(l => (string)l.Tag).ToList();
 		}
 	}
 }

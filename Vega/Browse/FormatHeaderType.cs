@@ -19,5 +19,7 @@ namespace Browse
 		Tel2NoSpace = 41,
 		Tel3NoSpace = 42,
 		FaxNoSpace = 43,
+		/// <summary>Montant à deux décimales</summary>
+		MONETAIRE = 50,
 	}
 }

@@ -29,6 +29,14 @@ namespace DesignProgress
 		}
 
 		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
+		/// </summary>
+		public void BeginExecute(IWin32Window Owner)
+		{
+			Execute(Owner as Form);
+		}
+
+		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)

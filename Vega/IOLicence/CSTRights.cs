@@ -5,7 +5,11 @@ namespace IOLicence
 	/// </summary>
 	public enum CSTRights
 	{
+		/// <summary>Aucun droit nécessaire</summary>
+		None = 0,
 		READ = 1,
+		Read = 1,
+		Lecture = 1,
 		CREATE = 2,
 		MODIFY = 4,
 		DELETE = 8,
@@ -23,5 +27,7 @@ namespace IOLicence
 		Droit_Creation = 512,
 		ParamContactFournisseur = 1024,
 		ParamContactMarque = 2048,
+		/// <summary>Modification du mot de passe des profils</summary>
+		ModificationMotDePasse = 4096,
 	}
 }

@@ -40,6 +40,44 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
+		/// La session du poste auprès du réplicateur : l'utilisateur connecté, sa licence, ses droits et son magasin
+		/// </summary>
+		public static class Replicateur
+		{
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste, 0 pour aucun</summary>
+				public long NoMagasin { get; set; }
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté : tous pour un administrateur
+			/// </summary>
+			public static IOLicence.Rights CurrentRights
+			{
+				get { return Parametre.CurrentUser.Administrateur ? IOLicence.Rights.Tous : new IOLicence.Rights(0); }
+			}
+		}
+
+		/// <summary>
 		/// Adresse de la base décrite par une chaîne de connexion Npgsql
 		/// </summary>
 		public static VNWURL Adresse(string ChaineConnexion)

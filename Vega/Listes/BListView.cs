@@ -17,6 +17,8 @@ namespace Listes
 		/// <summary>Police et couleur de l'en-tête</summary>
 		public Font Font { get; set; }
 		public Color ForeColor { get; set; }
+		/// <summary>La colonne porte la case à cocher des lignes</summary>
+		public bool CheckBox { get; set; }
 		/// <summary>Police de la cellule sélectionnée</summary>
 		public Font SFont { get; set; }
 		public object IconPackImg { get; set; }
@@ -28,6 +30,11 @@ namespace Listes
 		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
 		/// </summary>
 		public System.Func<object, string> FormatAuto { get; set; }
+
+		/// <summary>
+		/// Procédure qui écrit le texte des cellules à partir de leur valeur, à la place de FormatChamp
+		/// </summary>
+		public ProcedureFormatage.PTransform procStyle;
 
 		/// <summary>
 		/// La liste de la colonne
@@ -74,11 +81,15 @@ namespace Listes
 	/// </summary>
 	public class BListView : ListView
 	{
+		public delegate void PSelectedIndexChanged(object sender, System.EventArgs e);
+
 		private readonly ListColumnHeader _Colonnes;
+		private readonly BListViewItemCollection _Lignes;
 
 		public BListView()
 		{
 			_Colonnes = new ListColumnHeader(this);
+			_Lignes = new BListViewItemCollection(this);
 			View = View.Details;
 			FullRowSelect = true;
 			HideSelection = false;
@@ -86,6 +97,35 @@ namespace Listes
 		}
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
+
+		/// <summary>
+		/// Les lignes de la liste
+		/// </summary>
+		public new BListViewItemCollection Items { get { return _Lignes; } }
+
+		/// <summary>
+		/// Les lignes se choisissent à plusieurs, en les cochant
+		/// </summary>
+		public new bool MultiSelect
+		{
+			get { return base.MultiSelect; }
+			set { base.MultiSelect = value; CheckBoxes = value; }
+		}
+
+		/// <summary>
+		/// La ligne sélectionnée a changé
+		/// </summary>
+		public new event PSelectedIndexChanged SelectedIndexChanged;
+
+		protected override void OnSelectedIndexChanged(System.EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (SelectedIndexChanged != null)
+				SelectedIndexChanged(this, e);
+		}
+
+		/// <summary>Présentation à plat (Metro)</summary>
+		public bool Metro { get; set; }
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }

@@ -14,6 +14,11 @@ namespace Listes
 		public class Donnee
 		{
 			public object donnee;
+
+			/// <summary>
+			/// Style de la cellule : 0 normal, n ≥ 2 le style StyleCase[n - 2] de la liste
+			/// </summary>
+			public int Apparence;
 		}
 
 		public BListViewItem(int NbColonnes)
@@ -24,5 +29,10 @@ namespace Listes
 		}
 
 		public readonly Donnee[] data;
+
+		/// <summary>
+		/// Les valeurs lues en plus des colonnes (Browse.SqlAddColSelect)
+		/// </summary>
+		public object[] CustomData = new object[0];
 	}
 }

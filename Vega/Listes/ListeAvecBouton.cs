@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using LoadResources;
 using TemplateObjet;
 using TemplateRecord;
+using VegaControl;
 
 namespace Listes
 {
@@ -16,20 +17,26 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
-		private Button _BCreer, _BModifier, _BSupprimer;
+		private IListBouton _BCreer, _BModifier, _BSupprimer, _BClone;
 
 		/// <summary>
-		/// Boutons qui créent, modifient et suppriment par la liste
+		/// Boutons qui créent, modifient, suppriment et clonent par la liste
 		/// </summary>
-		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
-		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
-		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
-		public Button BSelect { get; set; }
+		public IListBouton BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
+		public IListBouton BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
+		public IListBouton BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
+		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
+		public IListBouton BSelect { get; set; }
+
+		/// <summary>
+		/// Contexte transmis aux fenêtres de saisie de la liste (SetBrowseContext), null pour aucun
+		/// </summary>
+		public object BrowseContext { get; set; }
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
 		/// </summary>
-		public bool ActiveLecture { get; set; }
+		public bool ActiveLecture { get; set; } = true;
 
 		/// <summary>
 		/// Niveau de l'arbre dont les lignes se sélectionnent
@@ -48,11 +55,22 @@ namespace Listes
 		/// </summary>
 		public event EventHandler ApresGenerationList;
 
-		private Button Lier(Button Bouton, Action Action)
+		private IListBouton Lier(IListBouton Bouton, Action Action)
 		{
 			if (Bouton != null)
 				Bouton.Click += (s, e) => Action();
 			return Bouton;
+		}
+
+		/// <summary>
+		/// Une autre ligne est sélectionnée : ses boutons redeviennent actifs avant que les abonnés ne les règlent
+		/// </summary>
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			foreach (IListBouton b in new[] { _BModifier, _BSupprimer, _BClone })
+				if (b != null)
+					b.Enabled = true;
+			base.OnSelectedIndexChanged(e);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -100,6 +118,19 @@ namespace Listes
 					GeneListe();
 		}
 
+		/// <summary>
+		/// Crée un enregistrement à partir d'une copie de celui qui est sélectionné
+		/// </summary>
+		public void Cloner()
+		{
+			object reference = ReferenceSelectionnee;
+			if (reference == null)
+				return;
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+				if (saisie.OuvrirClonage(FindForm(), reference))
+					GeneListe();
+		}
+
 		public void Supprimer()
 		{
 			object reference = ReferenceSelectionnee;
@@ -116,6 +147,8 @@ namespace Listes
 		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			if (BrowseContext != null)
+				saisie.SetBrowseContext(BrowseContext);
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

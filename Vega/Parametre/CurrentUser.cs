@@ -8,10 +8,15 @@ namespace Parametre
 	/// </summary>
 	public static class CurrentUser
 	{
-		private static readonly MetierParametre _Params = new MetierParametre();
+		private static MetierParametre _Params = new MetierParametre();
 		private static readonly ConfortParams _ConfortParams = new ConfortParams();
 
 		public static string Nom { get; private set; }
+
+		/// <summary>
+		/// Numéro du profil de connexion
+		/// </summary>
+		public static string NoProfil { get; private set; }
 
 		/// <summary>
 		/// Un administrateur détient tous les droits
@@ -21,7 +26,7 @@ namespace Parametre
 		/// <summary>
 		/// Paramètres de l'utilisateur, de son profil et de son magasin
 		/// </summary>
-		public static MetierParametre Params { get { return _Params; } }
+		public static MetierParametre Params { get { return _Params; } set { _Params = value ?? new MetierParametre(); } }
 
 		/// <summary>
 		/// Réglages de confort de l'utilisateur
@@ -29,11 +34,12 @@ namespace Parametre
 		public static ConfortParams ConfortParams { get { return _ConfortParams; } }
 
 		/// <summary>
-		/// Connecte l'utilisateur en administrateur
+		/// Connecte l'utilisateur en administrateur, sur le profil intégré 16384
 		/// </summary>
 		public static void ConnexionAdministrateur(string Nom)
 		{
 			CurrentUser.Nom = Nom;
+			NoProfil = "16384";
 			Administrateur = true;
 		}
 

@@ -27,6 +27,11 @@ namespace PlugIns
 		public string Name { get { return GetName(); } }
 
 		/// <summary>
+		/// Le gestionnaire qui a chargé le plug-in
+		/// </summary>
+		public PluginManager Manager { get; internal set; }
+
+		/// <summary>
 		/// Ordre du plug-in dans le menu, le plus fort d'abord
 		/// </summary>
 		public int Priority { get { return GetPriority(); } }
@@ -59,6 +64,14 @@ namespace PlugIns
 		public string Title { get; private set; }
 
 		public Plugin ParentPlugin { get; internal set; }
+
+		/// <summary>
+		/// L'entrée se lance seule (elle peut être le programme de démarrage d'un profil)
+		/// </summary>
+		public virtual bool IsDirectLaunchable()
+		{
+			return false;
+		}
 
 		public override string ToString()
 		{

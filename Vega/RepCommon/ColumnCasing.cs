@@ -9,8 +9,16 @@ namespace RepCommon
 		None = 0,
 		Aucune = 0,
 		Normal = 0,
+		Chaine = 0,
+		NormalCasing = 0,
+		/// <summary>Le texte coupé à la largeur de la colonne</summary>
+		Cut = 0,
+		/// <summary>Valeur d'énumération, écrite par la procédure de la colonne</summary>
+		ValeurEnumeree = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		WordFirstWord = 1,
+		EnumFirstUpper = 1,
 		FirstLetter = 1,
 		Premiere = 1,
 		Casse = 1,
@@ -33,5 +41,6 @@ namespace RepCommon
 		TitleCase = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		CasePrix = 7,
 	}
 }

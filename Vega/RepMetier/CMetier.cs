@@ -24,6 +24,19 @@ namespace RepMetier
 			public int Erreur { get; private set; }
 		}
 
+		/// <summary>
+		/// Contexte dans lequel un objet vient d'être chargé (null pour un nouvel objet)
+		/// </summary>
+		public class ContexteMetierForLoadEventArgs : EventArgs
+		{
+			public ContexteMetierForLoadEventArgs(ContexteMetier Contexte)
+			{
+				this.Contexte = Contexte;
+			}
+
+			public ContexteMetier Contexte { get; private set; }
+		}
+
 		private readonly string _Table;
 		private readonly string _ChampCle;
 		private Dictionary<string, object> _Valeurs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -44,6 +57,21 @@ namespace RepMetier
 		public bool IsCreation()
 		{
 			return _Cle == null;
+		}
+
+		/// <summary>
+		/// La clé de l'objet, null en création
+		/// </summary>
+		public object Reference { get { return _Cle; } }
+
+		/// <summary>
+		/// L'objet chargé devient un nouvel objet de mêmes valeurs, à écrire en entier
+		/// </summary>
+		protected void PreparerClonage()
+		{
+			_Cle = null;
+			_Valeurs.Remove(_ChampCle);
+			_Modifies = new HashSet<string>(_Valeurs.Keys, StringComparer.OrdinalIgnoreCase);
 		}
 
 		/// <summary>

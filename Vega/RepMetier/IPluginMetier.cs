@@ -7,6 +7,6 @@ namespace RepMetier
 	/// </summary>
 	public interface IPluginMetier
 	{
-		IEnumerable<PluginMetier> PluginMetiers { get; }
+		List<PluginMetier> PluginMetiers { get; }
 	}
 }

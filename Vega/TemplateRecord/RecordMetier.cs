@@ -20,6 +20,21 @@ namespace TemplateRecord
 	/// </summary>
 	public abstract class RecordMetier : UserControl
 	{
+		public delegate void DataWritedEventHandler(RecordMetier Source, DataWritedEventArgs Args);
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
+		/// </summary>
+		public class DataWritedEventArgs : System.EventArgs
+		{
+			public bool CloseWindow { get; set; } = true;
+		}
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit (sa référence est dans _Reference)
+		/// </summary>
+		public event DataWritedEventHandler DataWrited;
+
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
 		/// </summary>
@@ -82,6 +97,21 @@ namespace TemplateRecord
 			return null;
 		}
 
+		/// <summary>
+		/// Charge une copie de l'enregistrement _Reference, à créer
+		/// </summary>
+		protected virtual CMetier CloneMetier(SQLDirectReader LoadingTraitment)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Reçoit le contexte de la liste qui ouvre la saisie (ListeAvecBouton.BrowseContext), avant son ouverture
+		/// </summary>
+		public virtual void SetBrowseContext(object Data)
+		{
+		}
+
 		protected virtual void OnOpeningCreation()
 		{
 			_CMetier = CreationMetier();
@@ -93,6 +123,21 @@ namespace TemplateRecord
 			trt.TraitmentProc += (Source, Stats) => _CMetier = ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
 			DataLoaded(_CMetier);
+			OnUpdateOpened();
+		}
+
+		/// <summary>
+		/// L'enregistrement modifié est chargé et affiché
+		/// </summary>
+		protected virtual void OnUpdateOpened()
+		{
+		}
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit, dans le traitement d'écriture
+		/// </summary>
+		protected virtual void OnDataWrited(Traitment WritingTraitment)
+		{
 		}
 
 		/// <summary>
@@ -170,6 +215,20 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// Ouvre la saisie d'un nouvel enregistrement copié de celui de la référence
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		public bool OuvrirClonage(IWin32Window Proprietaire, object Reference)
+		{
+			_Reference = Reference;
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => _CMetier = CloneMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
+			trt.Execute(FindForm());
+			DataLoaded(_CMetier);
+			return Afficher(Proprietaire, GetTitleOnCreate());
+		}
+
+		/// <summary>
 		/// Supprime l'enregistrement de la référence
 		/// </summary>
 		public void Supprimer(Form Proprietaire, object Reference)
@@ -230,9 +289,20 @@ namespace TemplateRecord
 				return false;
 
 			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => WritingData(Source, donnees);
+			trt.TraitmentProc += (Source, Stats) =>
+			{
+				WritingData(Source, donnees);
+				if (_CMetier != null && !_CMetier.IsCreation())
+					_Reference = _CMetier.Reference;
+				OnDataWrited(Source);
+			};
 			trt.Execute(FindForm());
-			return _ValidatedRecord;
+			if (!_ValidatedRecord)
+				return false;
+			var args = new DataWritedEventArgs();
+			if (DataWrited != null)
+				DataWrited(this, args);
+			return args.CloseWindow;
 		}
 	}
 }

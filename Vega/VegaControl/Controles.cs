@@ -49,7 +49,7 @@ namespace VegaControl
 		}
 	}
 
-	public class VButton : Button
+	public class VButton : Button, IListBouton
 	{
 		public int IconSize { get; set; }
 		public string ImageFromIconPack { get; set; }
@@ -71,9 +71,21 @@ namespace VegaControl
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
 
+		/// <summary>
+		/// Couleurs du début et de la fin du trait, qui passe de l'une à l'autre ; vides pour le trait en relief
+		/// </summary>
+		public Color ColorStart { get; set; }
+		public Color ColorEnd { get; set; }
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			int y = Height / 2;
+			if (!ColorStart.IsEmpty && !ColorEnd.IsEmpty && Width > 0)
+			{
+				using (var pinceau = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, y), new Point(Width, y), ColorStart, ColorEnd))
+					e.Graphics.FillRectangle(pinceau, 0, y, Width, 2);
+				return;
+			}
 			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
 			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
 		}

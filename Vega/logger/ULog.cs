@@ -84,6 +84,16 @@ namespace logger
 			Ecrire("Avertissement", Texte + " : " + Ex.Message);
 		}
 
+		public void Error(Exception Ex)
+		{
+			Ecrire("Erreur", Ex.ToString());
+		}
+
+		public void Error(Exception Ex, string Texte)
+		{
+			Ecrire("Erreur", Texte + " : " + Ex);
+		}
+
 		/// <summary>
 		/// Écrit le message et l'erreur qui l'accompagne
 		/// </summary>

@@ -128,3 +128,92 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Sociétés et magasins, tels que les joignent les listes de profils (ParamProfils, ParamGroupeProfilsModif)
+-- et le choix du magasin d'un profil (AvRechFile TiersMagasin)
+CREATE TABLE IF NOT EXISTS societe (
+    no_societe bigserial PRIMARY KEY,
+    nom        varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin bigserial PRIMARY KEY,
+    nom        varchar(60) NOT NULL,
+    no_societe bigint REFERENCES societe (no_societe)
+);
+
+-- Photos des collections (SqlPhotosCollection.Diaporama), rangées par numéro de séquence
+CREATE SEQUENCE IF NOT EXISTS sequencephoto_seq;
+
+CREATE TABLE IF NOT EXISTS photo (
+    no_photo         bigserial PRIMARY KEY,
+    no_sequencephoto bigint NOT NULL,
+    image            bytea NOT NULL
+);
+
+-- Profils de connexion (ParamProfils, ParamProfilsModif, MetierProfil) ; 16384 est le profil administrateur intégré
+CREATE TABLE IF NOT EXISTS profil (
+    no_profil        bigserial PRIMARY KEY,
+    utilisateur      varchar(60) NOT NULL,
+    type_prog        integer NOT NULL DEFAULT 0,
+    flag             integer NOT NULL DEFAULT 0,
+    work             integer NOT NULL DEFAULT 1,
+    no_magasin       bigint REFERENCES magasin (no_magasin) ON DELETE SET NULL,
+    no_sequencephoto bigint,
+    icon             bytea,
+    tel              varchar(20),
+    poste            varchar(20),
+    email            varchar(100),
+    xmlfilter        text,
+    outside          boolean NOT NULL DEFAULT false,
+    start_prog       varchar(255),
+    work_hd          time,
+    work_hf          time,
+    work_days        integer,
+    work_months      integer,
+    rights           text,
+    password         varchar(64),
+    parametres       text
+);
+
+INSERT INTO profil (no_profil, utilisateur, type_prog, rights) VALUES (16384, 'Administrateur', 0, '*') ON CONFLICT DO NOTHING;
+
+-- Groupes de profils (ParamGroupeProfils, ParamGroupeProfilsModif, MetierGroupeProfils) : un groupe de droits,
+-- ou une liste de diffusion système (droits '*', nommée par une valeur de piu_Systeme.IMail.TypeInfoSyst) ;
+-- leurs membres (VTabPageGroupes, VTabPageListesDiffusion, PMGroupProfil)
+CREATE TABLE IF NOT EXISTS groupe_profils (
+    no_groupe_profils bigserial PRIMARY KEY,
+    groupname         varchar(60) NOT NULL,
+    rights            text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE IF NOT EXISTS groupe_profils_composition (
+    no_groupe_profils bigint NOT NULL REFERENCES groupe_profils (no_groupe_profils) ON DELETE CASCADE,
+    no_profil         bigint NOT NULL REFERENCES profil (no_profil) ON DELETE CASCADE,
+    recoit            boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (no_groupe_profils, no_profil)
+);
+
+INSERT INTO groupe_profils (groupname, rights)
+SELECT l.nom, '*' FROM (VALUES ('Replication'), ('TachesPlanifiees'), ('Administration')) AS l (nom)
+WHERE NOT EXISTS (SELECT 1 FROM groupe_profils g WHERE g.groupname = l.nom AND g.rights = '*');
+
+INSERT INTO groupe_profils_composition (no_groupe_profils, no_profil)
+SELECT no_groupe_profils, 16384 FROM groupe_profils WHERE rights = '*' ON CONFLICT DO NOTHING;
+
+-- Messagerie interne des profils (piu_Systeme.IMail.MetierMsg : message de bienvenue d'un nouveau profil)
+CREATE TABLE IF NOT EXISTS message (
+    no_message  bigserial PRIMARY KEY,
+    no_profil   bigint NOT NULL REFERENCES profil (no_profil) ON DELETE CASCADE,
+    expediteur  varchar(60) NOT NULL,
+    sujet       varchar(255) NOT NULL,
+    corps       text NOT NULL,
+    date_envoi  timestamp NOT NULL DEFAULT now()
+);
+
+-- Listes de diffusion des clients (ParamCliDiffusion, ParamCliDiffusionModif, MetierCliDiffusion)
+CREATE TABLE IF NOT EXISTS clidiffusion (
+    no_clidiffusion bigserial PRIMARY KEY,
+    libelle         varchar(60) NOT NULL,
+    canal           integer NOT NULL DEFAULT 0
+);

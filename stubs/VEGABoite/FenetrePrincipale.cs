@@ -44,12 +44,14 @@ namespace VEGABoite
 					_Plugins.Add((Plugin)Activator.CreateInstance(t));
 			}
 
+			PluginManager.DefaultManager = new PluginManager();
 			foreach (Plugin plugin in _Plugins.OrderByDescending(p => p.Priority))
-				foreach (PluginEntry entree in plugin.Entries)
-					if (entree is TabFormPluginEntry)
-						ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
-					else
-						Ajouter(entree);
+				PluginManager.DefaultManager.Add(plugin);
+			foreach (PluginEntry entree in PluginManager.DefaultManager.GetAllEntries())
+				if (entree is TabFormPluginEntry)
+					ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
+				else
+					Ajouter(entree);
 		}
 
 		/// <summary>

@@ -11,7 +11,6 @@ using RepGestionSQL;
 using LienSGBDM;
 using AvForm;
 using RepGestionBase;
-using Utilitaires;
 using Listes;
 using Filters;
 using VegaControl;

@@ -28,6 +28,7 @@ namespace BaseSetup
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
+			string utilisateurs = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Utilisateurs") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -39,6 +40,12 @@ namespace BaseSetup
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
+				new VFormPluginEntry("paramProfils", utilisateurs + LoadPack.Translate("&Profils"), "", typeof(ParamProfils)),
+				new VFormPluginEntry("paramGroupeProfils", utilisateurs + LoadPack.Translate("&Groupes de profils"), "", typeof(ParamGroupeProfils)),
+				new VFormPluginEntry("paramListesDiffusionSysteme", utilisateurs + LoadPack.Translate("&Listes de diffusion système"), "", typeof(ParamListesDiffusionSysteme)),
+				new VFormPluginEntry("paramCliDiffusion", LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Clients") + "|" + LoadPack.Translate("Listes de &diffusion"), "", typeof(ParamCliDiffusion)),
+				new TabFormPluginEntry(typeof(Profils.VTabPageGroupes), typeof(ParamProfilsModif)),
+				new TabFormPluginEntry(typeof(Profils.VTabPageListesDiffusion), typeof(ParamProfilsModif)),
 			};
 		}
 

@@ -35,6 +35,8 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			None = 0,
+			Editable = 0,
 			Normal = 0,
 			SANS = 0,
 			Texte = 0,

@@ -27,6 +27,9 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
+					case VButtonTemplateType.Duplicate:
+						Text = LoadPack.Translate("&Cloner");
+						break;
 				}
 			}
 		}

@@ -8,5 +8,7 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
 	}
 }

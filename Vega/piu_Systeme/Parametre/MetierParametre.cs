@@ -1,16 +1,63 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Xml.Serialization;
+using RepGestionBase;
+
 namespace piu_Systeme.Parametre
 {
 	/// <summary>
-	/// Paramètres de l'utilisateur connecté
+	/// Paramètres de l'utilisateur connecté, ou d'un profil (colonne profil.parametres, en XML)
 	/// </summary>
 	public class MetierParametre
 	{
-		private readonly Comportement _LocalComportement = new Comportement();
+		private Comportement _LocalComportement = new Comportement();
 
 		/// <summary>
 		/// Comportement du poste : libellés des catégories et des niveaux
 		/// </summary>
 		public Comportement LocalComportement { get { return _LocalComportement; } }
+
+		/// <summary>
+		/// Les paramètres d'un magasin et d'un profil ; seul le profil en porte
+		/// </summary>
+		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, long NoMagasin, string NoProfil)
+		{
+			var res = new MetierParametre();
+			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM profil WHERE no_profil = @p0", Convert.ToInt64(NoProfil))));
+			return res;
+		}
+
+		/// <summary>
+		/// Les paramètres écrits en XML
+		/// </summary>
+		public string ToXml()
+		{
+			using (var w = new StringWriter())
+			{
+				new XmlSerializer(typeof(Comportement)).Serialize(w, _LocalComportement);
+				return w.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Reprend les paramètres écrits par ToXml ; "" garde ceux par défaut
+		/// </summary>
+		public void FromXml(string Xml)
+		{
+			if (!string.IsNullOrEmpty(Xml))
+				using (var r = new StringReader(Xml))
+					_LocalComportement = (Comportement)new XmlSerializer(typeof(Comportement)).Deserialize(r);
+		}
+	}
+
+	/// <summary>
+	/// Couleurs du thème de l'utilisateur
+	/// </summary>
+	public class Theme
+	{
+		/// <summary>Couleur des éléments importants (le profil intégré dans les listes)</summary>
+		public Color ParamsCouleurImportant1 { get; set; } = Color.DarkRed;
 	}
 
 	/// <summary>
@@ -43,5 +90,9 @@ namespace piu_Systeme.Parametre
 
 		/// <summary>Multiplicateur usuel d'un nouveau fournisseur</summary>
 		public decimal MultFourDefaut { get; set; } = 1m;
+
+		/// <summary>Thème de l'utilisateur</summary>
+		[XmlIgnore]
+		public Theme Theme { get; set; } = new Theme();
 	}
 }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using Browse;
-using Errors = RepMetier.Errors;
 using RepCommon;
 using Parametre;
 using LoadResources;

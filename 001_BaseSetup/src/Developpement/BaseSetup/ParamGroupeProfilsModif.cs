@@ -25,7 +25,7 @@ namespace BaseSetup
 
         private VTabPage vTabPage3;
         private VTabPage tabPage1;
-        private FormFlottante.ConteneurTabForm vContainer;
+        private AvForm.FormFlottante.ConteneurTabForm vContainer;
         private VGroupBox vGroupBox1;
         private VLabel vLabel1;
         private LienSGBDM.UIs.SchemaTextBox schemaTextBoxGroupName;

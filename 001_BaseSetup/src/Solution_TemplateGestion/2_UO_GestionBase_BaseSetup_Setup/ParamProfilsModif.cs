@@ -402,7 +402,7 @@ namespace BaseSetup
             });
         }
 
-        protected void OnDataWrited(Traitment WritingTraitment)
+        protected override void OnDataWrited(Traitment WritingTraitment)
         {
             if (createMode)
             {

@@ -1,0 +1,18 @@
+namespace Filters.Extractor
+{
+	/// <summary>
+	/// Réglages de l'extraction des données
+	/// </summary>
+	public static class Filters
+	{
+		/// <summary>
+		/// Place des données en quarantaine dans une extraction
+		/// </summary>
+		public enum QuarantineState
+		{
+			NotDefined = 0,
+			Incluses = 1,
+			Exclues = 2,
+		}
+	}
+}

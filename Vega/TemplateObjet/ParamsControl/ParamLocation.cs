@@ -1,0 +1,10 @@
+namespace TemplateObjet.ParamsControl
+{
+	/// <summary>
+	/// Niveau où se règlent des paramètres
+	/// </summary>
+	public enum ParamLocation
+	{
+		Profil = 0,
+	}
+}
