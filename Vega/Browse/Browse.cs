@@ -82,9 +82,11 @@ namespace Browse
 		public event EventBrowse ApresConstructionListe;
 
 		/// <summary>
-		/// Une ligne a été cochée ou décochée
+		/// L'utilisateur a coché ou décoché une ligne (AddMultiCheck ne le signale pas)
 		/// </summary>
 		public event System.EventHandler EvMultiSelectCheckChange;
+
+		private bool _CocheParCode;
 
 		/// <summary>
 		/// Le filtre des données de la liste
@@ -165,7 +167,7 @@ namespace Browse
 		protected override void OnItemChecked(ItemCheckedEventArgs e)
 		{
 			base.OnItemChecked(e);
-			if (EvMultiSelectCheckChange != null)
+			if (EvMultiSelectCheckChange != null && !_CocheParCode)
 				EvMultiSelectCheckChange(this, e);
 		}
 
@@ -213,12 +215,19 @@ namespace Browse
 		}
 
 		/// <summary>
-		/// Coche la ligne
+		/// Coche la ligne, sans le signaler à EvMultiSelectCheckChange
 		/// </summary>
 		public void AddMultiCheck(BListViewItem Ligne)
 		{
-			if (!Ligne.Checked)
+			_CocheParCode = true;
+			try
+			{
 				Ligne.Checked = true;
+			}
+			finally
+			{
+				_CocheParCode = false;
+			}
 		}
 
 		/// <summary>

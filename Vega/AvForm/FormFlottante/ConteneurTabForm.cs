@@ -7,9 +7,9 @@ using VegaControl;
 namespace AvForm.FormFlottante
 {
 	/// <summary>
-	/// Onglets d'une fiche. À la première publication du contexte, ou dès que ses TabForm sont demandés dans
-	/// une fiche, le conteneur reçoit un onglet par TabForm que les plug-ins déclarent pour cette fiche
-	/// (TabFormPluginEntry) ; chaque publication passe ensuite le contexte à tous ses TabForm.
+	/// Onglets d'une fiche. À la première publication du contexte, le conteneur reçoit un onglet par TabForm
+	/// que les plug-ins déclarent pour cette fiche (TabFormPluginEntry) ; chaque publication passe ensuite
+	/// le contexte à tous ses TabForm.
 	/// </summary>
 	public class ConteneurTabForm : VTabControl
 	{
@@ -30,31 +30,13 @@ namespace AvForm.FormFlottante
 		/// </summary>
 		public IEnumerable<TabForm> TabForms
 		{
-			get
-			{
-				Control fiche = Parent;
-				while (fiche != null && !(fiche is TemplateRecord.RecordMetier))
-					fiche = fiche.Parent;
-				if (fiche != null)
-					AjouterDeclares(fiche);
-				return TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<TabForm>()).ToList();
-			}
+			get { return TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<TabForm>()).ToList(); }
 		}
 
 		/// <summary>
 		/// Publie le contexte (la fiche) à tous les onglets
 		/// </summary>
 		public void PublishContextChanged(Control ContextControl)
-		{
-			AjouterDeclares(ContextControl);
-			foreach (TabForm onglet in TabForms)
-				onglet.ContextControlChanged(ContextControl, true);
-		}
-
-		/// <summary>
-		/// Ajoute, la première fois, les onglets déclarés pour la fiche
-		/// </summary>
-		private void AjouterDeclares(Control ContextControl)
 		{
 			if (!_Charge)
 			{
@@ -71,6 +53,8 @@ namespace AvForm.FormFlottante
 					TabPages.Add(page);
 				}
 			}
+			foreach (TabForm onglet in TabForms)
+				onglet.ContextControlChanged(ContextControl, true);
 		}
 	}
 }

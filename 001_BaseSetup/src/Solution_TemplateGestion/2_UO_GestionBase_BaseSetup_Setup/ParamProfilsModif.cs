@@ -34,6 +34,7 @@ namespace BaseSetup
         {
 
             InitializeComponent();
+            vContainer.PublishContextChanged(this);
 
             if (SGBDM.Replicateur.CurrentUser.No_Profil == "16384")
             {
