@@ -43,6 +43,10 @@ namespace AvForm
 			Ctrl.TextChanged += Retablir;
 		}
 
+		public VCtrlHotSpot(Control Ctrl, HotSpot.HotSpotKey Cle) : this(Ctrl, (int)Cle)
+		{
+		}
+
 		/// <summary>
 		/// Le message affiché
 		/// </summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace AvForm
@@ -11,6 +12,21 @@ namespace AvForm
 		{
 			StartPosition = FormStartPosition.CenterParent;
 			KeyPreview = true;
+		}
+
+		/// <summary>
+		/// La fenêtre est fermée et celle qui la possède est réactivée
+		/// </summary>
+		public event EventHandler ApresParentReactive;
+
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			if (Owner == null)
+				return;
+			Owner.Activate();
+			if (ApresParentReactive != null)
+				ApresParentReactive(this, EventArgs.Empty);
 		}
 	}
 }

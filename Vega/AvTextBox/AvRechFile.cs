@@ -31,6 +31,14 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			FILEMARQUE = 2,
+			grille_tailles = 3,
+			GrilleTaille = 3,
+			GRILLETAILLE = 3,
+			GroupeTaxe = 4,
+			Saison = 5,
+			AvStyleSaison = 5,
+			Etiquette = 6,
 		}
 
 		private class Definition
@@ -43,6 +51,10 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.GrilleTaille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
+			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
+			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -114,6 +126,25 @@ namespace AvTextBox
 			set { FixeValeur(value, LibelleDe(value)); }
 		}
 
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// L'utilisateur a choisi un enregistrement
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
 		public long ChoixNo
 		{
 			get
@@ -138,9 +169,19 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
+			bool change = _Choix != (No ?? "");
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+			if (change && DataChanged != null)
+				DataChanged(this, EventArgs.Empty);
+		}
+
+		private void Valider(string No, string Libelle)
+		{
+			FixeValeur(No, Libelle);
+			if (DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -183,7 +224,7 @@ namespace AvTextBox
 							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
-				FixeValeur(trouves[0].Key, trouves[0].Value);
+				Valider(trouves[0].Key, trouves[0].Value);
 			else
 				Parcourir();
 		}
@@ -198,7 +239,7 @@ namespace AvTextBox
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
-					Choix = liste.ChoixReference;
+					Valider(liste.ChoixReference, LibelleDe(liste.ChoixReference));
 				else
 					_Texte.Text = _Libelle;
 			}

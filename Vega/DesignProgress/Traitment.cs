@@ -29,6 +29,15 @@ namespace DesignProgress
 		}
 
 		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; sa fin est signalée à TraitmentComplete.
+		/// Le traitement est exécuté avant de rendre la main, sous le curseur d'attente.
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
+		}
+
+		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)

@@ -23,5 +23,16 @@ namespace IOLicence
 		Droit_Creation = 512,
 		ParamContactFournisseur = 1024,
 		ParamContactMarque = 2048,
+		/// <summary>Gestion des colis par grille de tailles</summary>
+		ParamGestionColis = 4096,
+		/// <summary>Mêmes droits sous les noms d'autres fenêtres</summary>
+		ACCESS = READ,
+		Creat = CREATE,
+		ADD = CREATE,
+		UPDATE = MODIFY,
+		Write = MODIFY,
+		Delete = DELETE,
+		/// <summary>Tous les droits</summary>
+		All = -1,
 	}
 }

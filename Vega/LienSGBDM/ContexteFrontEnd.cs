@@ -1,3 +1,5 @@
+using Parametre;
+using piu_Systeme.Parametre;
 using RepGestionBase;
 using RepGestionSQL;
 using TemplateObjet;
@@ -20,5 +22,10 @@ namespace LienSGBDM
 		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
 		{
 		}
+
+		/// <summary>
+		/// Les paramètres de l'utilisateur connecté
+		/// </summary>
+		public MetierParametre UserParams { get { return CurrentUser.Params; } }
 	}
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -37,6 +40,33 @@ namespace LienSGBDM
 					return _ListeConnexions;
 				}
 			}
+		}
+
+		private static readonly ConnexionReplicateur _Replicateur = new ConnexionReplicateur();
+
+		/// <summary>
+		/// La connexion au serveur de réplication
+		/// </summary>
+		public static ConnexionReplicateur Replicateur { get { return _Replicateur; } }
+
+		/// <summary>
+		/// Exécute un travail sur la base pour la fenêtre, sous le curseur d'attente, puis, s'il a réussi, sa suite
+		/// </summary>
+		/// <param name="Owner">Fenêtre qui attend le travail</param>
+		/// <param name="Travail">Le travail, avec le contexte métier du traitement</param>
+		/// <param name="Suite">Ce qui suit le travail réussi</param>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Owner, Action<ContexteFrontEnd> Travail, Action<Traitment> Suite, LString Titre = null, bool Bloquant = true)
+		{
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
+			trt.TraitmentComplete += (Traitment Source, Exception Error, ref bool ExceptionHandled) =>
+			{
+				if (Error == null && Suite != null)
+					Suite(Source);
+			};
+			trt.Execute(Owner);
 		}
 
 		/// <summary>

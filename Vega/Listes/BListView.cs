@@ -33,6 +33,49 @@ namespace Listes
 		/// La liste de la colonne
 		/// </summary>
 		public new BListView ListView { get; set; }
+
+		/// <summary>Un clic sur l'en-tête trie la liste sur la colonne</summary>
+		public bool AutoTrie { get; set; } = true;
+
+		/// <summary>Les cellules de la colonne se saisissent dans la liste</summary>
+		public bool ColonneEdit { get; set; }
+
+		/// <summary>Contrôle de saisie des cellules : 0 pour le texte, n pour le n-ième de BrowseMem.ControlSaisies</summary>
+		public int TypeSaisie { get; set; }
+
+		private int _LargeurMontree = 60;
+
+		/// <summary>
+		/// Position de la colonne à l'affichage (0 pour la première)
+		/// </summary>
+		public int PosIndex
+		{
+			get { return base.ListView == null ? Index : DisplayIndex; }
+			set
+			{
+				if (base.ListView != null)
+					DisplayIndex = value;
+			}
+		}
+
+		/// <summary>
+		/// Affiche la colonne cachée
+		/// </summary>
+		public void Montrer()
+		{
+			if (Width == 0)
+				Width = _LargeurMontree;
+		}
+
+		/// <summary>
+		/// Cache la colonne (largeur nulle)
+		/// </summary>
+		public void Cacher()
+		{
+			if (Width > 0)
+				_LargeurMontree = Width;
+			Width = 0;
+		}
 	}
 
 	/// <summary>
@@ -52,6 +95,18 @@ namespace Listes
 		{
 			_Colonnes.AddRange(Colonnes);
 			_Liste.Columns.AddRange(Colonnes);
+		}
+
+		public void Add(BColumnHeader Colonne)
+		{
+			_Colonnes.Add(Colonne);
+			_Liste.Columns.Add(Colonne);
+		}
+
+		public void Remove(BColumnHeader Colonne)
+		{
+			_Colonnes.Remove(Colonne);
+			_Liste.Columns.Remove(Colonne);
 		}
 
 		public int Count { get { return _Colonnes.Count; } }
@@ -137,6 +192,8 @@ namespace Listes
 		{
 			if (Valeur == null || Valeur is System.DBNull)
 				return "";
+			if (Valeur is bool)
+				return (bool)Valeur ? "Oui" : "Non";
 			string s = System.Convert.ToString(Valeur);
 			int n;
 			switch (Format)

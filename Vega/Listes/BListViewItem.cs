@@ -14,6 +14,8 @@ namespace Listes
 		public class Donnee
 		{
 			public object donnee;
+			/// <summary>L'objet que montre la cellule</summary>
+			public object Tag;
 		}
 
 		public BListViewItem(int NbColonnes)

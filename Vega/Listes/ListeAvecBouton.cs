@@ -25,6 +25,39 @@ namespace Listes
 		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
 		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
 		public Button BSelect { get; set; }
+		public Button BClone { get; set; }
+
+		/// <summary>Réglages de présentation et de sauvegarde de la liste</summary>
+		public bool FenetrePop { get; set; }
+		public bool isRGPD { get; set; }
+		public bool MenuSauve { get; set; }
+		public bool Metro { get; set; }
+		public bool MonoLecture { get; set; }
+		public bool Quarantaine { get; set; }
+		public bool SaisieBox { get; set; }
+		public bool SauveBrowseList { get; set; }
+
+		/// <summary>
+		/// Les en-têtes de colonnes réagissent au clic
+		/// </summary>
+		public bool HeaderCliquable
+		{
+			get { return HeaderStyle == ColumnHeaderStyle.Clickable; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Clickable : ColumnHeaderStyle.Nonclickable; }
+		}
+
+		/// <summary>
+		/// Rang de la ligne sélectionnée, -1 sans sélection
+		/// </summary>
+		public int Selected
+		{
+			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+			set
+			{
+				if (value >= 0 && value < Items.Count)
+					Items[value].Selected = true;
+			}
+		}
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
@@ -40,6 +73,18 @@ namespace Listes
 		/// La fenêtre de saisie est construite, avant son ouverture
 		/// </summary>
 		public event PEventArpreConstructeur EventApresCreation;
+
+		/// <summary>
+		/// Avant la construction de la fenêtre de saisie : le moment de choisir TypeFormSaisie et le contexte remis à la saisie
+		/// </summary>
+		public event EventData EventCreation;
+		public event EventData EventModification;
+		public event EventData EventSuppression;
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public event EventData EventSelection;
 		public event PEventArpreConstructeur EventApresModification;
 		public event PEventArpreConstructeur EventApresSuppression;
 
@@ -83,9 +128,25 @@ namespace Listes
 			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (SelectedItems.Count > 0)
+				Contexte(EventSelection);
+		}
+
+		private object Contexte(EventData Evenement)
+		{
+			var args = new BrowseEventDataArgs();
+			if (Evenement != null)
+				Evenement(this, args);
+			return args.BrowseContext;
+		}
+
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+			object contexte = Contexte(EventCreation);
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
@@ -95,7 +156,8 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresModification))
+			object contexte = Contexte(EventModification);
+			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte))
 				if (saisie.OuvrirModification(FindForm(), reference))
 					GeneListe();
 		}
@@ -108,14 +170,16 @@ namespace Listes
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
+			object contexte = Contexte(EventSuppression);
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, contexte))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte)
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			saisie.BrowseContext = Contexte;
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

@@ -47,16 +47,48 @@ namespace PlugIns
 	}
 
 	/// <summary>
-	/// Une entrée de plug-in ; son titre sépare les niveaux de menu par des '|'
+	/// Une entrée de plug-in ; son titre sépare les niveaux de menu par des '|'.
+	/// ReloadTitle, s'il est donné, calcule le dernier niveau du titre ; un dernier niveau vide cache l'entrée.
 	/// </summary>
 	public abstract class PluginEntry
 	{
+		public delegate void TReloadTitle(PluginEntry Source, out string Title);
+
+		private readonly string _Title;
+
 		protected PluginEntry(string Title)
 		{
-			this.Title = Title;
+			_Title = Title;
 		}
 
-		public string Title { get; private set; }
+		/// <summary>
+		/// Calcule le dernier niveau du titre, d'après les paramètres de l'utilisateur
+		/// </summary>
+		public event TReloadTitle ReloadTitle;
+
+		public string Title
+		{
+			get
+			{
+				if (ReloadTitle == null)
+					return _Title;
+				string titre;
+				ReloadTitle(this, out titre);
+				return _Title.Substring(0, _Title.LastIndexOf('|') + 1) + titre;
+			}
+		}
+
+		/// <summary>
+		/// L'entrée est montrée : le dernier niveau de son titre n'est pas vide
+		/// </summary>
+		public bool Visible
+		{
+			get
+			{
+				string titre = Title;
+				return titre.Substring(titre.LastIndexOf('|') + 1) != "";
+			}
+		}
 
 		public Plugin ParentPlugin { get; internal set; }
 

@@ -9,6 +9,8 @@ namespace RepCommon
 		None = 0,
 		Aucune = 0,
 		Normal = 0,
+		/// <summary>Valeur saisie dans la liste, affichée telle quelle</summary>
+		Saisie = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
 		FirstLetter = 1,
@@ -16,6 +18,7 @@ namespace RepCommon
 		Casse = 1,
 		Capitalisation = 1,
 		SentenceCase = 1,
+		UpCaseFirstLetter = 1,
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
@@ -28,9 +31,12 @@ namespace RepCommon
 		UpperCase = 5,
 		Majuscule = 5,
 		Capitale = 5,
+		CASE_UPPER = 5,
+		CaseSensitiveUpper = 5,
 		/// <summary>Chaque mot commence par une majuscule</summary>
 		Capitalize = 6,
 		TitleCase = 6,
+		CASE_CAPITALIZE = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
 	}

@@ -22,6 +22,42 @@ namespace RepMetier
 			}
 
 			public int Erreur { get; private set; }
+
+			/// <summary>
+			/// Erreurs communes de CheckData
+			/// </summary>
+			public static class RetourCheckDataEnum
+			{
+				/// <summary>Le libellé est vide</summary>
+				public const int ERREUR_CONITLIT = 1;
+			}
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches à libellé et liens facultatifs
+		/// </summary>
+		public static class CheckDataError
+		{
+			public const int LibelleRequired = 1, GrilleTailleNotFound = 2, EtiquetteNotFound = 3, SaisonNotFound = 4, TVANotFound = 5;
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches à libellé
+		/// </summary>
+		public static class CheckDataErrorType
+		{
+			public const int ZeroLibelle = 1;
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches datées
+		/// </summary>
+		public enum DataErreur
+		{
+			LibelleVide = 1,
+			DateVide = 2,
+			/// <summary>Une valeur dépasse celle qui doit la suivre</summary>
+			ValeurChampSupérieur = 3,
 		}
 
 		private readonly string _Table;

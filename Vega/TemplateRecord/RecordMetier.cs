@@ -1,4 +1,4 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using AvForm;
 using DesignProgress;
@@ -18,7 +18,7 @@ namespace TemplateRecord
 	/// dans le métier, CheckData le vérifie (rien n'est écrit en cas d'erreur), PrepareSaving peut annuler,
 	/// puis WritingData l'écrit. La suppression passe par DeletingData.
 	/// </summary>
-	public abstract class RecordMetier : UserControl
+	public abstract class RecordMetier : RecordObjectControl
 	{
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
@@ -60,7 +60,18 @@ namespace TemplateRecord
 			}
 		}
 
-		protected abstract string GetSQLTableName();
+		/// <summary>
+		/// Contexte remis par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext)
+		/// </summary>
+		public object BrowseContext { get; set; }
+
+		/// <summary>
+		/// La table de la saisie, "" si la saisie n'en a pas
+		/// </summary>
+		protected virtual string GetSQLTableName()
+		{
+			return "";
+		}
 
 		protected virtual string GetTitleOnCreate()
 		{
@@ -182,32 +193,32 @@ namespace TemplateRecord
 		private bool Afficher(IWin32Window Proprietaire, string Titre)
 		{
 			_ValidatedRecord = false;
-			using (var fenetre = new VForm())
+			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
 				fenetre.Text = Titre;
-				fenetre.NomDeSauveGarde = GetType().FullName;
-				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
-				fenetre.ClientSize = new Size(Width, Height + 37);
-				Location = new Point(0, 0);
-				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-				ok.Location = new Point(Width - 164, Height + 7);
-				annuler.Location = new Point(Width - 83, Height + 7);
-				fenetre.Controls.Add(this);
-				fenetre.Controls.Add(ok);
-				fenetre.Controls.Add(annuler);
-				fenetre.CancelButton = annuler;
-				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
-				ok.Click += (s, e) =>
-				{
-					if (Valider())
-						fenetre.DialogResult = DialogResult.OK;
-				};
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
 			return _ValidatedRecord;
+		}
+
+		public override RecordWindow CreateRecordWindow(Form Owner)
+		{
+			return new RecordWindow(this) { Owner = Owner };
+		}
+
+		public override void LoadData(object Reference, bool LectureSeule, string Titre)
+		{
+			var fenetre = (RecordWindow)FindForm();
+			_ValidatedRecord = false;
+			_Reference = string.IsNullOrEmpty(Convert.ToString(Reference)) ? null : Reference;
+			if (_Reference == null)
+				OnOpeningCreation();
+			else
+				OnOpeningUpdate();
+			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
+			fenetre.ButtonOK.Enabled = !LectureSeule;
+			fenetre.Show(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -217,7 +228,7 @@ namespace TemplateRecord
 			base.Dispose(disposing);
 		}
 
-		private bool Valider()
+		internal bool Valider()
 		{
 			FindForm().ValidateChildren();
 			PrepareData();

@@ -128,3 +128,132 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Paramètres des articles : grilles de tailles (ParamGT, ParamGTModif), colis (ParamGestionColis, ParamGestionColisModif),
+-- grilles de quantités (ParamGestionQtes, ParamGestionQtesModif), niveaux 1 à 4 (ParamNiveauN, ParamNiveauNModif),
+-- grilles de saisie des niveaux (GrilleNiveauN, SaisieGrilleNiveau), catégories 1 à 4 (ParamCategorieN, ParamCategorieNModif),
+-- saisons (ParamSaisons), mots clés (ParamThemes, ParamThemesGroupeModif, ParamThemesModif), collections (ParamCollections)
+CREATE TABLE IF NOT EXISTS grille_taille (
+    no_grille_taille     bigserial PRIMARY KEY,
+    libelle              varchar(60) NOT NULL,
+    groupeclassification varchar(60),
+    use                  smallint NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS libtaille (
+    no_libtaille     bigserial PRIMARY KEY,
+    no_grille_taille bigint NOT NULL REFERENCES grille_taille (no_grille_taille) ON DELETE CASCADE,
+    libelle          varchar(20) NOT NULL,
+    ordre            integer NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS colisgrille (
+    no_colisgrille   bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille),
+    no_marque        bigint REFERENCES marque (no_marque),
+    colors           varchar(255)
+);
+
+CREATE TABLE IF NOT EXISTS colistaille (
+    no_colistaille bigserial PRIMARY KEY,
+    no_colisgrille bigint NOT NULL REFERENCES colisgrille (no_colisgrille) ON DELETE CASCADE,
+    ordre          integer NOT NULL,
+    piece          integer NOT NULL DEFAULT 0,
+    taille         varchar(20),
+    libelle        varchar(20)
+);
+
+CREATE TABLE IF NOT EXISTS grille_qte (
+    no_grille_qte bigserial PRIMARY KEY,
+    libelle       varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS liste_grille_qte (
+    no_liste_grille_qte bigserial PRIMARY KEY,
+    no_grille_qte       bigint NOT NULL REFERENCES grille_qte (no_grille_qte) ON DELETE CASCADE,
+    ordre               integer NOT NULL,
+    qt_liv              integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS niveau1 (no_niveau1 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau2 (no_niveau2 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau3 (no_niveau3 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau4 (no_niveau4 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+
+CREATE TABLE IF NOT EXISTS grilleniveau1 (no_grilleniveau1 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau2 (no_grilleniveau2 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau3 (no_grilleniveau3 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau4 (no_grilleniveau4 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+
+CREATE TABLE IF NOT EXISTS groupe_taxe (
+    no_groupe_taxe bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS saison (
+    no_saison bigserial PRIMARY KEY,
+    libelle   varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS etiquette (
+    no_etiquette bigserial PRIMARY KEY,
+    libelle      varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS categorie1 (
+    no_categorie1    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie2 (
+    no_categorie2    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie3 (
+    no_categorie3    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie4 (
+    no_categorie4    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS groupetheme (
+    no_groupetheme bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS theme (
+    no_theme       bigserial PRIMARY KEY,
+    no_groupetheme bigint NOT NULL REFERENCES groupetheme (no_groupetheme) ON DELETE CASCADE,
+    libelle        varchar(60) NOT NULL,
+    quarantaine    integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS collection (
+    no_collection      bigserial PRIMARY KEY,
+    libelle            varchar(60) NOT NULL,
+    date_debut         date NOT NULL,
+    no_saison          bigint REFERENCES saison (no_saison),
+    analyse_date_debut date,
+    analyse_date_fin   date
+);

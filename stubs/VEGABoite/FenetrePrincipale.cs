@@ -48,7 +48,7 @@ namespace VEGABoite
 				foreach (PluginEntry entree in plugin.Entries)
 					if (entree is TabFormPluginEntry)
 						ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
-					else
+					else if (entree.Visible)
 						Ajouter(entree);
 		}
 

@@ -28,6 +28,7 @@ namespace BaseSetup
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
+			string articles = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Articles") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -39,7 +40,34 @@ namespace BaseSetup
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
+				new VFormPluginEntry("paramGrillesTailles", articles + LoadPack.Translate("&Grilles de tailles"), "", typeof(ParamGT)),
+				new VFormPluginEntry("paramGroupeTailles", articles + LoadPack.Translate("&Colis"), "", typeof(ParamGestionColis)),
+				new VFormPluginEntry("paramGrillesTailles", articles + LoadPack.Translate("Grilles de &quantités"), "", typeof(ParamGestionQtes)),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "Niveau1", "", typeof(ParamNiveau1)), ReloadTitleNiveau1),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "Niveau2", "", typeof(ParamNiveau2)), ReloadTitleNiveau2),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "Niveau3", "", typeof(ParamNiveau3)), ReloadTitleNiveau3),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "Niveau4", "", typeof(ParamNiveau4)), ReloadTitleNiveau4),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "GNiveau1", "", typeof(AideSaisie.GrilleNiveau1)), ReloadTitleGNiveau1),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "GNiveau2", "", typeof(AideSaisie.GrilleNiveau2)), ReloadTitleGNiveau2),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "GNiveau3", "", typeof(AideSaisie.GrilleNiveau3)), ReloadTitleGNiveau3),
+				Titre(new VFormPluginEntry("paramNiveau", articles + "GNiveau4", "", typeof(AideSaisie.GrilleNiveau4)), ReloadTitleGNiveau4),
+				Titre(new VFormPluginEntry("paramCategorie", articles + "Categorie1", "", typeof(ParamCategorie1)), ReloadTitleCat1),
+				Titre(new VFormPluginEntry("paramCategorie", articles + "Categorie2", "", typeof(ParamCategorie2)), ReloadTitleCat2),
+				Titre(new VFormPluginEntry("paramCategorie", articles + "Categorie3", "", typeof(ParamCategorie3)), ReloadTitleCat3),
+				Titre(new VFormPluginEntry("paramCategorie", articles + "Categorie4", "", typeof(ParamCategorie4)), ReloadTitleCat4),
+				new VFormPluginEntry("paramSaison", articles + LoadPack.Translate("&Saisons"), "", typeof(ParamSaisons)),
+				new VFormPluginEntry("paramTheme", articles + LoadPack.Translate("&Mots clés"), "", typeof(ParamThemes)),
+				new VFormPluginEntry("paramSaison", articles + LoadPack.Translate("C&ollections"), "", typeof(ParamCollections)),
 			};
+		}
+
+		/// <summary>
+		/// Attache à l'entrée le calcul de son titre
+		/// </summary>
+		private static PluginEntry Titre(PluginEntry Entree, PluginEntry.TReloadTitle ReloadTitle)
+		{
+			Entree.ReloadTitle += ReloadTitle;
+			return Entree;
 		}
 
 		private void ReloadTitleCat1(PluginEntry Source, out string Title)

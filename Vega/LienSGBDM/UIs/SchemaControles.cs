@@ -39,6 +39,8 @@ namespace LienSGBDM.UIs
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
+			/// <summary>Un libellé, tel qu'il est saisi</summary>
+			TafLibelle = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
 			LED_MAJUSCULE = 1,

@@ -35,6 +35,9 @@ namespace piu_Systeme.Parametre
 		public string Niveau3 { get; set; } = "Niveau 3";
 		public string Niveau4 { get; set; } = "Niveau 4";
 
+		/// <summary>Nombre de tailles d'une grille de tailles</summary>
+		public int NombreMaxTaille { get; set; } = 20;
+
 		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
 		public string PaysDefaut { get; set; } = "";
 

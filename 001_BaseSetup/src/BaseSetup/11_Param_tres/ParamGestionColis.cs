@@ -3,7 +3,6 @@ namespace BaseSetup
 	using System.Windows.Forms;
 	using System.Collections.Generic;
 
-	using Browse;
 
 	using Listes;
 
@@ -20,7 +19,6 @@ namespace BaseSetup
 	using RepCommon;
 
 	using piu_GestionStock.Metier.BaseSetup;
-	using ImpressionDirect;
 
 	using AvControl;
 

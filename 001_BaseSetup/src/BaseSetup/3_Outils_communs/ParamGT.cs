@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Browse;
-using Filters;
 using IOLicence;
 using Listes;
 using RepCommon;

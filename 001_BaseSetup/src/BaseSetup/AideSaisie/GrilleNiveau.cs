@@ -4,7 +4,6 @@ using Browse;
 using Listes;
 using LoadResources;
 using Parametre;
-using InfosReaders;
 
 namespace BaseSetup.AideSaisie
 {

@@ -6,7 +6,7 @@ namespace BaseSetup
         private LienSGBDM.UIs.SchemaTextBox vTextBoxLibelle;
         private VegaControl.VLabel vLabelLibelle;
 
-        private ralrifen_GestionStock.Metier.BaseSetup.MetierGroupeMotCle _MetierGroupeMotCle;
+        private piu_GestionStock.Metier.BaseSetup.MetierGroupeMotCle _MetierGroupeMotCle;
 
         private void InitializeComponent()
         {

@@ -6,9 +6,8 @@ namespace BaseSetup
     using RepMetier;
     using RepCommon;
     using TemplateObjet;
-    using Parametrage;
 
-    using ralrifen_GestionStock.Metier.BaseSetup;
+    using piu_GestionStock.Metier.BaseSetup;
     using RepGestionBase;
 
     public partial class ParamThemesGroupeModif : TemplateRecord.RecordMetier

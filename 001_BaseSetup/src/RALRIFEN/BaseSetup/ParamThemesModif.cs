@@ -10,17 +10,13 @@ namespace BaseSetup
     using RepMetier;
     using RepCommon;
     using TemplateObjet;
-    using Parametrage;
     using loadrespack = LoadResources.LoadPack;
     using LoadResources;
     using logger;
 
-    using ralrifen_GestionStock.Metier.BaseSetup;
+    using piu_GestionStock.Metier.BaseSetup;
     using RepGestionBase;
     using DesignProgress;
-    using LienSGBDM.Datas;
-    using ManagedReports;
-    using PdfSharp.Pdf;
 
     public partial class ParamThemesModif : TemplateRecord.RecordMetier
     {

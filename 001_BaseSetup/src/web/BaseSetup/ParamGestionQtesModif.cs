@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VegaControl;
 using LienSGBDM.UIs;
-using Filters;
 
 using piu_GestionStock.Metier.BaseSetup;
 

@@ -393,7 +393,7 @@ namespace BaseSetup
 			e.ColonneTaille.procStyle = _Transform;
 		}
 
-		private string _Transform(ParamsControl.IParamsValues UserParams, RepCommon.IDonneeTransform IDonneeTransform, object[] Reader)
+		private string _Transform(TemplateObjet.ParamsControl.IParamsValues UserParams, RepCommon.IDonneeTransform IDonneeTransform, object[] Reader)
 		{
 			return (Reader[0] as string).ToUpper();
 		}

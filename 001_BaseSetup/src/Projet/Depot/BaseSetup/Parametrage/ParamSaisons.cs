@@ -14,9 +14,6 @@ using TemplateObjet;
 using Templates;
 using AvForm;
 using LienSGBDM;
-using Parametrage;
-using ExtractionWindow;
-using MReportDesigner;
 using piu_GestionStock.Metier.BaseSetup;
 
 namespace BaseSetup

@@ -15,9 +15,6 @@ using TemplateObjet;
 using Templates;
 using AvForm;
 using LienSGBDM;
-using Parametrage;
-using ExtractionWindow;
-using MReportDesigner;
 using piu_GestionStock.Metier;
 
 namespace BaseSetup

@@ -11,11 +11,9 @@ using AvTextBox;
 using piu_GestionStock;
 using RepMetier;
 using LienSGBDM;
-using LienSGBDM.Query;
 using LoadResources;
 using TemplateObjet;
 using TemplateRecord;
-using RepGestionBase.TableRequest;
 using Listes;
 
 namespace BaseSetup 

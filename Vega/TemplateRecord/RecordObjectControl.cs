@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+namespace TemplateRecord
+{
+	/// <summary>
+	/// Contrôle de saisie d'un enregistrement, ouvert dans sa propre fenêtre
+	/// </summary>
+	public abstract class RecordObjectControl : UserControl
+	{
+		/// <summary>
+		/// Construit la fenêtre qui porte la saisie
+		/// </summary>
+		public abstract RecordWindow CreateRecordWindow(Form Owner);
+
+		/// <summary>
+		/// Charge l'enregistrement de la référence ("" pour en créer un) et montre sa fenêtre
+		/// </summary>
+		/// <param name="Reference">Référence de l'enregistrement, "" ou null en création</param>
+		/// <param name="LectureSeule">La saisie ne peut pas être validée</param>
+		/// <param name="Titre">Titre de la fenêtre, "" pour celui de la saisie</param>
+		public abstract void LoadData(object Reference, bool LectureSeule, string Titre);
+	}
+}
