@@ -22,9 +22,10 @@ namespace Vega.Tests
 			_Browse = Ihm.Controle<ListView>(_Liste, "browse");
 		}
 
-		public void Dispose()
+		public virtual void Dispose()
 		{
-			_Liste.Dispose();
+			if (_Liste != null)
+				_Liste.Dispose();
 			_Principale.Dispose();
 		}
 

@@ -111,6 +111,23 @@ namespace Vega.Tests
 			return Liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[Colonne].Text).ToArray();
 		}
 
+		/// <summary>
+		/// Clique la cellule d'une liste en mémoire (BrowseMem) et y tape le texte ; la saisie est validée en quittant la cellule
+		/// </summary>
+		public static void SaisirCellule(ListView Liste, int Ligne, int Colonne, string Texte)
+		{
+			Liste.GetType().GetMethod("EditerCellule").Invoke(Liste, new object[] { Ligne, Colonne });
+			Liste.Controls.OfType<TextBox>().Single().Text = Texte;
+		}
+
+		/// <summary>
+		/// Les textes des cellules de la ligne dont la première colonne porte le texte
+		/// </summary>
+		public static string[] Ligne(ListView Liste, string Texte)
+		{
+			return Liste.Items.Cast<ListViewItem>().Single(i => i.Text == Texte).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray();
+		}
+
 		public static void Selectionner(ListView Liste, int Colonne, string Texte)
 		{
 			ListViewItem ligne = Liste.Items.Cast<ListViewItem>().Single(i => i.SubItems[Colonne].Text == Texte);
