@@ -87,6 +87,7 @@ namespace Listes
 		{
 			AllowColumnReorder = true;
 			Items = new Lignes(this);
+			ColumnReordered += Colonne_Deplacee;
 		}
 
 		/// <summary>
@@ -209,9 +210,8 @@ namespace Listes
 		/// <summary>
 		/// La colonne glissée prend sa nouvelle place, puis ChangeColonneDePlace est signalé
 		/// </summary>
-		protected override void OnColumnReordered(ColumnReorderedEventArgs e)
+		private void Colonne_Deplacee(object sender, ColumnReorderedEventArgs e)
 		{
-			base.OnColumnReordered(e);
 			if (e.Cancel)
 				return;
 			e.Cancel = true;
