@@ -19,7 +19,6 @@ namespace Browse
 	{
 		public bool AutoGt { get; set; }
 		public string ChampSQL { get; set; }
-		public string InfoToolTip { get; set; }
 		/// <summary>Le texte long des cellules revient à la ligne</summary>
 		public bool ReturnLigne { get; set; }
 		public ProcedureFormatage.PTransform procStyle;

@@ -29,15 +29,6 @@ namespace DesignProgress
 		}
 
 		/// <summary>
-		/// Lance le traitement pour la fenêtre indiquée ; sa fin est signalée à TraitmentComplete.
-		/// Le traitement est exécuté avant de rendre la main, sous le curseur d'attente.
-		/// </summary>
-		public void BeginExecute(Form Owner)
-		{
-			Execute(Owner);
-		}
-
-		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)
@@ -65,6 +56,14 @@ namespace DesignProgress
 
 			if ((erreur != null) && !traitee)
 				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
 		}
 	}
 }

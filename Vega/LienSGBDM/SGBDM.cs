@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DesignProgress;
+using IOLicence;
 using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
@@ -42,33 +43,6 @@ namespace LienSGBDM
 			}
 		}
 
-		private static readonly ConnexionReplicateur _Replicateur = new ConnexionReplicateur();
-
-		/// <summary>
-		/// La connexion au serveur de réplication
-		/// </summary>
-		public static ConnexionReplicateur Replicateur { get { return _Replicateur; } }
-
-		/// <summary>
-		/// Exécute un travail sur la base pour la fenêtre, sous le curseur d'attente, puis, s'il a réussi, sa suite
-		/// </summary>
-		/// <param name="Owner">Fenêtre qui attend le travail</param>
-		/// <param name="Travail">Le travail, avec le contexte métier du traitement</param>
-		/// <param name="Suite">Ce qui suit le travail réussi</param>
-		/// <param name="Titre">Titre du traitement</param>
-		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
-		public static void Action(Form Owner, Action<ContexteFrontEnd> Travail, Action<Traitment> Suite, LString Titre = null, bool Bloquant = true)
-		{
-			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
-			trt.TraitmentComplete += (Traitment Source, Exception Error, ref bool ExceptionHandled) =>
-			{
-				if (Error == null && Suite != null)
-					Suite(Source);
-			};
-			trt.Execute(Owner);
-		}
-
 		/// <summary>
 		/// Adresse de la base décrite par une chaîne de connexion Npgsql
 		/// </summary>
@@ -84,6 +58,42 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté et ses droits
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -1,13 +1,18 @@
+using System.ComponentModel;
+
 namespace Parametre
 {
 	/// <summary>
-	/// Réglages globaux du programme
+	/// Paramètres du programme en cours
 	/// </summary>
 	public static class Params
 	{
 		/// <summary>
-		/// Les fenêtres sont ouvertes par un concepteur de fenêtres et non par le programme
+		/// Le code s'exécute dans le concepteur de fenêtres, pas dans le programme
 		/// </summary>
-		public static bool DesignMode { get; set; }
+		public static bool DesignMode
+		{
+			get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; }
+		}
 	}
 }

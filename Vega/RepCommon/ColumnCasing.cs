@@ -19,6 +19,7 @@ namespace RepCommon
 		Capitalisation = 1,
 		SentenceCase = 1,
 		UpCaseFirstLetter = 1,
+		PremiereLettreEnMajuscule = 1,
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
@@ -39,5 +40,6 @@ namespace RepCommon
 		CASE_CAPITALIZE = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		MontantNumerique = 7,
 	}
 }

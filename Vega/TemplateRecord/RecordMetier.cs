@@ -218,7 +218,7 @@ namespace TemplateRecord
 				OnOpeningUpdate();
 			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
 			fenetre.ButtonOK.Enabled = !LectureSeule;
-			fenetre.Show(fenetre.Owner);
+			fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -13,7 +13,7 @@ namespace TemplateRecord
 		public abstract RecordWindow CreateRecordWindow(Form Owner);
 
 		/// <summary>
-		/// Charge l'enregistrement de la référence ("" pour en créer un) et montre sa fenêtre
+		/// Charge l'enregistrement de la référence ("" pour en créer un) et montre sa fenêtre au-dessus de celle qui la possède (VForm.ShowOwned)
 		/// </summary>
 		/// <param name="Reference">Référence de l'enregistrement, "" ou null en création</param>
 		/// <param name="LectureSeule">La saisie ne peut pas être validée</param>

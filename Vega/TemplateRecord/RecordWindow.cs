@@ -29,19 +29,12 @@ namespace TemplateRecord
 			Controls.Add(ButtonOK);
 			Controls.Add(annuler);
 			CancelButton = annuler;
-			annuler.Click += (s, e) =>
-			{
-				if (!Modal)
-					Close();
-			};
 			Saisie.UpdateIU(new TemplateObjet.UserConfort(NomDeSauveGarde));
 			ButtonOK.Click += (s, e) =>
 			{
 				if (!_Saisie.Valider())
 					return;
 				DialogResult = DialogResult.OK;
-				if (!Modal)
-					Close();
 			};
 		}
 

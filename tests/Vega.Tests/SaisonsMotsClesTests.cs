@@ -49,11 +49,11 @@ namespace Vega.Tests
 		public void Les_mots_cles_sont_ranges_en_arbre_sous_leur_groupe()
 		{
 			Ouvrir("Paramètres|Articles|Mots clés");
-			Ihm.Bouton(_Liste, "Créer un Groupe").PerformClick();
-			RecordWindow groupe = Application.OpenForms.OfType<RecordWindow>().Single();
-			Ihm.Controle<TextBox>(groupe, "vTextBoxLibelle").Text = "zztest couleurs";
-			Ihm.Bouton(groupe, "OK").PerformClick();
-			Assert.False(groupe.Visible);
+			Ihm.Repondre<RecordWindow>(() => Ihm.Bouton(_Liste, "Créer un Groupe").PerformClick(), groupe =>
+			{
+				Ihm.Controle<TextBox>(groupe, "vTextBoxLibelle").Text = "zztest couleurs";
+				Ihm.Bouton(groupe, "OK").PerformClick();
+			});
 
 			foreach (string mot in new[] { "rouge", "bleu" })
 			{
