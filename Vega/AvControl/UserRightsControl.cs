@@ -79,7 +79,7 @@ namespace AvControl
 			{
 				string groupes;
 				bool herite = _Herites.TryGetValue(d, out groupes);
-				var droit = new Droit { Valeur = d, Texte = LoadPack.Translate(d.ToString()) + (herite ? " (" + LoadPack.Translate("hérité de") + " " + groupes + ")" : "") };
+				var droit = new Droit { Valeur = d, Texte = LoadPack.Translate(Rights.Nom(d)) + (herite ? " (" + LoadPack.Translate("hérité de") + " " + groupes + ")" : "") };
 				_Droits.Items.Add(droit, Droits.ContainsAll(d) ? CheckState.Checked : herite ? CheckState.Indeterminate : CheckState.Unchecked);
 			}
 		}

@@ -47,6 +47,10 @@ namespace AvForm
 		{
 		}
 
+		public VCtrlHotSpot(Control Ctrl, HotSpot.HotSpotKey Cle) : this(Ctrl, (int)Cle)
+		{
+		}
+
 		/// <summary>
 		/// Le message affiché
 		/// </summary>

@@ -25,11 +25,20 @@ namespace IOLicence
 		public static readonly Rights Tous = new Rights(0, true);
 
 		/// <summary>
-		/// Les droits distincts qu'un profil peut recevoir
+		/// Les droits distincts qu'un profil peut recevoir (un bit chacun)
 		/// </summary>
 		public static IEnumerable<CSTRights> Disponibles
 		{
-			get { return Enum.GetValues(typeof(CSTRights)).Cast<CSTRights>().Where(d => d != CSTRights.None).Distinct(); }
+			get { return Enum.GetValues(typeof(CSTRights)).Cast<CSTRights>().Where(d => d > 0 && ((long)d & ((long)d - 1)) == 0).Distinct(); }
+		}
+
+		/// <summary>
+		/// Le nom du droit : le premier déclaré pour sa valeur
+		/// </summary>
+		public static string Nom(CSTRights Droit)
+		{
+			return typeof(CSTRights).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+									.First(f => (CSTRights)f.GetValue(null) == Droit).Name;
 		}
 
 		/// <summary>
@@ -70,7 +79,7 @@ namespace IOLicence
 
 		public override string ToString()
 		{
-			return _Tous ? "*" : string.Join(",", Disponibles.Where(d => ContainsAll(d)).Select(d => d.ToString()));
+			return _Tous ? "*" : string.Join(",", Disponibles.Where(d => ContainsAll(d)).Select(Nom));
 		}
 	}
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
+using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -40,10 +44,52 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// La session du poste auprès du réplicateur : l'utilisateur connecté, sa licence, ses droits et son magasin
+		/// Adresse de la base décrite par une chaîne de connexion Npgsql
+		/// </summary>
+		public static VNWURL Adresse(string ChaineConnexion)
+		{
+			var c = new NpgsqlConnectionStringBuilder(ChaineConnexion);
+			return new VNWURL
+			{
+				Scheme = "postgresql",
+				Host = c.Host ?? "",
+				Port = c.Port,
+				User = c.Username ?? "",
+				Password = c.Password ?? "",
+				Path = c.Database ?? "",
+			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
 		/// </summary>
 		public static class Replicateur
 		{
+			private static readonly Droits _CurrentRights = new Droits();
+
 			/// <summary>
 			/// Un utilisateur connecté
 			/// </summary>
@@ -69,29 +115,9 @@ namespace LienSGBDM
 			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
 
 			/// <summary>
-			/// Les droits de l'utilisateur connecté : tous pour un administrateur
+			/// Les droits de l'utilisateur connecté
 			/// </summary>
-			public static IOLicence.Rights CurrentRights
-			{
-				get { return Parametre.CurrentUser.Administrateur ? IOLicence.Rights.Tous : new IOLicence.Rights(0); }
-			}
-		}
-
-		/// <summary>
-		/// Adresse de la base décrite par une chaîne de connexion Npgsql
-		/// </summary>
-		public static VNWURL Adresse(string ChaineConnexion)
-		{
-			var c = new NpgsqlConnectionStringBuilder(ChaineConnexion);
-			return new VNWURL
-			{
-				Scheme = "postgresql",
-				Host = c.Host ?? "",
-				Port = c.Port,
-				User = c.Username ?? "",
-				Password = c.Password ?? "",
-				Path = c.Database ?? "",
-			};
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -25,6 +25,10 @@ namespace Listes
 		public Rectangle MargeColumn { get; set; }
 		/// <summary>Mise en forme du texte des cellules</summary>
 		public ColumnCasing FormatChamp { get; set; }
+		/// <summary>Tri de la liste par un clic sur l'en-tête de la colonne ; les listes de cette version ne trient pas au clic</summary>
+		public bool AutoTrie { get; set; }
+		/// <summary>Bulle d'aide de l'en-tête</summary>
+		public string InfoToolTip { get; set; }
 
 		/// <summary>
 		/// Mise en forme imposée aux cellules (Browse.AutoFormat), avant FormatChamp
@@ -40,6 +44,46 @@ namespace Listes
 		/// La liste de la colonne
 		/// </summary>
 		public new BListView ListView { get; set; }
+
+		/// <summary>Les cellules de la colonne se saisissent dans la liste</summary>
+		public bool ColonneEdit { get; set; }
+
+		/// <summary>Contrôle de saisie des cellules : 0 pour le texte, n pour le n-ième de BrowseMem.ControlSaisies</summary>
+		public int TypeSaisie { get; set; }
+
+		private int _LargeurMontree = 60;
+
+		/// <summary>
+		/// Position de la colonne à l'affichage (0 pour la première)
+		/// </summary>
+		public int PosIndex
+		{
+			get { return base.ListView == null ? Index : DisplayIndex; }
+			set
+			{
+				if (base.ListView != null)
+					DisplayIndex = value;
+			}
+		}
+
+		/// <summary>
+		/// Affiche la colonne cachée
+		/// </summary>
+		public void Montrer()
+		{
+			if (Width == 0)
+				Width = _LargeurMontree;
+		}
+
+		/// <summary>
+		/// Cache la colonne (largeur nulle)
+		/// </summary>
+		public void Cacher()
+		{
+			if (Width > 0)
+				_LargeurMontree = Width;
+			Width = 0;
+		}
 	}
 
 	/// <summary>
@@ -59,6 +103,18 @@ namespace Listes
 		{
 			_Colonnes.AddRange(Colonnes);
 			_Liste.Columns.AddRange(Colonnes);
+		}
+
+		public void Add(BColumnHeader Colonne)
+		{
+			_Colonnes.Add(Colonne);
+			_Liste.Columns.Add(Colonne);
+		}
+
+		public void Remove(BColumnHeader Colonne)
+		{
+			_Colonnes.Remove(Colonne);
+			_Liste.Columns.Remove(Colonne);
 		}
 
 		public int Count { get { return _Colonnes.Count; } }
@@ -117,15 +173,15 @@ namespace Listes
 		/// </summary>
 		public new event PSelectedIndexChanged SelectedIndexChanged;
 
+		/// <summary>Présentation à plat (Metro)</summary>
+		public bool Metro { get; set; }
+
 		protected override void OnSelectedIndexChanged(System.EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);
 			if (SelectedIndexChanged != null)
 				SelectedIndexChanged(this, e);
 		}
-
-		/// <summary>Présentation à plat (Metro)</summary>
-		public bool Metro { get; set; }
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }
@@ -149,6 +205,15 @@ namespace Listes
 		public Color ColorTotal { get; set; }
 		/// <summary>Colonne qui porte l'arbre, null pour une liste plate</summary>
 		public BColumnHeader TreeColumn { get; set; }
+
+		/// <summary>
+		/// L'en-tête des colonnes est affiché
+		/// </summary>
+		public bool HeaderVisible
+		{
+			get { return HeaderStyle != ColumnHeaderStyle.None; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None; }
+		}
 
 		/// <summary>
 		/// Donne à la ligne les couleurs de son rang
@@ -177,6 +242,8 @@ namespace Listes
 		{
 			if (Valeur == null || Valeur is System.DBNull)
 				return "";
+			if (Valeur is bool)
+				return (bool)Valeur ? "Oui" : "Non";
 			string s = System.Convert.ToString(Valeur);
 			int n;
 			switch (Format)

@@ -19,6 +19,8 @@ namespace Listes
 			/// Style de la cellule : 0 normal, n ≥ 2 le style StyleCase[n - 2] de la liste
 			/// </summary>
 			public int Apparence;
+			/// <summary>L'objet que montre la cellule</summary>
+			public object Tag;
 		}
 
 		public BListViewItem(int NbColonnes)

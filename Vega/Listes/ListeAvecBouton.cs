@@ -28,10 +28,36 @@ namespace Listes
 		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
 		public IListBouton BSelect { get; set; }
 
+		/// <summary>Réglages de présentation et de sauvegarde de la liste</summary>
+		public bool FenetrePop { get; set; }
+		public bool isRGPD { get; set; }
+		public bool MenuSauve { get; set; }
+		public bool MonoLecture { get; set; }
+		public bool Quarantaine { get; set; }
+		public bool SaisieBox { get; set; }
+		public bool SauveBrowseList { get; set; }
+
 		/// <summary>
-		/// Contexte transmis aux fenêtres de saisie de la liste (SetBrowseContext), null pour aucun
+		/// Les en-têtes de colonnes réagissent au clic
 		/// </summary>
-		public object BrowseContext { get; set; }
+		public bool HeaderCliquable
+		{
+			get { return HeaderStyle == ColumnHeaderStyle.Clickable; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Clickable : ColumnHeaderStyle.Nonclickable; }
+		}
+
+		/// <summary>
+		/// Rang de la ligne sélectionnée, -1 sans sélection
+		/// </summary>
+		public int Selected
+		{
+			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+			set
+			{
+				if (value >= 0 && value < Items.Count)
+					Items[value].Selected = true;
+			}
+		}
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
@@ -47,6 +73,18 @@ namespace Listes
 		/// La fenêtre de saisie est construite, avant son ouverture
 		/// </summary>
 		public event PEventArpreConstructeur EventApresCreation;
+
+		/// <summary>
+		/// Avant la construction de la fenêtre de saisie : le moment de choisir TypeFormSaisie et le contexte remis à la saisie
+		/// </summary>
+		public event EventData EventCreation;
+		public event EventData EventModification;
+		public event EventData EventSuppression;
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public event EventData EventSelection;
 		public event PEventArpreConstructeur EventApresModification;
 		public event PEventArpreConstructeur EventApresSuppression;
 
@@ -60,17 +98,6 @@ namespace Listes
 			if (Bouton != null)
 				Bouton.Click += (s, e) => Action();
 			return Bouton;
-		}
-
-		/// <summary>
-		/// Une autre ligne est sélectionnée : ses boutons redeviennent actifs avant que les abonnés ne les règlent
-		/// </summary>
-		protected override void OnSelectedIndexChanged(EventArgs e)
-		{
-			foreach (IListBouton b in new[] { _BModifier, _BSupprimer, _BClone })
-				if (b != null)
-					b.Enabled = true;
-			base.OnSelectedIndexChanged(e);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -101,9 +128,28 @@ namespace Listes
 			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			foreach (IListBouton b in new[] { _BModifier, _BSupprimer, _BClone })
+				if (b != null)
+					b.Enabled = true;
+			base.OnSelectedIndexChanged(e);
+			if (SelectedItems.Count > 0)
+				Contexte(EventSelection);
+		}
+
+		private object Contexte(EventData Evenement)
+		{
+			var args = new BrowseEventDataArgs();
+			if (Evenement != null)
+				Evenement(this, args);
+			return args.BrowseContext;
+		}
+
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+			object contexte = Contexte(EventCreation);
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
@@ -113,7 +159,8 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresModification))
+			object contexte = Contexte(EventModification);
+			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte))
 				if (saisie.OuvrirModification(FindForm(), reference))
 					GeneListe();
 		}
@@ -126,7 +173,8 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+			object contexte = Contexte(EventCreation);
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirClonage(FindForm(), reference))
 					GeneListe();
 		}
@@ -139,16 +187,18 @@ namespace Listes
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
+			object contexte = Contexte(EventSuppression);
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, contexte))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte)
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
-			if (BrowseContext != null)
-				saisie.SetBrowseContext(BrowseContext);
+			saisie.BrowseContext = Contexte;
+			if (Contexte != null)
+				saisie.SetBrowseContext(Contexte);
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

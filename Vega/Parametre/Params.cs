@@ -5,7 +5,7 @@ using TemplateObjet.ParamsControl;
 namespace Parametre
 {
 	/// <summary>
-	/// Paramètres de l'application
+	/// Paramètres du programme en cours
 	/// </summary>
 	public static class Params
 	{
@@ -19,7 +19,10 @@ namespace Parametre
 		/// <summary>
 		/// Le code s'exécute dans le concepteur de fenêtres, pas dans le programme
 		/// </summary>
-		public static bool DesignMode { get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; } }
+		public static bool DesignMode
+		{
+			get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; }
+		}
 
 		/// <summary>
 		/// Redessine les fenêtres ouvertes avec le thème des paramètres de l'utilisateur

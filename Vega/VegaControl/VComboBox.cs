@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Liste déroulante dont les lignes alternent les couleurs ligne1 / ligne2 (en DrawMode OwnerDrawFixed)
+	/// Liste déroulante ; en dessin propriétaire (DrawMode.OwnerDrawFixed), ses lignes alternent
+	/// les couleurs ligne1 et ligne2, la ligne sélectionnée prend les couleurs du système
 	/// </summary>
 	public class VComboBox : ComboBox
 	{
@@ -17,12 +18,14 @@ namespace VegaControl
 		{
 			if (e.Index < 0)
 				return;
-			bool paire = e.Index % 2 == 0;
-			bool choisie = (e.State & DrawItemState.Selected) != 0;
-			using (var fond = new SolidBrush(choisie ? SystemColors.Highlight : paire ? BackColor_ligne1 : BackColor_ligne2))
-				e.Graphics.FillRectangle(fond, e.Bounds);
-			TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds,
-								  choisie ? SystemColors.HighlightText : paire ? ForeColor_ligne1 : ForeColor_ligne2, TextFormatFlags.VerticalCenter);
+			bool selection = (e.State & DrawItemState.Selected) != 0;
+			bool deuxieme = e.Index % 2 == 1;
+			Color fond = selection ? SystemColors.Highlight : deuxieme ? BackColor_ligne2 : BackColor_ligne1;
+			Color texte = selection ? SystemColors.HighlightText : deuxieme ? ForeColor_ligne2 : ForeColor_ligne1;
+			using (var pinceau = new SolidBrush(fond))
+				e.Graphics.FillRectangle(pinceau, e.Bounds);
+			TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, texte, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+			base.OnDrawItem(e);
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace VEGABoite
 			foreach (PluginEntry entree in PluginManager.DefaultManager.GetAllEntries())
 				if (entree is TabFormPluginEntry)
 					ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
-				else
+				else if (entree.Visible)
 					Ajouter(entree);
 		}
 

@@ -30,6 +30,15 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Duplicate:
 						Text = LoadPack.Translate("&Cloner");
 						break;
+					case VButtonTemplateType.Valider:
+						Text = LoadPack.Translate("&Valider");
+						break;
+					case VButtonTemplateType.Annuler:
+						Text = LoadPack.Translate("&Annuler");
+						break;
+					case VButtonTemplateType.Fermer:
+						Text = LoadPack.Translate("&Fermer");
+						break;
 				}
 			}
 		}

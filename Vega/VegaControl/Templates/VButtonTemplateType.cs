@@ -10,5 +10,8 @@ namespace VegaControl.Templates
 		Supprimer,
 		/// <summary>Crée une copie de la ligne sélectionnée</summary>
 		Duplicate,
+		Valider,
+		Annuler,
+		Fermer,
 	}
 }

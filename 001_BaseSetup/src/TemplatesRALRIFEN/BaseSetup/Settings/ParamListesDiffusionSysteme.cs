@@ -12,7 +12,7 @@ namespace BaseSetup
         public ParamListesDiffusionSysteme()
         {
             browse.SqlAddWhere = "rights = '*'";
-            browse.BrowseContext = true;
+            browse.EventModification += (s, e) => e.BrowseContext = true;
             browse.Columns[0].procStyle = new ProcedureFormatage.PTransform(VTabPageListesDiffusion.FormatListeSysteme);
             browse.BCreer = null;
             browse.BSupprimer = null;
