@@ -4,37 +4,47 @@ using System.Windows.Forms;
 namespace AvForm
 {
 	/// <summary>
-	/// Date facultative : la case dit si une date est saisie (IsUsed), la date n'est modifiable que cochée
+	/// Saisie d'une date facultative : la case cochée indique qu'une date est donnée
 	/// </summary>
-	public class AvDateNull : UserControl
+	public class AvDateNull : DateTimePicker
 	{
-		private readonly CheckBox _Case = new CheckBox { Dock = DockStyle.Left, Width = 18 };
-		private readonly DateTimePicker _Date = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, Enabled = false };
-
 		public AvDateNull()
 		{
-			Controls.Add(_Date);
-			Controls.Add(_Case);
-			Height = 22;
-			_Case.CheckedChanged += (s, e) => _Date.Enabled = _Case.Checked;
+			Format = DateTimePickerFormat.Short;
+			ShowCheckBox = true;
+			Checked = false;
 		}
 
 		/// <summary>
-		/// Une date est saisie
+		/// Une date est donnée
 		/// </summary>
 		public bool IsUsed
 		{
-			get { return _Case.Checked; }
-			set { _Case.Checked = value; }
+			get { return Checked; }
+			set { Checked = value; }
 		}
 
 		/// <summary>
-		/// La date saisie (sans l'heure)
+		/// La date affichée (sans l'heure), donnée ou non
 		/// </summary>
 		public DateTime Date
 		{
-			get { return _Date.Value.Date; }
-			set { _Date.Value = value; }
+			get { return Value.Date; }
+			set { Value = value; }
+		}
+
+		/// <summary>
+		/// La date donnée, null sans date
+		/// </summary>
+		public DateTime? DateNext
+		{
+			get { return Checked ? Value.Date : (DateTime?)null; }
+			set
+			{
+				if (value != null)
+					Value = value.Value.Date;
+				Checked = value != null;
+			}
 		}
 	}
 }

@@ -43,6 +43,14 @@ namespace AvForm
 			Ctrl.TextChanged += Retablir;
 		}
 
+		public VCtrlHotSpot(Control Ctrl, long IdMessage) : this(Ctrl, (int)IdMessage)
+		{
+		}
+
+		public VCtrlHotSpot(Control Ctrl, HotSpot.HotSpotKey Cle) : this(Ctrl, (int)Cle)
+		{
+		}
+
 		/// <summary>
 		/// Le message affiché
 		/// </summary>

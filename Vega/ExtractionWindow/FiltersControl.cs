@@ -1,91 +1,107 @@
 using System;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Filters;
+using LienSGBDM;
 using LoadResources;
+using TemplateObjet;
 
 namespace ExtractionWindow
 {
 	/// <summary>
-	/// Saisie des conditions d'un filtre d'extraction (ExtractComponent) : la liste des conditions,
-	/// et la colonne, l'opérateur et la valeur de celle qu'on ajoute
+	/// Réglage d'un filtre des données : à gauche les catégories proposées, à droite les données de la catégorie
+	/// choisie. "Toutes les données" la laisse libre ; sinon seules les données cochées sont gardées.
 	/// </summary>
 	public class FiltersControl : UserControl
 	{
-		private FrontEndFilterComponent _ExtractComponent;
-		private readonly ListBox vConditions = new ListBox { Name = "vConditions", IntegralHeight = false };
-		private readonly ComboBox vChamp = new ComboBox { Name = "vChamp", DropDownStyle = ComboBoxStyle.DropDownList };
-		private readonly ComboBox vOperateur = new ComboBox { Name = "vOperateur", DropDownStyle = ComboBoxStyle.DropDownList };
-		private readonly TextBox vValeur = new TextBox { Name = "vValeur" };
-		private readonly Button vAjouter = new Button { Name = "vAjouter", Text = LoadPack.Translate("&Ajouter") };
-		private readonly Button vRetirer = new Button { Name = "vRetirer", Text = LoadPack.Translate("&Retirer") };
+		private readonly ListBox _Categories = new ListBox { Name = "vCategories", Dock = DockStyle.Left, Width = 160, IntegralHeight = false };
+		private readonly CheckBox _Toutes = new CheckBox { Name = "vToutes", Dock = DockStyle.Top, Text = LoadPack.Translate("Toutes les données") };
+		private readonly CheckedListBox _Donnees = new CheckedListBox { Name = "vDonnees", Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+		private FrontEndFilterComponent _Composant;
+		private bool _Affichage;
+
+		private class Donnee
+		{
+			public string Id, Libelle;
+			public override string ToString() { return Libelle; }
+		}
 
 		public FiltersControl()
 		{
-			var saisie = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 30, WrapContents = false };
-			vChamp.Width = 140;
-			vOperateur.Width = 100;
-			vValeur.Width = 140;
-			vAjouter.Width = vRetirer.Width = 70;
-			saisie.Controls.AddRange(new Control[] { vChamp, vOperateur, vValeur, vAjouter, vRetirer });
-			vConditions.Dock = DockStyle.Fill;
-			Controls.Add(vConditions);
-			Controls.Add(saisie);
-			vOperateur.Items.AddRange(FrontEndFilterComponent.Operateurs);
-			vOperateur.SelectedIndex = 0;
-			Size = new Size(400, 200);
-
-			vAjouter.Click += (s, e) =>
-			{
-				if (_ExtractComponent == null || vChamp.SelectedItem == null)
-					return;
-				_ExtractComponent.Conditions.Add(new FrontEndFilterComponent.Condition { Champ = (string)vChamp.SelectedItem, Operateur = (string)vOperateur.SelectedItem, Valeur = vValeur.Text });
-				vValeur.Text = "";
-				_ExtractComponent.Invalidate();
-			};
-			vRetirer.Click += (s, e) =>
-			{
-				if (_ExtractComponent == null || vConditions.SelectedIndex < 0)
-					return;
-				_ExtractComponent.Conditions.RemoveAt(vConditions.SelectedIndex);
-				_ExtractComponent.Invalidate();
-			};
+			Controls.Add(_Donnees);
+			Controls.Add(_Toutes);
+			Controls.Add(_Categories);
+			_Categories.SelectedIndexChanged += (s, e) => AfficherDonnees();
+			_Toutes.CheckedChanged += (s, e) => Appliquer();
+			_Donnees.ItemCheck += (s, e) => BeginInvoke((Action)Appliquer);
 		}
 
 		/// <summary>
-		/// Les données en quarantaine ne peuvent être ajoutées à l'extraction
+		/// Les données en quarantaine ne se règlent pas
 		/// </summary>
 		public bool QuarantaineDisabled { get; set; }
 
 		/// <summary>
-		/// Le filtre saisi
+		/// Le filtre réglé
 		/// </summary>
 		public FrontEndFilterComponent ExtractComponent
 		{
-			get { return _ExtractComponent; }
+			get { return _Composant; }
 			set
 			{
-				if (_ExtractComponent != null)
-					_ExtractComponent.Changed -= Afficher;
-				_ExtractComponent = value;
-				if (_ExtractComponent != null)
-					_ExtractComponent.Changed += Afficher;
-				Afficher(this, EventArgs.Empty);
+				_Composant = value;
+				if (value != null)
+					value.Changed += (s, e) => AfficherCategories();
+				AfficherCategories();
 			}
 		}
 
-		private void Afficher(object sender, EventArgs e)
+		private string Categorie { get { return _Categories.SelectedItem as string; } }
+
+		private void AfficherCategories()
 		{
-			vConditions.Items.Clear();
-			if (_ExtractComponent == null)
+			if (_Affichage || _Composant == null)
 				return;
-			foreach (FrontEndFilterComponent.Condition c in _ExtractComponent.Conditions)
-				vConditions.Items.Add(c.ToString());
-			var champs = _ExtractComponent.Champs;
-			if (champs.Count != vChamp.Items.Count)
+			string choisie = Categorie;
+			_Categories.Items.Clear();
+			_Categories.Items.AddRange(_Composant.Categories.ToArray<object>());
+			_Categories.SelectedItem = choisie;
+			AfficherDonnees();
+		}
+
+		private void AfficherDonnees()
+		{
+			_Affichage = true;
+			_Donnees.Items.Clear();
+			_Toutes.Enabled = Categorie != null;
+			if (Categorie != null)
 			{
-				vChamp.Items.Clear();
-				vChamp.Items.AddRange(champs.ToArray());
+				var def = FilterComponent.DataFilters[Categorie];
+				var inclus = _Composant.Inclus(Categorie);
+				_Toutes.Checked = inclus == null;
+				new ContexteFrontEnd(new ProgressTraitment()).Lire("SELECT " + def.Cle + ", " + def.Libelle + " FROM " + def.Table + " ORDER BY 2",
+					r => _Donnees.Items.Add(new Donnee { Id = Convert.ToString(r.GetValue(0)), Libelle = Convert.ToString(r.GetValue(1)) },
+											inclus != null && inclus.Contains(Convert.ToString(r.GetValue(0)))));
 			}
+			_Donnees.Enabled = Categorie != null && !_Toutes.Checked;
+			_Affichage = false;
+		}
+
+		private void Appliquer()
+		{
+			if (_Affichage || Categorie == null)
+				return;
+			_Affichage = true;
+			if (_Toutes.Checked)
+				_Composant.IncludeAll(Categorie);
+			else
+			{
+				_Composant.ExcludeAll(Categorie);
+				foreach (Donnee d in _Donnees.CheckedItems)
+					_Composant.Include(Categorie, d.Id);
+			}
+			_Donnees.Enabled = !_Toutes.Checked;
+			_Affichage = false;
 		}
 	}
 }

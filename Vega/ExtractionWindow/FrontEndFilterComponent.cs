@@ -1,147 +1,91 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using Filters;
 using LienSGBDM;
 using RepGestionBase;
-using RepGestionSQL;
+using TemplateObjet;
 
 namespace ExtractionWindow
 {
 	/// <summary>
-	/// Filtre d'extraction : les identifiants que rend la requête de base (FilterQuery, « SELECT clé FROM table AS a
-	/// LEFT JOIN ... ») quand toutes les conditions du filtre sont remplies, plus ceux d'IncludeId.
-	/// Les conditions portent sur les colonnes des tables de la requête ; XMLFilter les garde en XML.
+	/// Filtre des données réglé par l'utilisateur (FiltersControl) et écrit en XML (XMLFilter) :
+	/// les catégories proposées sont celles de la requête (FilterQuery) hors ExcludeId.
+	/// Une requête SELECT est aussi la base de l'extraction (Extraire) : ses lignes restreintes par le filtre.
 	/// </summary>
-	public class FrontEndFilterComponent : Component
+	public class FrontEndFilterComponent : FilterComponent
 	{
-		/// <summary>
-		/// Une condition : la colonne (table.colonne), l'opérateur et la valeur comparée
-		/// </summary>
-		public class Condition
-		{
-			public string Champ, Operateur, Valeur;
-
-			public override string ToString()
-			{
-				return Champ + " " + Operateur + " " + Valeur;
-			}
-		}
-
-		/// <summary>
-		/// Les opérateurs proposés
-		/// </summary>
-		public static readonly string[] Operateurs = { "=", "<>", "<", ">", "contient", "commence par" };
-
+		private List<string> _Categories = new List<string>();
 		private string _Requete = "";
-		private readonly Dictionary<string, string> _Alias = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-		private readonly List<Condition> _Conditions = new List<Condition>();
 
-		public FrontEndFilterComponent()
+		public FrontEndFilterComponent(IContainer Container)
 		{
-			IncludeId = new List<long>();
-		}
-
-		public FrontEndFilterComponent(IContainer Conteneur) : this()
-		{
-			Conteneur.Add(this);
+			if (Container != null)
+				Container.Add(this);
 		}
 
 		/// <summary>
-		/// Les conditions s'appliquent aux regroupements de la requête (HAVING) et non à ses lignes (WHERE)
+		/// Les filtres imposés à l'utilisateur connecté ne sont pas chargés dans ce filtre
 		/// </summary>
-		public bool ActiveHaving { get; set; }
+		public bool DoNotLoadForcedFilters { get; set; } = true;
 
 		/// <summary>
-		/// Données en quarantaine comprises
+		/// Le filtre suit les changements de l'utilisateur au fur et à mesure
 		/// </summary>
+		public bool ActifDynamique { get; set; }
+
 		public Filters.Extractor.Filters.QuarantineState IncludeQuarantineDatas { get; set; }
 
 		/// <summary>
-		/// Nom et numéro du filtre enregistré dont vient ce filtre, vides sinon
+		/// Nom et numéro du filtre enregistré que ce filtre reprend, "" pour aucun
 		/// </summary>
-		public string Name_OwnedFilter { get; set; }
-		public string No_OwnedFilter { get; set; }
+		public string Name_OwnedFilter { get; set; } = "";
+		public string No_OwnedFilter { get; set; } = "";
+
+		/// <summary>
+		/// Catégories cachées à l'utilisateur
+		/// </summary>
+		public List<string> ExcludeId { get; } = new List<string>();
+
+		/// <summary>
+		/// Propose toutes les catégories intégrées
+		/// </summary>
+		public void AddBuiltinCategories()
+		{
+			_Categories = DataFilters.Keys.ToList();
+			OnChanged();
+		}
 
 		/// <summary>
 		/// Identifiants toujours compris dans l'extraction
 		/// </summary>
-		public List<long> IncludeId { get; private set; }
+		public List<long> IncludeId { get; } = new List<long>();
 
 		/// <summary>
-		/// Les conditions ou la requête ont changé
+		/// Le filtre restreint les regroupements de la requête (HAVING) et non ses lignes (WHERE)
 		/// </summary>
-		public event EventHandler Changed;
-
-		public List<Condition> Conditions { get { return _Conditions; } }
+		public bool ActiveHaving { get; set; }
 
 		/// <summary>
-		/// Fixe la requête de base ; ses tables (FROM et JOIN, avec leurs alias) donnent les colonnes filtrables
+		/// Propose les catégories de la requête "FROM Cat1,Cat2...", ou celles des tables d'une requête "SELECT clé FROM ..."
 		/// </summary>
 		public void FilterQuery(string Requete)
 		{
-			_Requete = Requete;
-			_Alias.Clear();
-			foreach (Match m in Regex.Matches(Requete, @"\b(?:FROM|JOIN)\s+(\w+)(?:\s+AS)?\s+(\w+)", RegexOptions.IgnoreCase))
-				_Alias[m.Groups[1].Value] = m.Groups[2].Value;
-			Invalidate();
-		}
-
-		/// <summary>
-		/// Les colonnes filtrables (table.colonne)
-		/// </summary>
-		public List<string> Champs
-		{
-			get
+			if (Requete.TrimStart().StartsWith("SELECT ", StringComparison.OrdinalIgnoreCase))
 			{
-				var res = new List<string>();
-				foreach (string table in _Alias.Keys)
-					res.AddRange(SGBDM.ListeConnexions.BaseSchema.GetColonnes(table).Where(c => !c.Nom.StartsWith("no_")).Select(c => table + "." + c.Nom));
-				return res;
+				_Requete = Requete;
+				_Categories = DataFilters.Where(d => Regex.IsMatch(Requete, @"\b(?:FROM|JOIN)\s+" + d.Value.Table + @"\b", RegexOptions.IgnoreCase)).Select(d => d.Key).ToList();
+				OnChanged();
+				return;
 			}
-		}
-
-		/// <summary>
-		/// Les conditions en XML ; "" sans condition
-		/// </summary>
-		public string XMLFilter
-		{
-			get
-			{
-				if (_Conditions.Count == 0)
-					return "";
-				return new XElement("Filtre", _Conditions.Select(c => new XElement("Condition",
-					new XAttribute("Champ", c.Champ), new XAttribute("Operateur", c.Operateur), new XAttribute("Valeur", c.Valeur)))).ToString();
-			}
-			set
-			{
-				_Conditions.Clear();
-				_Conditions.AddRange(Lire(value));
-				Invalidate();
-			}
-		}
-
-		private static IEnumerable<Condition> Lire(string Xml)
-		{
-			if (string.IsNullOrEmpty(Xml))
-				return new Condition[0];
-			return XElement.Parse(Xml).Elements("Condition").Select(e => new Condition
-			{
-				Champ = (string)e.Attribute("Champ"),
-				Operateur = (string)e.Attribute("Operateur"),
-				Valeur = (string)e.Attribute("Valeur"),
-			});
-		}
-
-		/// <summary>
-		/// Le filtre en clair : ses conditions séparées par « et »
-		/// </summary>
-		public static string Decrire(string Xml)
-		{
-			return string.Join(" et ", Lire(Xml).Select(c => c.ToString()));
+			string liste = Requete.Trim();
+			if (liste.StartsWith("FROM ", System.StringComparison.OrdinalIgnoreCase))
+				liste = liste.Substring(5);
+			_Categories = liste.Split(',').Select(c => c.Trim()).Where(DataFilters.ContainsKey).ToList();
+			OnChanged();
 		}
 
 		/// <summary>
@@ -149,45 +93,66 @@ namespace ExtractionWindow
 		/// </summary>
 		public void Invalidate()
 		{
-			if (Changed != null)
-				Changed(this, EventArgs.Empty);
+			OnChanged();
 		}
 
 		/// <summary>
-		/// Les identifiants de l'extraction
+		/// Les identifiants que rend la requête SELECT restreinte par le filtre, plus IncludeId
 		/// </summary>
 		public List<long> Extraire(ContexteMetier ctx)
 		{
-			var valeurs = new List<object>();
-			var sql = new List<string>();
-			foreach (Condition c in _Conditions)
-			{
-				string table = c.Champ.Split('.')[0], colonne = c.Champ.Split('.')[1];
-				string champ = _Alias[table] + "." + colonne;
-				InfoColonne info = SGBDM.ListeConnexions.BaseSchema.GetColonne(table, colonne);
-				string p = "@p" + valeurs.Count;
-				decimal nombre;
-				if (c.Operateur == "contient" || c.Operateur == "commence par")
-				{
-					sql.Add(champ + "::text ILIKE " + (c.Operateur == "contient" ? "'%' || " : "") + p + " || '%'");
-					valeurs.Add(c.Valeur);
-				}
-				else if (info.Precision > 0 && decimal.TryParse(c.Valeur, NumberStyles.Number, CultureInfo.CurrentCulture, out nombre))
-				{
-					sql.Add(champ + " " + c.Operateur + " " + p);
-					valeurs.Add(nombre);
-				}
-				else
-				{
-					sql.Add(champ + "::text " + c.Operateur + " " + p);
-					valeurs.Add(c.Valeur);
-				}
-			}
-
 			var res = new List<long>();
-			ctx.Lire(_Requete + (sql.Count == 0 ? "" : (ActiveHaving ? " HAVING " : " WHERE ") + string.Join(" AND ", sql)),
-					 r => res.Add(Convert.ToInt64(r.GetValue(0))), valeurs.ToArray());
+			ctx.Lire(_Requete + (ActiveHaving ? " HAVING TRUE" : " WHERE TRUE") + Condition(_Requete), r => res.Add(Convert.ToInt64(r.GetValue(0))));
 			return res.Union(IncludeId).ToList();
+		}
+
+		/// <summary>
+		/// Le filtre en clair : le libellé des données gardées de chaque catégorie restreinte, "" sans restriction
+		/// </summary>
+		public static string Decrire(string Xml)
+		{
+			var res = new List<string>();
+			if (!string.IsNullOrEmpty(Xml))
+				foreach (XElement c in XElement.Parse(Xml).Elements("Categorie"))
+				{
+					DataFilter def = DataFilters[(string)c.Attribute("Nom")];
+					long[] ids = c.Elements("Id").Select(i => long.Parse(i.Value)).ToArray();
+					new ContexteFrontEnd(new ProgressTraitment()).Lire("SELECT " + def.Libelle + " FROM " + def.Table + " WHERE " + def.Cle + " = ANY(@p0) ORDER BY 1",
+																	   r => res.Add(Convert.ToString(r.GetValue(0))), ids);
+				}
+			return string.Join(", ", res);
+		}
+
+		/// <summary>
+		/// Les catégories que l'utilisateur peut restreindre
+		/// </summary>
+		public IEnumerable<string> Categories
+		{
+			get { return _Categories.Where(c => !ExcludeId.Contains(c, System.StringComparer.OrdinalIgnoreCase)).Distinct(); }
+		}
+
+		/// <summary>
+		/// Le filtre en XML : &lt;Filtre&gt;&lt;Categorie Nom="Magasin"&gt;&lt;Id&gt;1&lt;/Id&gt;...
+		/// </summary>
+		public string XMLFilter
+		{
+			get
+			{
+				var racine = new XElement("Filtre", Restreintes.Select(c => new XElement("Categorie", new XAttribute("Nom", c), Inclus(c).Select(i => new XElement("Id", i)))));
+				return racine.HasElements ? racine.ToString(SaveOptions.DisableFormatting) : "";
+			}
+			set
+			{
+				Vider();
+				if (!string.IsNullOrEmpty(value))
+					foreach (XElement c in XElement.Parse(value).Elements("Categorie"))
+					{
+						ExcludeAll((string)c.Attribute("Nom"));
+						foreach (XElement id in c.Elements("Id"))
+							Include((string)c.Attribute("Nom"), id.Value);
+					}
+				OnChanged();
+			}
 		}
 	}
 }

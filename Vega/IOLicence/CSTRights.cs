@@ -5,7 +5,11 @@ namespace IOLicence
 	/// </summary>
 	public enum CSTRights
 	{
+		/// <summary>Aucun droit nécessaire</summary>
+		None = 0,
 		READ = 1,
+		Read = 1,
+		Lecture = 1,
 		CREATE = 2,
 		MODIFY = 4,
 		DELETE = 8,
@@ -31,5 +35,18 @@ namespace IOLicence
 		Mailing_Campagne_SMS = 16384,
 		/// <summary>Confirmation et annulation des envois de publipostage</summary>
 		MAILING = 32768,
+		/// <summary>Gestion des colis par grille de tailles</summary>
+		ParamGestionColis = 65536,
+		/// <summary>Mêmes droits sous les noms d'autres fenêtres</summary>
+		ACCESS = READ,
+		Creat = CREATE,
+		ADD = CREATE,
+		UPDATE = MODIFY,
+		Write = MODIFY,
+		Delete = DELETE,
+		/// <summary>Tous les droits</summary>
+		All = -1,
+		/// <summary>Modification du mot de passe des profils</summary>
+		ModificationMotDePasse = 131072,
 	}
 }

@@ -1,3 +1,5 @@
+using Parametre;
+using piu_Systeme.Parametre;
 using RepGestionBase;
 using RepGestionSQL;
 using TemplateObjet;
@@ -25,5 +27,10 @@ namespace LienSGBDM
 		/// Le traitement du contexte
 		/// </summary>
 		public ProgressTraitment ProgressTraitment { get { return Traitment; } }
+
+		/// <summary>
+		/// Les paramètres de l'utilisateur connecté
+		/// </summary>
+		public MetierParametre UserParams { get { return CurrentUser.Params; } }
 	}
 }

@@ -44,31 +44,6 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// Exécute un travail sur la base pour la fenêtre, dans un traitement qui lui donne son contexte ;
-		/// Fin est appelée quand il a réussi. Une erreur est montrée à l'utilisateur quand MontrerErreur, relancée sinon.
-		/// </summary>
-		/// <param name="Titre">Titre du message d'erreur, celui de la fenêtre par défaut</param>
-		public static void Action(Form Owner, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, string Titre = null, bool MontrerErreur = true)
-		{
-			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
-			trt.TraitmentComplete += (Traitment Source, Exception Error, ref bool ExceptionHandled) =>
-			{
-				if (Error == null)
-				{
-					if (Fin != null)
-						Fin(Source);
-				}
-				else if (MontrerErreur)
-				{
-					MessageBox.Show(Owner, Error.Message, Titre ?? (Owner == null ? LoadResources.LoadPack.ProductName : Owner.Text), MessageBoxButtons.OK, MessageBoxIcon.Error);
-					ExceptionHandled = true;
-				}
-			};
-			trt.Execute(Owner);
-		}
-
-		/// <summary>
 		/// Adresse de la base décrite par une chaîne de connexion Npgsql
 		/// </summary>
 		public static VNWURL Adresse(string ChaineConnexion)
@@ -86,11 +61,58 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté et ses droits
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
 		/// </summary>
 		public static class Replicateur
 		{
 			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste, 0 pour aucun</summary>
+				public long NoMagasin { get; set; }
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
 
 			/// <summary>
 			/// Les droits de l'utilisateur connecté

@@ -19,6 +19,8 @@ namespace Listes
 		/// <summary>Police et couleur de l'en-tête</summary>
 		public Font Font { get; set; }
 		public Color ForeColor { get; set; }
+		/// <summary>La colonne porte la case à cocher des lignes</summary>
+		public bool CheckBox { get; set; }
 		/// <summary>Police de la cellule sélectionnée</summary>
 		public Font SFont { get; set; }
 		public object IconPackImg { get; set; }
@@ -36,9 +38,54 @@ namespace Listes
 		public System.Func<object, string> FormatAuto { get; set; }
 
 		/// <summary>
+		/// Procédure qui écrit le texte des cellules à partir de leur valeur, à la place de FormatChamp
+		/// </summary>
+		public ProcedureFormatage.PTransform procStyle;
+
+		/// <summary>
 		/// La liste de la colonne
 		/// </summary>
 		public new BListView ListView { get; set; }
+
+		/// <summary>Les cellules de la colonne se saisissent dans la liste</summary>
+		public bool ColonneEdit { get; set; }
+
+		/// <summary>Contrôle de saisie des cellules : 0 pour le texte, n pour le n-ième de BrowseMem.ControlSaisies</summary>
+		public int TypeSaisie { get; set; }
+
+		private int _LargeurMontree = 60;
+
+		/// <summary>
+		/// Position de la colonne à l'affichage (0 pour la première)
+		/// </summary>
+		public int PosIndex
+		{
+			get { return base.ListView == null ? Index : DisplayIndex; }
+			set
+			{
+				if (base.ListView != null)
+					DisplayIndex = value;
+			}
+		}
+
+		/// <summary>
+		/// Affiche la colonne cachée
+		/// </summary>
+		public void Montrer()
+		{
+			if (Width == 0)
+				Width = _LargeurMontree;
+		}
+
+		/// <summary>
+		/// Cache la colonne (largeur nulle)
+		/// </summary>
+		public void Cacher()
+		{
+			if (Width > 0)
+				_LargeurMontree = Width;
+			Width = 0;
+		}
 	}
 
 	/// <summary>
@@ -58,6 +105,18 @@ namespace Listes
 		{
 			_Colonnes.AddRange(Colonnes);
 			_Liste.Columns.AddRange(Colonnes);
+		}
+
+		public void Add(BColumnHeader Colonne)
+		{
+			_Colonnes.Add(Colonne);
+			_Liste.Columns.Add(Colonne);
+		}
+
+		public void Remove(BColumnHeader Colonne)
+		{
+			_Colonnes.Remove(Colonne);
+			_Liste.Columns.Remove(Colonne);
 		}
 
 		public int Count { get { return _Colonnes.Count; } }
@@ -80,11 +139,15 @@ namespace Listes
 	/// </summary>
 	public class BListView : ListView
 	{
+		public delegate void PSelectedIndexChanged(object sender, System.EventArgs e);
+
 		private readonly ListColumnHeader _Colonnes;
+		private readonly BListViewItemCollection _Lignes;
 
 		public BListView()
 		{
 			_Colonnes = new ListColumnHeader(this);
+			_Lignes = new BListViewItemCollection(this);
 			View = View.Details;
 			FullRowSelect = true;
 			HideSelection = false;
@@ -93,15 +156,30 @@ namespace Listes
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
 
-		public delegate void PSelectedIndexChanged(object sender, EventArgs e);
-
 		private int _Selection = -1;
 		private bool _Regeneration;
+
+		/// <summary>
+		/// Les lignes de la liste
+		/// </summary>
+		public new BListViewItemCollection Items { get { return _Lignes; } }
+
+		/// <summary>
+		/// Les lignes se choisissent à plusieurs, en les cochant
+		/// </summary>
+		public new bool MultiSelect
+		{
+			get { return base.MultiSelect; }
+			set { base.MultiSelect = value; CheckBoxes = value; }
+		}
 
 		/// <summary>
 		/// La ligne sélectionnée a changé
 		/// </summary>
 		public new event PSelectedIndexChanged SelectedIndexChanged;
+
+		/// <summary>Présentation à plat (Metro)</summary>
+		public bool Metro { get; set; }
 
 		/// <summary>
 		/// La ligne sélectionnée va changer : Selected, SelectValide() désignent encore l'ancienne
@@ -112,7 +190,7 @@ namespace Listes
 		{
 			base.OnSelectedIndexChanged(e);
 			int nouvelle = SelectedIndices.Count > 0 ? SelectedIndices[0] : -1;
-			if (_Regeneration || nouvelle == _Selection)
+			if (_Regeneration || (nouvelle == _Selection && !MultiSelect))
 				return;
 			if (EvAvantSelectedIndexChanged != null)
 				EvAvantSelectedIndexChanged(this, new CancelEventArgs());
@@ -129,10 +207,10 @@ namespace Listes
 			get { return _Selection; }
 			set
 			{
-				if (value >= 0 && value < Items.Count)
+				if (value >= 0 && value < base.Items.Count)
 				{
-					Items[value].Selected = true;
-					Items[value].Focused = true;
+					base.Items[value].Selected = true;
+					base.Items[value].Focused = true;
 					EnsureVisible(value);
 				}
 				else
@@ -145,7 +223,7 @@ namespace Listes
 		/// </summary>
 		public bool SelectValide()
 		{
-			return _Selection >= 0 && _Selection < Items.Count;
+			return _Selection >= 0 && _Selection < base.Items.Count;
 		}
 
 		/// <summary>
@@ -158,46 +236,28 @@ namespace Listes
 		}
 
 		/// <summary>
-		/// Remplace les lignes de la liste ; la ligne du même rang reste sélectionnée quand GarderSelection,
+		/// Les lignes vont être remplacées : les changements de sélection qui en viennent ne sont pas annoncés
+		/// </summary>
+		protected void DebutRegeneration()
+		{
+			_Regeneration = true;
+		}
+
+		/// <summary>
+		/// Les lignes sont remplacées : la ligne du même rang reste sélectionnée quand GarderSelection,
 		/// sinon aucune ne l'est, ce qui est annoncé
 		/// </summary>
-		protected void Regenerer(ListViewItem[] Lignes, bool GarderSelection = true)
+		protected void FinRegeneration(bool GarderSelection = true)
 		{
 			bool perdue = !GarderSelection && _Selection >= 0;
 			if (!GarderSelection)
 				_Selection = -1;
-			_Regeneration = true;
-			try
-			{
-				BeginUpdate();
-				base.Items.Clear();
-				base.Items.AddRange(Lignes);
-				if (_Selection >= 0 && _Selection < Lignes.Length)
-					Lignes[_Selection].Selected = true;
-				EndUpdate();
-			}
-			finally
-			{
-				_Regeneration = false;
-			}
+			if (_Selection >= 0 && _Selection < base.Items.Count)
+				base.Items[_Selection].Selected = true;
+			_Regeneration = false;
 			if (perdue)
 				AnnounceNewSelection();
 		}
-
-		/// <summary>
-		/// La liste s'ouvre dans une fenêtre à part, le contrôle n'en montre qu'un bouton
-		/// </summary>
-		public bool FenetrePop { get; set; }
-
-		/// <summary>
-		/// La liste montre des données personnelles (RGPD)
-		/// </summary>
-		public bool isRGPD { get; set; }
-
-		/// <summary>
-		/// Présentation « Metro » de la liste
-		/// </summary>
-		public bool Metro { get; set; }
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }
@@ -258,6 +318,8 @@ namespace Listes
 		{
 			if (Valeur == null || Valeur is System.DBNull)
 				return "";
+			if (Valeur is bool)
+				return (bool)Valeur ? "Oui" : "Non";
 			string s = System.Convert.ToString(Valeur);
 			int n;
 			switch (Format)

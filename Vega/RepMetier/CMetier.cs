@@ -39,6 +39,55 @@ namespace RepMetier
 				/// <summary>Aucun libellé</summary>
 				public const int LIBELLE = 5;
 			}
+
+			/// <summary>
+			/// Erreurs communes de CheckData
+			/// </summary>
+			public static class RetourCheckDataEnum
+			{
+				/// <summary>Le libellé est vide</summary>
+				public const int ERREUR_CONITLIT = 1;
+			}
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches à libellé et liens facultatifs
+		/// </summary>
+		public static class CheckDataError
+		{
+			public const int LibelleRequired = 1, GrilleTailleNotFound = 2, EtiquetteNotFound = 3, SaisonNotFound = 4, TVANotFound = 5;
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches à libellé
+		/// </summary>
+		public static class CheckDataErrorType
+		{
+			public const int ZeroLibelle = 1;
+		}
+
+		/// <summary>
+		/// Erreurs de CheckData des fiches datées
+		/// </summary>
+		public enum DataErreur
+		{
+			LibelleVide = 1,
+			DateVide = 2,
+			/// <summary>Une valeur dépasse celle qui doit la suivre</summary>
+			ValeurChampSupérieur = 3,
+		}
+
+		/// <summary>
+		/// Contexte dans lequel un objet vient d'être chargé (null pour un nouvel objet)
+		/// </summary>
+		public class ContexteMetierForLoadEventArgs : EventArgs
+		{
+			public ContexteMetierForLoadEventArgs(ContexteMetier Contexte)
+			{
+				this.Contexte = Contexte;
+			}
+
+			public ContexteMetier Contexte { get; private set; }
 		}
 
 		private readonly string _Table;
@@ -61,6 +110,21 @@ namespace RepMetier
 		public bool IsCreation()
 		{
 			return _Cle == null;
+		}
+
+		/// <summary>
+		/// La clé de l'objet, null en création
+		/// </summary>
+		public object Reference { get { return _Cle; } }
+
+		/// <summary>
+		/// L'objet chargé devient un nouvel objet de mêmes valeurs, à écrire en entier
+		/// </summary>
+		protected void PreparerClonage()
+		{
+			_Cle = null;
+			_Valeurs.Remove(_ChampCle);
+			_Modifies = new HashSet<string>(_Valeurs.Keys, StringComparer.OrdinalIgnoreCase);
 		}
 
 		/// <summary>

@@ -13,6 +13,8 @@ namespace Vega.Tests
 		public PromoTests()
 		{
 			Ihm.Sql("DELETE FROM promogroup WHERE libelle LIKE 'ZZ%'");
+			Ihm.Sql("DELETE FROM modele WHERE code LIKE 'ZZ%'");
+			Ihm.Sql("INSERT INTO modele (code, nom, pv) VALUES ('ZZROBE', 'Robe', 50)");
 			Ouvrir("Ventes|Groupes de promotions");
 			Bouton("Nouveau");
 		}
@@ -33,9 +35,7 @@ namespace Vega.Tests
 			C<NumericUpDown>("vQte").Value = Qte;
 			if (Code == null)
 				return;
-			C<ComboBox>("vChamp").SelectedItem = "modele.code";
-			C<TextBox>("vValeur").Text = Code;
-			C<Button>("vAjouter").PerformClick();
+			Ihm.Filtrer(_Liste, "Modele", Code);
 		}
 
 		[Fact]
@@ -43,13 +43,13 @@ namespace Vega.Tests
 		{
 			C<TextBox>("vNom").Text = "ZZPROMO";
 			C<NumericUpDown>("vPourcentage").Value = 20;
-			AjouterUnite(2, "ZZROBE");
+			AjouterUnite(2, "ZZROBE Robe");
 			AjouterUnite(3, null);
 			Bouton("Enregistrer");
 
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM promogroup WHERE libelle = 'ZZPROMO' AND pourcentage = 20"));
-			Assert.Equal("2:true|3:false", Ihm.Sql("SELECT string_agg(u.qte || ':' || (coalesce(u.filtrexml, '') LIKE '%modele.code%ZZROBE%'), '|' ORDER BY u.no_promounite) " +
-												   "FROM promounite u JOIN promogroup g USING (no_promogroup) WHERE g.libelle = 'ZZPROMO'"));
+			Assert.Equal("2:true|3:false", Ihm.Sql("SELECT string_agg(u.qte || ':' || (coalesce(u.filtrexml, '') LIKE '%\"Modele\"><Id>' || m.no_modele || '</Id>%'), '|' ORDER BY u.no_promounite) " +
+												   "FROM promounite u JOIN promogroup g USING (no_promogroup), modele m WHERE g.libelle = 'ZZPROMO' AND m.code = 'ZZROBE'"));
 
 			Bouton("Nouveau");
 			Assert.Equal("", C<TextBox>("vNom").Text);
@@ -57,10 +57,11 @@ namespace Vega.Tests
 			Assert.Equal("ZZPROMO", C<TextBox>("vNom").Text);
 			Assert.Equal(20m, C<NumericUpDown>("vPourcentage").Value);
 			var unites = C<ListView>("browsePromoUnite1");
-			Assert.Equal(new[] { "2 x modele.code = ZZROBE", "3 x tous les articles" }, Ihm.Lignes(unites, 0));
+			Assert.Equal(new[] { "2 x ZZROBE Robe", "3 x tous les articles" }, Ihm.Lignes(unites, 0));
 			unites.Items[0].Selected = true;
 			Assert.Equal(2m, C<NumericUpDown>("vQte").Value);
-			Assert.Equal(new object[] { "modele.code = ZZROBE" }, C<ListBox>("vConditions").Items.Cast<object>().ToArray());
+			C<ListBox>("vCategories").SelectedItem = "Modele";
+			Assert.Equal(new object[] { "ZZROBE Robe" }, C<CheckedListBox>("vDonnees").CheckedItems.Cast<object>().Select(d => d.ToString()).ToArray());
 		}
 
 		[Fact]

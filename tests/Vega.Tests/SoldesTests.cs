@@ -42,9 +42,7 @@ namespace Vega.Tests
 				Ihm.Controle<ComboBox>(f, "vSens").SelectedItem = MetierSolde.SensArrondi.Inferieur;
 				Menu(f, "Saisie massive");
 				Assert.False(Ihm.Bouton(Ihm.Controle<Control>(f, "vMenu"), "Saisie par modèle").Enabled);
-				Ihm.Controle<ComboBox>(f, "vChamp").SelectedItem = "modele.code";
-				Ihm.Controle<TextBox>(f, "vValeur").Text = "ZZROBE";
-				Ihm.Controle<Button>(f, "vAjouter").PerformClick();
+				Ihm.Filtrer(f, "Modele", "ZZROBE Robe");
 				Ihm.Controle<NumericUpDown>(f, "vRemise").Value = 30;
 				Ihm.Controle<Button>(f, "vAppliquer").PerformClick();
 

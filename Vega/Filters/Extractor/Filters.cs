@@ -1,16 +1,20 @@
 namespace Filters.Extractor
 {
 	/// <summary>
-	/// Réglages des filtres d'extraction
+	/// Réglages de l'extraction des données
 	/// </summary>
-	public class Filters
+	public static class Filters
 	{
 		/// <summary>
-		/// Données en quarantaine comprises dans une extraction : Actif, les seules données actives
+		/// Place des données en quarantaine dans une extraction
 		/// </summary>
 		public enum QuarantineState
 		{
-			Actif,
+			NotDefined = 0,
+			Incluses = 1,
+			Exclues = 2,
+			/// <summary>Les seules données actives : la quarantaine est exclue</summary>
+			Actif = Exclues,
 		}
 	}
 }

@@ -45,10 +45,14 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			None = 0,
+			Editable = 0,
 			Normal = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
+			/// <summary>Un libellé, tel qu'il est saisi</summary>
+			TafLibelle = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
 			LED_MAJUSCULE = 1,

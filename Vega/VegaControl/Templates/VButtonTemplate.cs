@@ -30,6 +30,9 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.OK:
 						Text = LoadPack.Translate("&OK");
 						break;
+					case VButtonTemplateType.Duplicate:
+						Text = LoadPack.Translate("&Cloner");
+						break;
 					case VButtonTemplateType.Valider:
 						Text = LoadPack.Translate("&Valider");
 						break;

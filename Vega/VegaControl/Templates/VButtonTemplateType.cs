@@ -11,6 +11,8 @@ namespace VegaControl.Templates
 		/// <summary>Nouvel élément d'une liste en mémoire</summary>
 		New = Creer,
 		Del = Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
 		Valider,
 		Annuler,
 		Fermer,

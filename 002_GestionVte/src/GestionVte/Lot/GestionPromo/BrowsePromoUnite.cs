@@ -20,6 +20,7 @@ namespace GestionVte.Lot.GestionPromo
 			{
 				string filtre = FrontEndFilterComponent.Decrire(Unite.FiltreXML);
 				Ligne.data[0].donnee = Unite.Qte + " x " + (filtre == "" ? LoadPack.Translate("tous les articles") : filtre);
+				Ligne.data[1].donnee = Unite;
 			};
 		}
 
@@ -28,7 +29,7 @@ namespace GestionVte.Lot.GestionPromo
 		/// </summary>
 		public new ArrayList Items
 		{
-			get { return new ArrayList(base.Items); }
+			get { return new ArrayList(((System.Windows.Forms.ListView)this).Items); }
 		}
 	}
 }
