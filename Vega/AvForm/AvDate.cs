@@ -4,38 +4,53 @@ using System.Windows.Forms;
 namespace AvForm
 {
 	/// <summary>
-	/// Saisie d'une date dans le format FormatDate ("dd/MM" pour un jour de l'année), jamais avant DateMin
+	/// Saisie d'une date
 	/// </summary>
-	public class AvDate : UserControl
+	public class AvDate : DateTimePicker
 	{
-		private readonly DateTimePicker _Date = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy" };
-
 		public AvDate()
 		{
-			Controls.Add(_Date);
-			Height = _Date.Height;
-			_Date.ValueChanged += (s, e) => OnTextChanged(e);
+			Format = DateTimePickerFormat.Short;
 		}
 
 		/// <summary>
-		/// Première date permise, null sans limite
+		/// La date choisie, sans heure
 		/// </summary>
-		public DateTime? DateMin
+		public DateTime Date
 		{
-			get { return _Date.MinDate == DateTimePicker.MinimumDateTime ? (DateTime?)null : _Date.MinDate; }
-			set { _Date.MinDate = value ?? DateTimePicker.MinimumDateTime; }
+			get { return Value.Date; }
+			set { Value = value.Date; }
 		}
 
 		/// <summary>
-		/// Format d'affichage de la date
+		/// Format d'affichage de la date ("dd/MM" pour un jour de l'année)
 		/// </summary>
-		public string FormatDate { get { return _Date.CustomFormat; } set { _Date.CustomFormat = value; } }
-
-		public DateTime Date { get { return _Date.Value.Date; } set { _Date.Value = value < _Date.MinDate ? _Date.MinDate : value; } }
+		public string FormatDate
+		{
+			get { return CustomFormat; }
+			set
+			{
+				CustomFormat = value;
+				Format = string.IsNullOrEmpty(value) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
+			}
+		}
 
 		/// <summary>
 		/// La date, aujourd'hui quand elle n'est pas donnée
 		/// </summary>
-		public DateTime? NextGenDate { get { return Date; } set { Date = value ?? DateTime.Today; } }
+		public DateTime? NextGenDate
+		{
+			get { return Date; }
+			set { Date = value ?? DateTime.Today; }
+		}
+
+		/// <summary>
+		/// Date la plus ancienne acceptée, null sans limite
+		/// </summary>
+		public DateTime? DateMin
+		{
+			get { return MinDate == DateTimePicker.MinimumDateTime ? (DateTime?)null : MinDate; }
+			set { MinDate = value ?? DateTimePicker.MinimumDateTime; }
+		}
 	}
 }

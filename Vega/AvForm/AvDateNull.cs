@@ -4,23 +4,47 @@ using System.Windows.Forms;
 namespace AvForm
 {
 	/// <summary>
-	/// Saisie d'une date facultative : la case dit si une date est donnée
+	/// Saisie d'une date facultative : la case cochée indique qu'une date est donnée
 	/// </summary>
-	public class AvDateNull : UserControl
+	public class AvDateNull : DateTimePicker
 	{
-		private readonly DateTimePicker _Date = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
-
 		public AvDateNull()
 		{
-			Controls.Add(_Date);
-			Height = _Date.Height;
+			Format = DateTimePickerFormat.Short;
+			ShowCheckBox = true;
+			Checked = false;
 		}
 
 		/// <summary>
 		/// Une date est donnée
 		/// </summary>
-		public bool IsUsed { get { return _Date.Checked; } set { _Date.Checked = value; } }
+		public bool IsUsed
+		{
+			get { return Checked; }
+			set { Checked = value; }
+		}
 
-		public DateTime Date { get { return _Date.Value; } set { _Date.Value = value; } }
+		/// <summary>
+		/// La date affichée (sans l'heure), donnée ou non
+		/// </summary>
+		public DateTime Date
+		{
+			get { return Value.Date; }
+			set { Value = value; }
+		}
+
+		/// <summary>
+		/// La date donnée, null sans date
+		/// </summary>
+		public DateTime? DateNext
+		{
+			get { return Checked ? Value.Date : (DateTime?)null; }
+			set
+			{
+				if (value != null)
+					Value = value.Value.Date;
+				Checked = value != null;
+			}
+		}
 	}
 }

@@ -31,24 +31,36 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
-			Monnaies = 3,
-			Monnaie = 3,
+			FILEMARQUE = 2,
+			grille_tailles = 3,
+			GrilleTaille = 3,
+			GRILLETAILLE = 3,
+			GroupeTaxe = 4,
+			Saison = 5,
+			AvStyleSaison = 5,
+			Etiquette = 6,
+			TiersMagasin = 7,
+			MONNAIES = 8,
+			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
+			MEMBRE = 9,
+			REF_TIERS = 9,
+			Monnaies = 8,
+			Monnaie = 8,
 			aPays = 0,
 			ttPays = 0,
-			banque = 4,
-			societe = 5,
-			SOCIETE = 5,
-			magasin = 6,
-			MAGASIN = 6,
-			GroupeTaxe = 7,
-			Mode_reglement = 8,
-			famille_client = 9,
-			Membre = 10,
-			classification = 11,
-			etiquetage = 12,
-			saison = 13,
-			nomencla = 7,
-			grille_taille = 14,
+			nomencla = 4,
+			saison = 5,
+			etiquetage = 6,
+			magasin = 7,
+			MAGASIN = 7,
+			grille_taille = 3,
+			Membre = 9,
+			banque = 10,
+			societe = 11,
+			SOCIETE = 11,
+			Mode_reglement = 12,
+			famille_client = 13,
+			classification = 14,
 			informations_site_internet = 15,
 		}
 
@@ -62,17 +74,18 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.GrilleTaille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
+			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
+			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
+			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
 			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
 			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
-			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
-			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
 			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
 			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
-			{ table.etiquetage, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
-			{ table.saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
-			{ table.grille_taille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
 			{ table.informations_site_internet, new Definition { Table = "informations_site_internet", Cle = "no_informations_site_internet", Libelle = "nom" } },
-			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -132,16 +145,6 @@ namespace AvTextBox
 		}
 
 		/// <summary>
-		/// Le choix a changé
-		/// </summary>
-		public event EventHandler DataChanged;
-
-		/// <summary>
-		/// Un enregistrement vient d'être choisi (par l'utilisateur ou par Choix)
-		/// </summary>
-		public event EventHandler DataValidated;
-
-		/// <summary>
 		/// Un enregistrement vient d'être choisi dans la liste ouverte par le bouton
 		/// </summary>
 		public event ManagingParent.SelectEventHandler ApresSelectionParBouton;
@@ -179,6 +182,25 @@ namespace AvTextBox
 			set { FixeValeur(value, LibelleDe(value)); }
 		}
 
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// L'utilisateur a choisi un enregistrement
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
 		public long ChoixNo
 		{
 			get
@@ -187,15 +209,6 @@ namespace AvTextBox
 				return long.TryParse(_Choix, out n) ? n : 0;
 			}
 			set { Choix = value > 0 ? value.ToString() : ""; }
-		}
-
-		/// <summary>
-		/// La référence choisie, null sans choix
-		/// </summary>
-		public long? NextGenChoix
-		{
-			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
-			set { ChoixNo = value ?? 0; }
 		}
 
 		/// <summary>
@@ -212,13 +225,18 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
-			bool change = (No ?? "") != _Choix;
+			bool change = _Choix != (No ?? "");
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
 			if (change && DataChanged != null)
 				DataChanged(this, EventArgs.Empty);
-			if (_Choix != "" && DataValidated != null)
+		}
+
+		private void Valider(string No, string Libelle)
+		{
+			FixeValeur(No, Libelle);
+			if (DataValidated != null)
 				DataValidated(this, EventArgs.Empty);
 		}
 
@@ -233,10 +251,15 @@ namespace AvTextBox
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		public void CheckMustExist(bool MustExist)
+		/// <returns>false si c'est le cas</returns>
+		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+			{
 				new VCtrlHotSpot(_Texte, 150999044);
+				return false;
+			}
+			return true;
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }
@@ -270,7 +293,7 @@ namespace AvTextBox
 							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
-				FixeValeur(trouves[0].Key, trouves[0].Value);
+				Valider(trouves[0].Key, trouves[0].Value);
 			else
 				Parcourir();
 		}
@@ -278,7 +301,11 @@ namespace AvTextBox
 		private void Parcourir()
 		{
 			if (Def.Fenetre == null)
+			{
+				// Pas de liste pour cette table : le texte tapé doit désigner un seul enregistrement
+				_Texte.Text = _Libelle;
 				return;
+			}
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;
@@ -288,7 +315,7 @@ namespace AvTextBox
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
 				{
-					Choix = liste.ChoixReference;
+					Valider(liste.ChoixReference, LibelleDe(liste.ChoixReference));
 					if (ApresSelectionParBouton != null)
 						ApresSelectionParBouton(this, new Listes.BrowseEventDataArgs { BrowseContext = Choix });
 				}

@@ -1,12 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
+using IOLicence;
 using LienSGBDM;
 using LoadResources;
 using Listes;
-using System.Drawing;
 using RepCommon;
 using RepGestionSQL;
 using TemplateObjet;
@@ -19,38 +19,77 @@ namespace Browse
 	public class BrowseColumnHeader : BColumnHeader
 	{
 		public bool AutoGt { get; set; }
-		public bool AutoTrie { get; set; }
 		public string ChampSQL { get; set; }
-		public string InfoToolTip { get; set; }
+		/// <summary>Le texte long des cellules revient à la ligne</summary>
+		public bool ReturnLigne { get; set; }
+
 		/// <summary>
-		/// Les cellules de la colonne portent une case à cocher (BListViewItem.data[i].Check)
+		/// Impose une mise en forme à la colonne (AutoFormat.ForceFormat)
 		/// </summary>
-		public bool CheckBox { get; set; }
-		/// <summary>
-		/// Rang de la colonne à l'affichage
-		/// </summary>
-		public int PosIndex { get; set; }
-		public ProcedureFormatage.PTransform procStyle;
+		public void ForceFormat(FormatHeaderType Type, params string[] Alias)
+		{
+			AutoFormat.ForceFormat(this, Type, Alias);
+		}
 	}
 
 	/// <summary>
-	/// Liste des lignes d'une requête : SELECT SqlChampDeReference, ChampSQL des colonnes, SqlAddColSelect FROM SqlAddTable
-	/// WHERE SqlAddWhere, triée sur la première colonne. Une colonne peut lire plusieurs expressions (séparées par des virgules),
-	/// rendues ensemble à son procStyle. La référence de chaque ligne est gardée dans son Tag, les valeurs de SqlAddColSelect
-	/// sont ses données ajoutées (GetCustomData).
+	/// Liste des lignes d'une requête : SELECT SqlChampDeReference, ChampSQL des colonnes FROM SqlAddTable WHERE SqlAddWhere,
+	/// triée sur SqlAddOrder, sinon sur la première colonne. La référence de chaque ligne est gardée dans son Tag.
+	/// En mode GT (AutoGT), les lignes d'une même référence n'en font qu'une : la valeur SqlChampDonneeGT de chacune
+	/// est rangée dans la colonne de position SqlPosGT (colonnes 1, 2... ajoutées après les autres).
+	/// En arbre (TreeColumn et TreeFormat), chaque ligne lue donne un nœud par niveau que TreeFormat découpe.
+	/// Chaque ligne garde aussi sa référence telle que lue après ses colonnes, et les valeurs SqlAddColSelect dans
+	/// CustomData ; le filtre de la liste (GetFilterComponent) restreint la requête. En MultiSelect, les lignes se cochent.
 	/// </summary>
 	public class Browse : ListeAvecBouton
 	{
+		private readonly Filters.FilterComponent _Filtre = new Filters.FilterComponent();
+		private bool _CocheParCode;
+
 		public string GuidBrowse { get; set; }
 		public bool SauveIcone { get; set; }
 		public string SqlAddTable { get; set; }
 		public string SqlAddWhere { get; set; }
 		public string SqlChampDeReference { get; set; }
+		public string SqlAddOrder { get; set; }
 
 		/// <summary>
-		/// Expressions lues en plus des colonnes, données ajoutées de chaque ligne
+		/// Valeurs lues en plus des colonnes, sans être affichées (GetCustomData)
 		/// </summary>
 		public string SqlAddColSelect { get; set; }
+
+		/// <summary>
+		/// Styles des cellules, désignés par leur Apparence
+		/// </summary>
+		public List<BStyle> StyleCase { get; } = new List<BStyle>();
+
+		/// <summary>
+		/// Mode GT : valeur et position des cellules de positions, colonnes de positions créées d'après les données
+		/// </summary>
+		public bool AutoGT { get; set; }
+		public bool CreeGT { get; set; }
+		public string SqlChampDonneeGT { get; set; }
+		public string SqlPosGT { get; set; }
+
+		/// <summary>
+		/// Mise en forme des cellules de positions
+		/// </summary>
+		public ColumnCasing FormatChamp { get; set; }
+
+		/// <summary>
+		/// Les lignes sont numérotées
+		/// </summary>
+		public bool AutoNum { get; set; }
+
+		/// <summary>
+		/// Droits sur les enregistrements de la liste
+		/// </summary>
+		public CSTRights Rights { get; set; }
+
+		/// <summary>
+		/// Découpage des lignes en nœuds de l'arbre porté par TreeColumn
+		/// </summary>
+		public TTreeFormat TreeFormat { get; set; }
 
 		/// <summary>
 		/// Appelée pour chaque ligne lue, après son ajout à la liste
@@ -58,19 +97,9 @@ namespace Browse
 		public PTransformeGT procGT;
 
 		/// <summary>
-		/// Droits demandés pour travailler dans la liste
-		/// </summary>
-		public IOLicence.CSTRights Rights { get; set; }
-
-		/// <summary>
 		/// Les enregistrements de la liste peuvent être modifiés
 		/// </summary>
 		public bool AutorisationDeModification { get; set; }
-
-		/// <summary>
-		/// Ordre des lignes ; vide pour la première colonne
-		/// </summary>
-		public string SqlAddOrder { get; set; }
 
 		/// <summary>
 		/// Le nombre de lignes lues est limité
@@ -78,34 +107,42 @@ namespace Browse
 		public bool ActiveLimite { get; set; }
 
 		/// <summary>
-		/// Un clic sur un en-tête trie la liste
+		/// L'utilisateur a coché ou décoché la case d'une cellule d'une colonne à cocher (BColumnHeader.CheckBox)
 		/// </summary>
-		public bool HeaderCliquable { get; set; }
-
-		/// <summary>
-		/// Place de chaque ligne dans l'arbre, tiré des valeurs de la colonne TreeColumn
-		/// </summary>
-		public PTreeFormat TreeFormat { get; set; }
+		public event System.EventHandler<EventArgsCheckBox> EvCheckBoxChange;
 
 		/// <summary>
 		/// Toutes les lignes de l'arbre, affichées ou cachées sous un nœud fermé
 		/// </summary>
-		private readonly BListViewItemCollection _Arbre = new BListViewItemCollection();
+		private readonly List<BListViewItem> _Arbre = new List<BListViewItem>();
 
 		/// <summary>
-		/// La liste vient d'être construite
+		/// Paramètres de présentation de la liste
 		/// </summary>
-		public event EventBrowse ApresConstructionListe;
+		public List<BAbstractParameter> BParameters { get; } = new List<BAbstractParameter>();
 
 		/// <summary>
-		/// L'utilisateur a coché ou décoché les cases des lignes
+		/// La référence de la ligne sélectionnée
 		/// </summary>
-		public event EventHandler<EventArgsCheckBox> EvCheckBoxChange;
+		public object ChampDeReference { get { return ReferenceSelectionnee; } }
 
 		/// <summary>
-		/// Bouton et requête d'un lien vers une autre liste
+		/// La référence du nœud qui porte la ligne sélectionnée, "" sans nœud parent
 		/// </summary>
-		public Button BLien { get; set; }
+		public string GetNodeChampDeReference()
+		{
+			var noeud = Selected < 0 ? null : Items[Selected] as BNode;
+			return noeud == null || noeud.Parent == null ? "" : Convert.ToString(noeud.Parent.Tag);
+		}
+
+		private readonly List<BColumnHeader> _ColonnesGT = new List<BColumnHeader>();
+
+		private bool ModeGT { get { return AutoGT && !string.IsNullOrEmpty(SqlPosGT); } }
+
+		/// <summary>
+		/// Liste liée et sa requête
+		/// </summary>
+		public Browse BLien { get; set; }
 		public string SQLLien { get; set; }
 
 		/// <summary>
@@ -122,6 +159,40 @@ namespace Browse
 		/// Juste avant la lecture de la liste : le moment d'ajuster la requête
 		/// </summary>
 		public event System.EventHandler EventAvantGesliste;
+
+		/// <summary>
+		/// La liste est construite, avant son affichage : ses lignes peuvent être retouchées (Apparence...)
+		/// </summary>
+		public event EventBrowse ApresConstructionListe;
+
+		/// <summary>
+		/// L'utilisateur a coché ou décoché une ligne (AddMultiCheck ne le signale pas)
+		/// </summary>
+		public event System.EventHandler EvMultiSelectCheckChange;
+
+		/// <summary>
+		/// Le filtre des données de la liste
+		/// </summary>
+		public Filters.FilterComponent GetFilterComponent()
+		{
+			return _Filtre;
+		}
+
+		/// <summary>
+		/// La requête de la liste
+		/// </summary>
+		private string Requete
+		{
+			get
+			{
+				return "SELECT " + SqlChampDeReference + ", " + string.Join(", ", Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)) +
+					   (string.IsNullOrEmpty(SqlAddColSelect) ? "" : ", NULL AS " + FinColonnes + ", " + SqlAddColSelect) +
+					   (ModeGT ? ", " + SqlChampDonneeGT + ", " + SqlPosGT : "") +
+					   " FROM " + SqlAddTable +
+					   " WHERE " + (string.IsNullOrEmpty(SqlAddWhere) ? "TRUE" : "(" + SqlAddWhere + ")") + _Filtre.Condition(SqlAddTable) +
+					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
+			}
+		}
 
 		/// <summary>
 		/// Les expressions d'une liste séparée par des virgules, hors des parenthèses et des chaînes
@@ -153,99 +224,172 @@ namespace Browse
 		}
 
 		/// <summary>
-		/// La requête de la liste
+		/// Colonne de la requête qui sépare les colonnes affichées des valeurs SqlAddColSelect
 		/// </summary>
-		private string Requete
-		{
-			get
-			{
-				return "SELECT " + string.Join(", ", new[] { SqlChampDeReference }.Concat(Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)).Concat(Expressions(SqlAddColSelect))) +
-					   " FROM " + SqlAddTable +
-					   (string.IsNullOrEmpty(SqlAddWhere) ? "" : " WHERE " + SqlAddWhere) +
-					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
-			}
-		}
+		private const string FinColonnes = "fin_colonnes_browse";
 
 		public override void GeneListe()
 		{
 			if (EventAvantGesliste != null)
-				EventAvantGesliste(this, EventArgs.Empty);
-			var colonnes = Columns.Cast<BrowseColumnHeader>().ToArray();
-			int[] largeurs = colonnes.Select(c => Math.Max(1, Expressions(c.ChampSQL).Count)).ToArray();
-			int nbAjoutees = Expressions(SqlAddColSelect).Count;
-			var lignes = new BListViewItemCollection();
+				EventAvantGesliste(this, System.EventArgs.Empty);
+			foreach (BColumnHeader c in _ColonnesGT)
+				Columns.Remove(c);
+			_ColonnesGT.Clear();
+
+			var lignes = new List<ListViewItem>();
+			var parReference = new Dictionary<string, ListViewItem>();
+			var positions = new Dictionary<ListViewItem, SortedDictionary<int, object>>();
+			var noeuds = new Dictionary<string, BNode>();
+			var lues = new BListViewItemCollection();
+			// Nombre d'expressions lues par chaque colonne hors de l'arbre
+			int[] largeurs = Columns.Select(c => c == TreeColumn && TreeFormat != null ? 0 : Math.Max(1, Expressions(((BrowseColumnHeader)c).ChampSQL).Count)).ToArray();
 			var lecteur = new SQLDirectReader(SGBDM.ListeConnexions, Requete);
 			lecteur.DatasTraitment += (r, res) =>
 			{
-				DbDataReader lu = res.DataReader;
-				while (lu.Read())
+				var dr = res.DataReader;
+				// Nombre de valeurs lues par la colonne de l'arbre, une pour chacune des autres ; puis les valeurs SqlAddColSelect
+				int finCustom = dr.FieldCount - (ModeGT ? 2 : 0);
+				int fin = string.IsNullOrEmpty(SqlAddColSelect) ? finCustom : dr.GetOrdinal(FinColonnes);
+				int nbArbre = fin - 1 - largeurs.Sum();
+				while (dr.Read())
 				{
-					var ligne = new BListViewItem(colonnes.Length) { Tag = Convert.ToString(lu.GetValue(0)), UseItemStyleForSubItems = false };
-					int pos = 1;
-					for (int i = 0; i < colonnes.Length; i++)
+					string reference = Convert.ToString(dr.GetValue(0));
+					ListViewItem ligne;
+					if (!ModeGT || !parReference.TryGetValue(reference, out ligne))
 					{
-						var valeurs = new object[largeurs[i]];
-						for (int j = 0; j < valeurs.Length; j++)
-							valeurs[j] = lu.GetValue(pos++);
-						ligne.data[i].donnee = valeurs.Length == 1 ? valeurs[0] : valeurs;
-						ligne.data[i].Valeurs = valeurs;
+						ligne = TreeColumn != null && TreeFormat != null ? Noeuds(dr, nbArbre, reference, lignes, noeuds) : new BListViewItem(Columns.Count) { Tag = reference };
+						if (ligne == null)
+							continue;
+						var donnees = (BListViewItem)ligne;
+						donnees.data[Columns.Count].donnee = dr.GetValue(0);
+						donnees.CustomData = Enumerable.Range(fin + 1, Math.Max(0, finCustom - fin - 1)).Select(c => dr.IsDBNull(c) ? null : dr.GetValue(c)).ToArray();
+						ligne.UseItemStyleForSubItems = false;
+						int champ = 1;
+						for (int i = 0; i < Columns.Count; i++)
+						{
+							var colonne = (BrowseColumnHeader)Columns[i];
+							bool arbre = colonne == TreeColumn && TreeFormat != null;
+							object valeur = dr.GetValue(champ);
+							object[] valeurs = Enumerable.Range(champ, arbre ? 1 : largeurs[i]).Select(c => dr.GetValue(c)).ToArray();
+							donnees.data[i].donnee = valeur;
+							champ += arbre ? nbArbre : largeurs[i];
+							string texte = arbre ? ligne.Text : colonne.procStyle != null ? colonne.procStyle(null, null, valeurs) : Formate(colonne, valeurs.Length == 1 ? valeur : valeurs);
+							ListViewItem.ListViewSubItem cellule = i == 0 ? ligne.SubItems[0] : ligne.SubItems.Add(texte);
+							cellule.Text = texte;
+							if (colonne.ColFont != null)
+								cellule.Font = colonne.ColFont;
+							cellule.ForeColor = ligne.ForeColor == ColorDisable ? ColorDisable : colonne.ColForeColor;
+						}
+						Colorer(ligne, lignes.Count);
+						lignes.Add(ligne);
+						lues.Add(ligne);
+						if (procGT != null)
+							procGT(dr, lues.Count - 1, Columns.Cast<BrowseColumnHeader>().ToArray(), lues, donnees);
+						for (int i = 0; i < Columns.Count; i++)
+							if (Columns[i].CheckBox)
+								Cocher(donnees, i);
+						parReference[reference] = ligne;
+						positions[ligne] = new SortedDictionary<int, object>();
 					}
-					ligne.data[colonnes.Length].donnee = ligne.Tag;
-					Placer(ligne, lignes);
-					ligne.DonneesAjoutees = new object[nbAjoutees];
-					for (int j = 0; j < nbAjoutees; j++)
-						ligne.DonneesAjoutees[j] = lu.IsDBNull(pos + j) ? null : lu.GetValue(pos + j);
-					lignes.Add(ligne);
-					if (procGT != null)
-						procGT(lu, lignes.Count - 1, colonnes, lignes, ligne);
-					Afficher(ligne);
-					Colorer(ligne, lignes.Count - 1);
+					if (ModeGT && !dr.IsDBNull(dr.FieldCount - 1))
+						positions[ligne][Convert.ToInt32(dr.GetValue(dr.FieldCount - 1))] = dr.GetValue(dr.FieldCount - 2);
 				}
 			};
 			using (var trt = new ProgressTraitment(LString.From("Chargement de la liste"), null, null))
 				lecteur.Execute(trt);
 
-			_Arbre.Clear();
-			if (TreeColumn != null && TreeFormat != null)
-			{
-				_Arbre.AddRange(lignes);
-				foreach (BListViewItem l in lignes)
-					Afficher(l);
-			}
+			DebutRegeneration();
 			BeginUpdate();
+			if (ModeGT)
+				AjouterPositions(lignes, positions);
 			Items.Clear();
 			Items.AddRange(lignes.ToArray());
-			EndUpdate();
-			OnApresGenerationList();
+			_Arbre.Clear();
+			if (TreeColumn != null && TreeFormat != null)
+				foreach (BListViewItem l in lignes)
+				{
+					l.Rafraichir = AfficherArbre;
+					_Arbre.Add(l);
+				}
 			if (ApresConstructionListe != null)
-				ApresConstructionListe(this, new EventBrowseArgs());
+				ApresConstructionListe(this, new EventBrowseArgs(Items));
+			foreach (BListViewItem ligne in lignes)
+				for (int i = 0; i < ligne.data.Length - 2; i++)
+				{
+					int style = ligne.data[i].Apparence - 2;
+					if (style >= 0 && style < StyleCase.Count)
+					{
+						ligne.SubItems[i].ForeColor = StyleCase[style].ForeColor;
+						ligne.SubItems[i].BackColor = StyleCase[style].BackColor;
+						if (StyleCase[style].Font != null)
+							ligne.SubItems[i].Font = StyleCase[style].Font;
+					}
+				}
+			EndUpdate();
+			FinRegeneration();
+			OnApresGenerationList();
 		}
 
 		/// <summary>
-		/// Place la ligne dans l'arbre, sous le dernier nœud moins profond lu avant elle
+		/// Ajoute les colonnes de positions et y range les valeurs de chaque ligne
 		/// </summary>
-		private void Placer(BListViewItem Ligne, BListViewItemCollection Precedentes)
+		private void AjouterPositions(List<ListViewItem> Lignes, Dictionary<ListViewItem, SortedDictionary<int, object>> Positions)
 		{
-			int i = Columns.Cast<BColumnHeader>().ToList().IndexOf(TreeColumn);
-			if (i < 0 || TreeFormat == null)
-				return;
-			object[] refs, quarantaines;
-			object[] libelles = TreeFormat(this, Ligne.data[i].Valeurs, out refs, out quarantaines);
-			int profondeur = Array.FindLastIndex(libelles, l => l != null);
-			Ligne.NiveauAbs = profondeur;
-			Ligne.data[i].donnee = libelles[profondeur];
-			Ligne.data[i].Valeurs = null;
-			Ligne.Rafraichir = AfficherArbre;
-			for (int j = Precedentes.Count - 1; j >= 0; j--)
-				if (Precedentes[j].NiveauAbs < profondeur)
+			int nb = Positions.Values.Select(p => p.Count == 0 ? 0 : p.Keys.Max()).DefaultIfEmpty(0).Max();
+			for (int pos = 1; CreeGT && pos <= nb; pos++)
+			{
+				var colonne = new BrowseColumnHeader { Text = pos.ToString(), Width = 40, FormatChamp = FormatChamp, TextAlign = HorizontalAlignment.Center };
+				_ColonnesGT.Add(colonne);
+				Columns.Add(colonne);
+			}
+			foreach (ListViewItem ligne in Lignes)
+				for (int pos = 1; pos <= _ColonnesGT.Count; pos++)
 				{
-					Ligne.Node = Precedentes[j];
-					Ligne.Node.AEnfants = true;
-					break;
+					object valeur;
+					Positions[ligne].TryGetValue(pos, out valeur);
+					ligne.SubItems.Add(Formate(FormatChamp, valeur)).BackColor = ligne.SubItems[0].BackColor;
 				}
-			string quarantaine = quarantaines != null && profondeur < quarantaines.Length ? Convert.ToString(quarantaines[profondeur]) : "0";
-			if (quarantaine != "" && quarantaine != "0")
-				Ligne.ForeColor = ColorDisable;
+		}
+
+		/// <summary>
+		/// Crée les nœuds de la ligne lue qui n'existent pas encore ; retourne le plus profond, ou null s'il existait déjà
+		/// </summary>
+		private BNode Noeuds(System.Data.Common.DbDataReader Dr, int NbChamps, string Reference, List<ListViewItem> Lignes, Dictionary<string, BNode> Noeuds)
+		{
+			int debut = 1 + Columns.Cast<BColumnHeader>().TakeWhile(c => c != TreeColumn).Count();
+			var champs = new object[NbChamps];
+			for (int i = 0; i < NbChamps; i++)
+				champs[i] = Dr.IsDBNull(debut + i) ? null : Dr.GetValue(debut + i);
+			object[] references, quarantaines;
+			object[] textes = TreeFormat(this, champs, out references, out quarantaines);
+
+			BNode parent = null, dernier = null;
+			string chemin = "";
+			for (int niveau = 0; niveau < textes.Length && Convert.ToString(textes[niveau]) != ""; niveau++)
+			{
+				string reference = Convert.ToString(references[niveau]);
+				if (reference == "")
+					reference = Reference;
+				chemin += "|" + reference;
+				BNode noeud;
+				if (Noeuds.TryGetValue(chemin, out noeud))
+				{
+					parent = noeud;
+					continue;
+				}
+				noeud = new BNode(Columns.Count) { Niveau = niveau + 1, NiveauAbs = niveau + 1, Parent = parent, Tag = reference, Text = new string(' ', 4 * niveau) + Formate(TreeColumn, textes[niveau]) };
+				string quarantaine = Convert.ToString(quarantaines[0]);
+				if (niveau == textes.Length - 1 && quarantaine != "" && quarantaine != "0")
+					noeud.ForeColor = ColorDisable;
+				Noeuds[chemin] = noeud;
+				if (dernier != null)
+				{
+					Colorer(dernier, Lignes.Count);
+					Lignes.Add(dernier);
+				}
+				parent = dernier = noeud;
+			}
+			return dernier;
 		}
 
 		/// <summary>
@@ -256,43 +400,26 @@ namespace Browse
 			object selection = ReferenceSelectionnee;
 			BeginUpdate();
 			Items.Clear();
-			foreach (BListViewItem l in _Arbre)
-			{
-				Afficher(l);
-				if (l.Visible)
-					Items.Add(l);
-			}
+			Items.AddRange(_Arbre.Where(l => l.Visible).ToArray());
 			foreach (BListViewItem l in Items)
-				l.Selected = selection != null && Equals(l.Tag, selection);
+				if (selection != null && Equals(l.Tag, selection))
+					l.Selected = true;
 			EndUpdate();
 		}
 
 		/// <summary>
-		/// Écrit les cellules de la ligne depuis ses valeurs
+		/// Montre la case de la cellule de la colonne à cocher, devant son texte
 		/// </summary>
-		private void Afficher(BListViewItem Ligne)
+		private static void Cocher(BListViewItem Ligne, int Colonne)
 		{
-			while (Ligne.SubItems.Count < Columns.Count)
-				Ligne.SubItems.Add("");
-			for (int i = 0; i < Columns.Count; i++)
-			{
-				var colonne = (BrowseColumnHeader)Columns[i];
-				object[] valeurs = Ligne.data[i].Valeurs ?? new[] { Ligne.data[i].donnee };
-				string texte = colonne.procStyle != null ? colonne.procStyle(null, null, valeurs) : Formate(colonne, Ligne.data[i].donnee);
-				if (colonne.CheckBox)
-					texte = (Ligne.data[i].Check == CheckState.Checked ? "\u2611 " : "\u2610 ") + texte;
-				if (colonne == TreeColumn && Ligne.NiveauAbs > 0)
-					texte = new string(' ', 4 * (Ligne.NiveauAbs - 1)) + (Ligne.AEnfants ? (Ligne.Niveau < 0 ? "[+] " : "[-] ") : "    ") + texte;
-				ListViewItem.ListViewSubItem cellule = Ligne.SubItems[i];
-				cellule.Text = texte;
-				if (colonne.ColFont != null)
-					cellule.Font = colonne.ColFont;
-				cellule.ForeColor = colonne.ColForeColor;
-			}
+			string texte = Ligne.SubItems[Colonne].Text;
+			if (texte.StartsWith("\u2611 ") || texte.StartsWith("\u2610 "))
+				texte = texte.Substring(2);
+			Ligne.SubItems[Colonne].Text = (Ligne.data[Colonne].Check == CheckState.Checked ? "\u2611 " : "\u2610 ") + texte;
 		}
 
 		/// <summary>
-		/// Un clic sur la case d'une colonne à cocher la coche ou la décoche
+		/// Un clic sur la cellule d'une colonne à cocher la coche ou la décoche
 		/// </summary>
 		protected override void OnMouseClick(MouseEventArgs e)
 		{
@@ -302,26 +429,12 @@ namespace Browse
 			if (ligne == null || info.SubItem == null)
 				return;
 			int i = ligne.SubItems.IndexOf(info.SubItem);
-			if (i >= 0 && i < Columns.Count && Columns[i] == TreeColumn && ligne.AEnfants && e.X - info.SubItem.Bounds.X < 8 * (ligne.NiveauAbs + 2))
-			{
-				ligne.Basculer(ligne.Niveau > 0);
-				return;
-			}
-			var colonne = i >= 0 && i < Columns.Count ? Columns[i] as BrowseColumnHeader : null;
-			if (colonne == null || !colonne.CheckBox)
+			if (i < 0 || i >= Columns.Count || !Columns[i].CheckBox)
 				return;
 			ligne.data[i].Check = ligne.data[i].Check == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-			Afficher(ligne);
+			Cocher(ligne, i);
 			if (EvCheckBoxChange != null)
 				EvCheckBoxChange(this, new EventArgsCheckBox(new[] { ligne }));
-		}
-
-		/// <summary>
-		/// Une ligne est sélectionnée
-		/// </summary>
-		public bool SelectValide()
-		{
-			return SelectedItem != null;
 		}
 
 		/// <summary>
@@ -332,26 +445,81 @@ namespace Browse
 			return SelectedItem == null ? new object[0] : new[] { SelectedItem.Tag };
 		}
 
+		protected override void OnItemChecked(ItemCheckedEventArgs e)
+		{
+			base.OnItemChecked(e);
+			if (EvMultiSelectCheckChange != null && !_CocheParCode)
+				EvMultiSelectCheckChange(this, e);
+		}
+
 		/// <summary>
-		/// La référence de la ligne
+		/// Valeur SqlAddColSelect n° Colonne de la ligne sélectionnée, null sans sélection
+		/// </summary>
+		public object GetCustomData(int Colonne)
+		{
+			return Selected < 0 ? null : GetCustomData(Items, Selected, Colonne);
+		}
+
+		/// <summary>
+		/// Valeur SqlAddColSelect n° Colonne de la ligne n° Ligne
+		/// </summary>
+		public object GetCustomData(BListViewItemCollection Lignes, int Ligne, int Colonne)
+		{
+			return Lignes[Ligne].CustomData[Colonne];
+		}
+
+		/// <summary>
+		/// La référence de la ligne, telle que lue en base
 		/// </summary>
 		public object GetChampDeReference(BListViewItem Ligne)
 		{
-			return Ligne.Tag;
+			return Ligne.data[Ligne.data.Length - 2].donnee;
 		}
 
 		/// <summary>
-		/// La référence de la ligne sélectionnée, ou null
+		/// Index de la ligne de la référence, -1 si elle n'est pas dans la liste
 		/// </summary>
-		public object ChampDeReference { get { return ReferenceSelectionnee; } }
+		public int IndexReference(string Reference)
+		{
+			for (int i = 0; i < Items.Count; i++)
+				if ((string)Items[i].Tag == Reference)
+					return i;
+			return -1;
+		}
 
 		/// <summary>
-		/// La donnée ajoutée (SqlAddColSelect) de ce rang de la ligne sélectionnée, ou null
+		/// Coche la ligne, sans le signaler à EvMultiSelectCheckChange
 		/// </summary>
-		public object GetCustomData(int Index)
+		public void AddMultiCheck(BListViewItem Ligne)
 		{
-			var ligne = SelectedItems.Count > 0 ? SelectedItems[0] as BListViewItem : null;
-			return ligne == null || ligne.DonneesAjoutees == null || Index >= ligne.DonneesAjoutees.Length ? null : ligne.DonneesAjoutees[Index];
+			_CocheParCode = true;
+			try
+			{
+				Ligne.Checked = true;
+			}
+			finally
+			{
+				_CocheParCode = false;
+			}
+		}
+
+		/// <summary>
+		/// Coche la ligne n° Index ; un index hors de la liste est ignoré
+		/// </summary>
+		public void AddMultiCheck(int Index)
+		{
+			if (Index >= 0 && Index < Items.Count)
+				AddMultiCheck(Items[Index]);
+		}
+
+		/// <summary>
+		/// Les références des lignes cochées (ou sélectionnées si CheckedOnly est faux)
+		/// </summary>
+		public IEnumerable<string> GetSelectedNoInterne(bool CheckedOnly)
+		{
+			IEnumerable lignes = CheckedOnly ? (IEnumerable)CheckedItems : SelectedItems;
+			return lignes.Cast<ListViewItem>().Select(l => (string)l.Tag).ToList();
 		}
 	}
 }
+

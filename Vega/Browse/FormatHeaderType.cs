@@ -21,13 +21,15 @@ namespace Browse
 		Tel2NoSpace = 41,
 		Tel3NoSpace = 42,
 		FaxNoSpace = 43,
+		/// <summary>Montant à deux décimales</summary>
+		MONETAIRE = 50,
 		/// <summary>Colonne de pointage (cases à cocher), texte tel quel</summary>
-		fhtPointage = 50,
+		fhtPointage = 51,
 		/// <summary>Texte libre, tel quel</summary>
-		fhtlibre = 51,
+		fhtlibre = 52,
 		/// <summary>Date (jour/mois/année)</summary>
-		date = 52,
+		date = 53,
 		/// <summary>Magasin d'une ligne : la colonne lit les champs de l'alias donné que ProcedureFormatage.PMagasin présente</summary>
-		FIRST = 53,
+		FIRST = 54,
 	}
 }

@@ -30,36 +30,11 @@ namespace DesignProgress
 		}
 
 		/// <summary>
-		/// Lance le traitement en arrière-plan ; sa fin est signalée dans le fil de la fenêtre,
-		/// et une erreur non traitée par l'abonné y est affichée
+		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
 		/// </summary>
-		public void BeginExecute(Form Owner)
+		public void BeginExecute(IWin32Window Owner)
 		{
-			ThreadPool.QueueUserWorkItem(x =>
-			{
-				Exception erreur = null;
-				try
-				{
-					if (TraitmentProc != null)
-						TraitmentProc(this, new ProgressStats());
-				}
-				catch (Exception ex)
-				{
-					erreur = ex;
-				}
-				Action fin = () =>
-				{
-					bool traitee = false;
-					if (TraitmentComplete != null)
-						TraitmentComplete(this, erreur, ref traitee);
-					if ((erreur != null) && !traitee)
-						MessageBox.Show(Owner, erreur.Message, LoadResources.LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-				};
-				if (Owner != null && Owner.IsHandleCreated)
-					Owner.BeginInvoke(fin);
-				else
-					fin();
-			});
+			Execute(Owner as Form);
 		}
 
 		/// <summary>
@@ -73,7 +48,7 @@ namespace DesignProgress
 			try
 			{
 				if (TraitmentProc != null)
-					TraitmentProc(this, new ProgressStats());
+					TraitmentProc(this, Stats);
 			}
 			catch (Exception ex)
 			{
@@ -90,6 +65,14 @@ namespace DesignProgress
 
 			if ((erreur != null) && !traitee)
 				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
 		}
 	}
 }

@@ -5,7 +5,11 @@ namespace IOLicence
 	/// </summary>
 	public enum CSTRights
 	{
+		/// <summary>Aucun droit nécessaire</summary>
+		None = 0,
 		READ = 1,
+		Read = 1,
+		Lecture = 1,
 		CREATE = 2,
 		MODIFY = 4,
 		DELETE = 8,
@@ -23,28 +27,49 @@ namespace IOLicence
 		Droit_Creation = 512,
 		ParamContactFournisseur = 1024,
 		ParamContactMarque = 2048,
+		/// <summary>Liste des campagnes de publipostage</summary>
+		Mailing_Mailing_Liste = 4096,
+		/// <summary>Consultation des campagnes envoyées</summary>
+		Mailing_Campagne_Envoyee = 8192,
+		/// <summary>Campagnes de SMS : envoi et gestion</summary>
+		Mailing_Campagne_SMS = 16384,
+		/// <summary>Confirmation et annulation des envois de publipostage</summary>
+		MAILING = 32768,
+		/// <summary>Gestion des colis par grille de tailles</summary>
+		ParamGestionColis = 65536,
+		/// <summary>Mêmes droits sous les noms d'autres fenêtres</summary>
+		ACCESS = READ,
+		Creat = CREATE,
+		ADD = CREATE,
+		UPDATE = MODIFY,
+		Write = MODIFY,
+		Delete = DELETE,
+		/// <summary>Tous les droits</summary>
+		All = -1,
+		/// <summary>Modification du mot de passe des profils</summary>
+		ModificationMotDePasse = 131072,
 		/// <summary>Les mêmes droits sous les noms des fenêtres de paramètres</summary>
 		Consulter = READ,
 		Créer = CREATE,
 		Modifier = MODIFY,
 		Supprimer = DELETE,
 		/// <summary>Recherche d'une ligne dans une liste</summary>
-		ChercherLigne = 4096,
+		ChercherLigne = 262144,
 		/// <summary>Duplication d'un enregistrement</summary>
-		Dupliquer = 8192,
+		Dupliquer = 524288,
 		/// <summary>Filtre d'une liste</summary>
-		Filtrer = 16384,
+		Filtrer = 1048576,
 		/// <summary>Consultation et modification de la classification des articles</summary>
-		V = 32768,
-		W = 65536,
+		V = 2097152,
+		W = 4194304,
 		/// <summary>Paramètres gérés par l'application (taxes)</summary>
-		ApplicationGere = 131072,
+		ApplicationGere = 8388608,
 		/// <summary>Accès à la fenêtre</summary>
-		AccesForm = 262144,
+		AccesForm = 16777216,
 		/// <summary>Accès complet aux sociétés</summary>
-		cr_Acces_complet = 524288,
+		cr_Acces_complet = 33554432,
 		/// <summary>Modification de l'ordre des chèques d'une société, et la question posée avant</summary>
-		ModifOrdreCheque = 1048576,
-		QuestionModifOrdreCheque = 2097152,
+		ModifOrdreCheque = 67108864,
+		QuestionModifOrdreCheque = 134217728,
 	}
 }

@@ -1,3 +1,5 @@
+using Parametre;
+using piu_Systeme.Parametre;
 using RepGestionBase;
 using RepGestionSQL;
 using TemplateObjet;
@@ -22,8 +24,13 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
+		/// Le traitement du contexte
+		/// </summary>
+		public ProgressTraitment ProgressTraitment { get { return Traitment; } }
+
+		/// <summary>
 		/// Les paramètres de l'utilisateur connecté
 		/// </summary>
-		public TemplateObjet.ParamsControl.IParamsValues UserParams { get { return Parametre.CurrentUser.Params; } }
+		public MetierParametre UserParams { get { return CurrentUser.Params; } }
 	}
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
+using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -40,42 +44,6 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// Exécute un travail sur la base pour la fenêtre, puis sa suite, avant de rendre la main
-		/// </summary>
-		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite)
-		{
-			Action(Owner, Travail, Suite, null, true);
-		}
-
-		/// <summary>
-		/// Exécute un travail sur la base pour la fenêtre, puis sa suite dans le fil de la fenêtre ;
-		/// une erreur du travail est remise à Erreur (sinon affichée), et la suite n'est pas appelée
-		/// </summary>
-		/// <param name="Attendre">Le travail est fait avant le retour (sinon en arrière-plan, quand la fenêtre est affichée)</param>
-		public static void Action(System.Windows.Forms.Form Owner, Action<ContexteFrontEnd> Travail, Action<DesignProgress.Traitment> Suite, Action<Exception> Erreur, bool Attendre)
-		{
-			var trt = new DesignProgress.Traitment();
-			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
-			trt.TraitmentComplete += (DesignProgress.Traitment Source, Exception Error, ref bool Traitee) =>
-			{
-				if (Error == null)
-				{
-					if (Suite != null)
-						Suite(Source);
-				}
-				else if (Erreur != null)
-				{
-					Erreur(Error);
-					Traitee = true;
-				}
-			};
-			if (Attendre || Owner == null || !Owner.IsHandleCreated)
-				trt.Execute(Owner);
-			else
-				trt.BeginExecute(Owner);
-		}
-
-		/// <summary>
 		/// Adresse de la base décrite par une chaîne de connexion Npgsql
 		/// </summary>
 		public static VNWURL Adresse(string ChaineConnexion)
@@ -90,6 +58,66 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste, 0 pour aucun</summary>
+				public long NoMagasin { get; set; }
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Listes
@@ -16,14 +17,16 @@ namespace Listes
 			public object donnee;
 
 			/// <summary>
+			/// Style de la cellule : 0 normal, n ≥ 2 le style StyleCase[n - 2] de la liste
+			/// </summary>
+			public int Apparence;
+			/// <summary>L'objet que montre la cellule</summary>
+			public object Tag;
+
+			/// <summary>
 			/// État de la case d'une colonne à cocher
 			/// </summary>
 			public CheckState Check;
-
-			/// <summary>
-			/// Les valeurs lues pour la colonne (plusieurs quand elle lit plusieurs expressions)
-			/// </summary>
-			internal object[] Valeurs;
 		}
 
 		/// <summary>
@@ -47,31 +50,24 @@ namespace Listes
 		/// <summary>
 		/// Les valeurs lues en plus des colonnes (Browse.SqlAddColSelect)
 		/// </summary>
-		internal object[] DonneesAjoutees;
+		public object[] CustomData = new object[0];
 
 		#region Arbre
 
 		/// <summary>
-		/// Le nœud parent dans l'arbre, null à la racine
+		/// Le nœud qui porte la ligne dans l'arbre, null à la racine
 		/// </summary>
-		public BListViewItem Node { get; internal set; }
+		public BListViewItem Node { get; set; }
 
 		/// <summary>
-		/// Profondeur dans l'arbre (1 à la racine)
+		/// Niveau dans l'arbre (1 à la racine), négatif quand le nœud est fermé (ses descendants cachés)
 		/// </summary>
-		public int NiveauAbs { get; internal set; }
+		public int Niveau { get; set; }
 
 		/// <summary>
-		/// La profondeur, négative quand le nœud est fermé (ses descendants cachés)
+		/// Niveau dans l'arbre compté depuis la racine de la liste, ouvert ou fermé
 		/// </summary>
-		public int Niveau { get { return _Ferme ? -NiveauAbs : NiveauAbs; } }
-
-		private bool _Ferme;
-
-		/// <summary>
-		/// Le nœud a des descendants
-		/// </summary>
-		internal bool AEnfants;
+		public int NiveauAbs { get; set; }
 
 		/// <summary>
 		/// La liste qui montre l'arbre, à prévenir quand un nœud s'ouvre ou se ferme
@@ -80,19 +76,19 @@ namespace Listes
 
 		public void OpenTree()
 		{
-			Basculer(false);
+			Basculer(Math.Abs(Niveau));
 		}
 
 		public void CloseTree()
 		{
-			Basculer(true);
+			Basculer(-Math.Abs(Niveau));
 		}
 
-		internal void Basculer(bool Ferme)
+		private void Basculer(int Valeur)
 		{
-			if (_Ferme == Ferme)
+			if (Niveau == Valeur)
 				return;
-			_Ferme = Ferme;
+			Niveau = Valeur;
 			if (Rafraichir != null)
 				Rafraichir();
 		}
@@ -105,7 +101,7 @@ namespace Listes
 			get
 			{
 				for (BListViewItem n = Node; n != null; n = n.Node)
-					if (n._Ferme)
+					if (n.Niveau < 0)
 						return false;
 				return true;
 			}

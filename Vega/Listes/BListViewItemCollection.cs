@@ -1,53 +1,49 @@
 using System.Collections;
-using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 
 namespace Listes
 {
 	/// <summary>
-	/// Les lignes d'une liste, dans leur ordre : celles affichées par une BListView, ou une suite tenue à part
+	/// Les lignes d'une BListView, tenues en même temps que celles de la liste affichée
 	/// </summary>
-	public class BListViewItemCollection : IEnumerable<BListViewItem>
+	public class BListViewItemCollection : ArrayList
 	{
-		private readonly IList _Lignes;
+		private readonly ListView _Liste;
 
-		public BListViewItemCollection() : this(new List<BListViewItem>())
+		public BListViewItemCollection(ListView Liste)
+		{
+			_Liste = Liste;
+		}
+
+		/// <summary>
+		/// Suite de lignes tenue à part, hors de toute liste affichée
+		/// </summary>
+		public BListViewItemCollection()
 		{
 		}
 
-		internal BListViewItemCollection(IList Lignes)
+		public new BListViewItem this[int Index] { get { return (BListViewItem)base[Index]; } }
+
+		public override int Add(object value)
 		{
-			_Lignes = Lignes;
+			if (_Liste != null)
+				_Liste.Items.Add((ListViewItem)value);
+			return base.Add(value);
 		}
 
-		public int Count { get { return _Lignes.Count; } }
-
-		public BListViewItem this[int Index] { get { return (BListViewItem)_Lignes[Index]; } }
-
-		public void Add(BListViewItem Ligne)
+		public override void AddRange(ICollection c)
 		{
-			_Lignes.Add(Ligne);
+			if (_Liste != null)
+				_Liste.Items.AddRange(c.Cast<ListViewItem>().ToArray());
+			base.AddRange(c);
 		}
 
-		public void AddRange(IEnumerable<BListViewItem> Lignes)
+		public override void Clear()
 		{
-			foreach (BListViewItem l in Lignes)
-				_Lignes.Add(l);
-		}
-
-		public void Clear()
-		{
-			_Lignes.Clear();
-		}
-
-		public IEnumerator<BListViewItem> GetEnumerator()
-		{
-			foreach (BListViewItem l in _Lignes)
-				yield return l;
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return GetEnumerator();
+			if (_Liste != null)
+				_Liste.Items.Clear();
+			base.Clear();
 		}
 	}
 }

@@ -9,17 +9,29 @@ namespace RepCommon
 		None = 0,
 		Aucune = 0,
 		Normal = 0,
+		Chaine = 0,
+		NormalCasing = 0,
+		/// <summary>Le texte coupé à la largeur de la colonne</summary>
+		Cut = 0,
+		/// <summary>Valeur d'énumération, écrite par la procédure de la colonne</summary>
+		ValeurEnumeree = 0,
+		/// <summary>Valeur saisie dans la liste, affichée telle quelle</summary>
+		Saisie = 0,
 		USER = 0,
 		Code = 0,
 		AvecAccentuation = 0,
 		AvecMajuscules = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		WordFirstWord = 1,
+		EnumFirstUpper = 1,
 		FirstLetter = 1,
 		Premiere = 1,
 		Casse = 1,
 		Capitalisation = 1,
 		SentenceCase = 1,
+		UpCaseFirstLetter = 1,
+		PremiereLettreEnMajuscule = 1,
 		SENTENCECASE = 1,
 		PremiereLettreMajuscule = 1,
 		PREMIERE_EN_MAJUSCULE = 1,
@@ -36,6 +48,8 @@ namespace RepCommon
 		UpperCase = 5,
 		Majuscule = 5,
 		Capitale = 5,
+		CASE_UPPER = 5,
+		CaseSensitiveUpper = 5,
 		ccUpper = 5,
 		UPPERCASE = 5,
 		TOUTES_EN_MAJUSCULES = 5,
@@ -45,8 +59,11 @@ namespace RepCommon
 		TitleCase = 6,
 		ccCapitalize = 6,
 		ProperCase = 6,
+		CASE_CAPITALIZE = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		CasePrix = 7,
+		MontantNumerique = 7,
 		/// <summary>Date (jour/mois/année)</summary>
 		Date = 8,
 		/// <summary>Date et heure</summary>

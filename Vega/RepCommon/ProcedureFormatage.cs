@@ -30,15 +30,14 @@ namespace RepCommon
 		}
 
 		/// <summary>
-		/// Présentation d'une valeur d'énumération lue en base (son numéro) : sa description
+		/// Écrit une valeur de l'énumération TEnum (lue par son numéro) par sa description
 		/// </summary>
-		public static class CEnum<T> where T : struct
+		public static class CEnum<TEnum> where TEnum : struct
 		{
 			public static string PEnum(IParamsValues UserParams, IDonneeTransform IDonneeTransform, object[] objects)
 			{
-				if (objects.Length == 0 || objects[0] == null || objects[0] is DBNull)
-					return "";
-				return TemplateObjet.EnumDescription.ReturnDescription(Enum.ToObject(typeof(T), objects[0]));
+				object v = objects[0];
+				return v == null || v is System.DBNull ? "" : TemplateObjet.EnumDescription.ReturnDescription(System.Enum.ToObject(typeof(TEnum), v));
 			}
 		}
 

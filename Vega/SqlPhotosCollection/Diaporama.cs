@@ -3,135 +3,155 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using LienSGBDM;
 using LoadResources;
-using RepCommon.Constantes;
-using RepGestionBase;
 using TemplateObjet;
 
 namespace SqlPhotosCollection
 {
 	/// <summary>
-	/// Les images d'une suite (table photo, no_sequencephoto = NoDiaporama), montrées l'une après l'autre toutes les SlideTime ms.
-	/// Modifiable : le menu et le glisser-déposer de fichiers ajoutent une image (la remplacent avec OnePictureOnly),
-	/// le menu retire celle montrée. La première image ajoutée crée la suite et le signale par DiaporamaBinded.
-	/// Les images sont écrites en base dès leur ajout.
+	/// Collection de photos enregistrée en base (table photo) sous un numéro de séquence (NoDiaporama) :
+	/// elle montre ses photos l'une après l'autre (toutes les SlideTime ms). Modifiable, on y ajoute une image
+	/// par son menu ou en y déposant un fichier ; le numéro de séquence est pris à la première photo.
 	/// </summary>
 	public class Diaporama : UserControl
 	{
 		private readonly PictureBox _Image = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
 		private readonly Timer _Minuteur = new Timer();
-		private readonly List<KeyValuePair<long, Image>> _Images = new List<KeyValuePair<long, Image>>();
+		private readonly List<Image> _Photos = new List<Image>();
 		private long? _NoDiaporama;
-		private int _Rang;
+		private int _Courante;
 
 		public Diaporama()
 		{
 			Controls.Add(_Image);
-			var menu = new ContextMenu();
-			menu.MenuItems.Add(LoadPack.Translate("&Ajouter une image..."), (s, e) => Choisir());
-			menu.MenuItems.Add(LoadPack.Translate("&Retirer l'image"), (s, e) => Retirer());
-			menu.Popup += (s, e) => menu.MenuItems.Cast<MenuItem>().ToList().ForEach(m => m.Enabled = Modifiable == DiaporamaModifiableState.Modifiable);
-			_Image.ContextMenu = menu;
-			_Minuteur.Tick += (s, e) => Montrer(_Rang + 1);
+			var menu = new ContextMenuStrip();
+			menu.Items.Add(LoadPack.Translate("Ajouter une photo..."), null, (s, e) => Choisir());
+			menu.Opening += (s, e) => e.Cancel = Modifiable != DiaporamaModifiableState.Modifiable;
+			_Image.ContextMenuStrip = menu;
+			_Minuteur.Tick += (s, e) => GoToPhoto((_Courante + 1) % _Photos.Count);
+			_Image.DragEnter += (s, e) => OnDragEnter(e);
+			_Image.DragDrop += (s, e) => OnDragDrop(e);
 		}
 
-		public event StdDiaporamaEvent DiaporamaBinded;
+		public override bool AllowDrop
+		{
+			get { return base.AllowDrop; }
+			set { base.AllowDrop = value; _Image.AllowDrop = value; }
+		}
 
 		public DiaporamaModifiableState Modifiable { get; set; }
+
+		/// <summary>
+		/// Une seule photo : une photo ajoutée remplace la précédente
+		/// </summary>
 		public bool OnePictureOnly { get; set; }
 
 		/// <summary>
-		/// Plus grand côté des images enregistrées en pixels, 0 sans limite
+		/// La collection vient de prendre son numéro de séquence, à sa première photo
 		/// </summary>
+		public event StdDiaporamaEvent DiaporamaBinded;
+
+		/// <summary>Plus grand côté d'une photo ajoutée, en pixels ; 0 pour ne pas la réduire</summary>
 		public int PhotosSizeMax { get; set; }
-		public RepPriorities RepPriorities { get; set; }
-		public int SlideTime { get { return _Minuteur.Interval; } set { _Minuteur.Interval = Math.Max(1, value); } }
+
+		public RepCommon.Constantes.RepPriorities RepPriorities { get; set; }
+
+		/// <summary>Durée d'affichage de chaque photo (ms), 0 pour rester sur la première</summary>
+		public int SlideTime { get; set; }
+
 		public string TitleDiaporamaByDefault { get; set; }
 
 		/// <summary>
-		/// La suite d'images montrée, null sans image
+		/// Le numéro de séquence des photos, null (ou 0) sans photo ; le changer charge ses photos
 		/// </summary>
 		public long? NoDiaporama
 		{
 			get { return _NoDiaporama; }
-			set
-			{
-				_NoDiaporama = value;
-				_Images.Clear();
-				if (value != null)
-					Contexte().Lire("SELECT no_photo, image FROM photo WHERE no_sequencephoto = @p0 ORDER BY no_photo",
-									r => _Images.Add(new KeyValuePair<long, Image>(r.GetInt64(0), Image.FromStream(new MemoryStream((byte[])r.GetValue(1))))), value.Value);
-				Montrer(0);
-			}
+			set { LoadCollection(value); }
 		}
 
-		private void Montrer(int Rang)
+		/// <summary>
+		/// La photo affichée, null sans photo
+		/// </summary>
+		public Image CurrentImage { get { return _Courante < _Photos.Count ? _Photos[_Courante] : null; } }
+
+		/// <summary>
+		/// Charge les photos de la séquence
+		/// </summary>
+		public void LoadCollection(long? No)
 		{
-			_Rang = _Images.Count == 0 ? 0 : Rang % _Images.Count;
-			_Image.Image = _Images.Count == 0 ? null : _Images[_Rang].Value;
-			_Minuteur.Enabled = _Images.Count > 1;
+			_NoDiaporama = No;
+			_Photos.Clear();
+			if (No > 0)
+				Contexte().Lire("SELECT image FROM photo WHERE no_sequencephoto = @p0 ORDER BY no_photo",
+								r => _Photos.Add(Image.FromStream(new MemoryStream((byte[])r.GetValue(0)))), No.Value);
+			_Minuteur.Enabled = SlideTime > 0 && _Photos.Count > 1;
+			if (_Minuteur.Enabled)
+				_Minuteur.Interval = SlideTime;
+			GoToPhoto(0);
+		}
+
+		/// <summary>
+		/// Affiche la photo n° Index (aucune s'il n'y en a pas)
+		/// </summary>
+		public void GoToPhoto(int Index)
+		{
+			_Courante = Index;
+			_Image.Image = CurrentImage;
+		}
+
+		/// <summary>
+		/// Ajoute l'image à la collection, en base
+		/// </summary>
+		public void AjouterPhoto(Image Photo)
+		{
+			if (PhotosSizeMax > 0 && Math.Max(Photo.Width, Photo.Height) > PhotosSizeMax)
+			{
+				double r = (double)PhotosSizeMax / Math.Max(Photo.Width, Photo.Height);
+				Photo = new Bitmap(Photo, (int)(Photo.Width * r), (int)(Photo.Height * r));
+			}
+			var ctx = Contexte();
+			bool nouvelle = !(_NoDiaporama > 0);
+			if (nouvelle)
+				_NoDiaporama = Convert.ToInt64(ctx.Scalaire("SELECT nextval('sequencephoto_seq')"));
+			else if (OnePictureOnly)
+				ctx.Executer("DELETE FROM photo WHERE no_sequencephoto = @p0", _NoDiaporama.Value);
+			using (var flux = new MemoryStream())
+			{
+				Photo.Save(flux, ImageFormat.Png);
+				ctx.Executer("INSERT INTO photo (no_sequencephoto, image) VALUES (@p0, @p1)", _NoDiaporama.Value, flux.ToArray());
+			}
+			LoadCollection(_NoDiaporama);
+			if (nouvelle && DiaporamaBinded != null)
+				DiaporamaBinded(this);
 		}
 
 		private void Choisir()
 		{
-			using (var choix = new OpenFileDialog { Filter = LoadPack.Translate("Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif") })
+			using (var choix = new OpenFileDialog { Filter = LoadPack.Translate("Images") + "|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
 				if (choix.ShowDialog(FindForm()) == DialogResult.OK)
-					Ajouter(choix.FileName);
+					AjouterPhoto(Image.FromFile(choix.FileName));
 		}
 
 		protected override void OnDragEnter(DragEventArgs e)
 		{
 			base.OnDragEnter(e);
-			e.Effect = Modifiable == DiaporamaModifiableState.Modifiable && e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+			if (Modifiable == DiaporamaModifiableState.Modifiable && e.Data.GetDataPresent(DataFormats.FileDrop))
+				e.Effect = DragDropEffects.Copy;
 		}
 
 		protected override void OnDragDrop(DragEventArgs e)
 		{
 			base.OnDragDrop(e);
 			foreach (string fichier in (string[])e.Data.GetData(DataFormats.FileDrop))
-				Ajouter(fichier);
+				AjouterPhoto(Image.FromFile(fichier));
 		}
 
-		/// <summary>
-		/// Enregistre l'image du fichier dans la suite
-		/// </summary>
-		public void Ajouter(string Fichier)
+		private static RepGestionBase.ContexteMetier Contexte()
 		{
-			Image image = Image.FromFile(Fichier);
-			if (PhotosSizeMax > 0 && Math.Max(image.Width, image.Height) > PhotosSizeMax)
-			{
-				double r = (double)PhotosSizeMax / Math.Max(image.Width, image.Height);
-				image = new Bitmap(image, (int)(image.Width * r), (int)(image.Height * r));
-			}
-			var flux = new MemoryStream();
-			image.Save(flux, ImageFormat.Png);
-			ContexteMetier ctx = Contexte();
-			bool nouvelle = _NoDiaporama == null;
-			if (nouvelle)
-				_NoDiaporama = Convert.ToInt64(ctx.Scalaire("SELECT nextval('sequencephoto')"));
-			else if (OnePictureOnly)
-				ctx.Executer("DELETE FROM photo WHERE no_sequencephoto = @p0", _NoDiaporama.Value);
-			ctx.Executer("INSERT INTO photo (no_sequencephoto, image) VALUES (@p0, @p1)", _NoDiaporama.Value, flux.ToArray());
-			NoDiaporama = _NoDiaporama;
-			Montrer(_Images.Count - 1);
-			if (nouvelle && DiaporamaBinded != null)
-				DiaporamaBinded(this);
-		}
-
-		private void Retirer()
-		{
-			if (_Images.Count == 0)
-				return;
-			Contexte().Executer("DELETE FROM photo WHERE no_photo = @p0", _Images[_Rang].Key);
-			NoDiaporama = _NoDiaporama;
-		}
-
-		private static ContexteMetier Contexte()
-		{
-			return new ContexteFrontEnd(new ProgressTraitment(null, null, null));
+			return new ContexteFrontEnd(new ProgressTraitment());
 		}
 
 		protected override void Dispose(bool disposing)

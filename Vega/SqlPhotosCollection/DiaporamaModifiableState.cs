@@ -1,13 +1,12 @@
 namespace SqlPhotosCollection
 {
 	/// <summary>
-	/// Ce que l'utilisateur peut faire des images d'un diaporama
+	/// L'utilisateur peut-il ajouter ou retirer des photos ?
 	/// </summary>
 	public enum DiaporamaModifiableState
 	{
-		/// <summary>Ajouter et retirer des images</summary>
 		Modifiable = 0,
-		/// <summary>Regarder seulement</summary>
-		read_only_no_pictures = 1,
+		Lecture = 1,
+		read_only_no_pictures = Lecture,
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Drawing;
 using System.Windows.Forms;
 using TemplateObjet;
 
@@ -8,21 +7,16 @@ namespace VegaControl
 {
 	/// <summary>
 	/// Liste déroulante des valeurs d'une énumération, nommée par Enumeration ("Espace.Classe+Enum, Assemblage") ;
-	/// les lignes alternent les couleurs ligne1 / ligne2
+	/// la première valeur est choisie d'office, et la valeur choisie est annoncée à l'affichage ; chacune s'affiche
+	/// par sa description ([Description]) ; les lignes alternent les couleurs ligne1 / ligne2
 	/// </summary>
-	public class AvComboBoxEnum : ComboBox
+	public class AvComboBoxEnum : VComboBox
 	{
 		private string _Enumeration = "";
-
-		public Color BackColor_ligne1 { get; set; } = SystemColors.Window;
-		public Color BackColor_ligne2 { get; set; } = SystemColors.Window;
-		public Color ForeColor_ligne1 { get; set; } = SystemColors.WindowText;
-		public Color ForeColor_ligne2 { get; set; } = SystemColors.WindowText;
 
 		public AvComboBoxEnum()
 		{
 			FormattingEnabled = true;
-			DropDownStyle = ComboBoxStyle.DropDownList;
 		}
 
 		/// <summary>
@@ -43,26 +37,42 @@ namespace VegaControl
 			}
 		}
 
+		private EventHandler _Abonnes;
+		private bool _Annoncee;
+
 		/// <summary>
-		/// Une valeur s'affiche par sa description
+		/// La valeur choisie a changé
 		/// </summary>
-		protected override void OnFormat(ListControlConvertEventArgs e)
+		public new event EventHandler SelectedIndexChanged
 		{
-			base.OnFormat(e);
-			if (e.ListItem is Enum)
-				e.Value = EnumDescription.ReturnDescription(e.ListItem);
+			add { _Abonnes += value; }
+			remove { _Abonnes -= value; }
 		}
 
-		protected override void OnDrawItem(DrawItemEventArgs e)
+		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
-			if (e.Index < 0)
-				return;
-			bool paire = e.Index % 2 == 0;
-			bool choisie = (e.State & DrawItemState.Selected) != 0;
-			using (var fond = new SolidBrush(choisie ? SystemColors.Highlight : paire ? BackColor_ligne1 : BackColor_ligne2))
-				e.Graphics.FillRectangle(fond, e.Bounds);
-			TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds,
-								  choisie ? SystemColors.HighlightText : paire ? ForeColor_ligne1 : ForeColor_ligne2, TextFormatFlags.VerticalCenter);
+			base.OnSelectedIndexChanged(e);
+			if (_Abonnes != null)
+			{
+				_Annoncee = true;
+				_Abonnes(this, e);
+			}
+		}
+
+		/// <summary>
+		/// À l'affichage, la valeur choisie est annoncée (SelectedIndexChanged) si elle ne l'a encore été à aucun abonné :
+		/// les abonnés l'appliquent, même s'ils se sont abonnés après qu'elle a été choisie
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (SelectedIndex >= 0 && !_Annoncee)
+				OnSelectedIndexChanged(EventArgs.Empty);
+		}
+
+		protected override void OnFormat(ListControlConvertEventArgs e)
+		{
+			e.Value = EnumDescription.ReturnDescription(e.ListItem);
 		}
 	}
 }

@@ -19,14 +19,14 @@ namespace Vega.Tests
 
 		public ClassificationTests()
 		{
-			foreach (int niveau in new[] { 3, 2, 1 })
+			foreach (int niveau in new[] { 2, 1, 0 })
 				Ihm.Sql("DELETE FROM classification WHERE libelle LIKE 'ZZTEST%' AND t_niveau = @p0", niveau);
-			Ihm.Sql("DELETE FROM saison WHERE libelle LIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM grille_taille WHERE libelle LIKE 'ZZTEST%'");
+			Ihm.Sql("DELETE FROM saison WHERE libelle LIKE 'ZZRFS%'");
+			Ihm.Sql("DELETE FROM grille_taille WHERE libelle LIKE 'ZZRFS%'");
 			Ihm.Sql("DELETE FROM groupe_taxe WHERE libelle LIKE 'ZZRFS%'");
 			Ihm.Sql("DELETE FROM informations_site_internet WHERE nom LIKE 'ZZTEST%'");
-			_Saison = (long)Ihm.Sql("INSERT INTO saison (libelle) VALUES ('ZZTEST ETE') RETURNING no_saison");
-			_Grille = (long)Ihm.Sql("INSERT INTO grille_taille (libelle) VALUES ('ZZTEST TAILLES') RETURNING no_grille_taille");
+			_Saison = (long)Ihm.Sql("INSERT INTO saison (libelle) VALUES ('ZZRFS ETE') RETURNING no_saison");
+			_Grille = (long)Ihm.Sql("INSERT INTO grille_taille (libelle) VALUES ('ZZRFS TAILLES') RETURNING no_grille_taille");
 			_Tva = (long)Ihm.Sql("INSERT INTO groupe_taxe (libelle, code_tva) VALUES ('ZZRFS NORMAL', 96) RETURNING no_groupe_taxe");
 			_Site = (long)Ihm.Sql("INSERT INTO informations_site_internet (nom) VALUES ('ZZTEST BOUTIQUE') RETURNING no_informations_site_internet");
 		}
@@ -76,16 +76,16 @@ namespace Vega.Tests
 			});
 
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM classification c JOIN classification f ON (f.no_classification = c.no_classification_lien) " +
-									"JOIN classification r ON (r.no_classification = f.no_classification_lien AND r.t_niveau = 1 AND NOT r.terminal) " +
+									"JOIN classification r ON (r.no_classification = f.no_classification_lien AND r.t_niveau = 0 AND NOT r.terminal) " +
 									"JOIN si_classification s ON (s.no_classification = c.no_classification AND s.no_informations_site_internet = @p3 AND s.libelle = 'Robes d''été') " +
-									"WHERE c.t_coderef = 'ZRZFZS' AND c.t_niveau = 3 AND c.terminal AND c.no_grille_taille = @p0 AND c.no_groupe_taxe = @p1 AND c.no_saison = @p2",
+									"WHERE c.t_coderef = 'ZRZFZS' AND c.t_niveau = 2 AND c.terminal AND c.no_grille_taille = @p0 AND c.no_groupe_taxe = @p1 AND c.no_saison = @p2",
 									_Grille, _Tva, _Saison, _Site));
 			var lignes = _Browse.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
 			int rayon = lignes.FindIndex(l => l.EndsWith("ZR ZZTEST RAYON"));
-			Assert.Equal("[-] ZR ZZTEST RAYON", lignes[rayon]);
-			Assert.Equal("    [-] ZRZF ZZTEST FAMILLE", lignes[rayon + 1]);
-			Assert.Equal("            ZRZFZS ZZTEST ROBES", lignes[rayon + 2]);
-			Assert.Contains("ZZTEST TAILLES", Ihm.Lignes(_Browse, 4));
+			Assert.Equal("ZR ZZTEST RAYON", lignes[rayon]);
+			Assert.Equal("    ZRZF ZZTEST FAMILLE", lignes[rayon + 1]);
+			Assert.Equal("        ZRZFZS ZZTEST ROBES", lignes[rayon + 2]);
+			Assert.Contains("ZZRFS TAILLES", Ihm.Lignes(_Browse, 4));
 
 			// L'onglet du premier niveau ne montre que les rayons
 			Ihm.Controle<TabControl>(_Liste, "vTabControl").SelectedIndex = 1;

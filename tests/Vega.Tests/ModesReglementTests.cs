@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AvForm;
@@ -50,12 +51,26 @@ namespace Vega.Tests
 		public void Un_mode_reserve_ne_se_modifie_ni_ne_se_supprime()
 		{
 			Ihm.Selectionner(_Browse, 0, "ZRES");
-			foreach (string bouton in new[] { "Modifier", "Supprimer" })
-				Ihm.Repondre<Form>(() => Ihm.Bouton(_Liste, bouton).PerformClick(), f =>
-				{
-					Assert.DoesNotContain(f.Controls.Cast<Control>(), c => c is TemplateRecord.RecordMetier);
-					f.Close();
-				});
+			Ihm.Repondre<Form>(() => Ihm.Bouton(_Liste, "Modifier").PerformClick(), f =>
+			{
+				Assert.DoesNotContain(f.Controls.Cast<Control>(), c => c is TemplateRecord.RecordMetier);
+				f.Close();
+			});
+			// La suppression confirmée est refusée à son tour
+			var refus = new List<string>();
+			var minuteur = new Timer { Interval = 50 };
+			minuteur.Tick += (s, e) =>
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+				if (f == null)
+					return;
+				refus.Add(f.Text);
+				f.DialogResult = refus.Count == 1 ? DialogResult.Yes : DialogResult.OK;
+			};
+			minuteur.Start();
+			Ihm.Bouton(_Liste, "Supprimer").PerformClick();
+			minuteur.Dispose();
+			Assert.Equal(new[] { "Suppression", "VEGA" }, refus);
 			Assert.Equal("ZZTEST RESERVE", Ihm.Sql("SELECT libelle FROM reglement WHERE type_reg = 'ZRES'"));
 		}
 

@@ -20,7 +20,10 @@ namespace Vega.Tests
 			_Pays = (long)Ihm.Sql("INSERT INTO pays (pays, nom_taxe1) VALUES ('ZZFIN TAXES', 'TVA') RETURNING no_pays");
 			Ihm.Sql("DELETE FROM groupe_taxe WHERE code_tva = 98");
 			Ouvrir("Paramètres|Finances|Taxes");
-			Ihm.Controle<AvRechFile>(_Liste, "avRechFile1").ChoixNo = _Pays;
+			var pays = Ihm.Controle<AvRechFile>(_Liste, "avRechFile1");
+			pays.Controls[0].Focus();
+			pays.Controls[0].Text = "ZZFIN TAXES";
+			_Browse.Focus();
 		}
 
 		private static void AjouterTaux(Form Groupe, DateTime Debut, decimal Taux)

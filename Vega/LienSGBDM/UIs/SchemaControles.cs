@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using RepGestionSQL;
@@ -9,8 +10,17 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Table dont les contrôles de saisie prennent la description des colonnes dans le schéma de la base
 	/// </summary>
-	public class FileSchema
+	public class FileSchema : Component
 	{
+		public FileSchema()
+		{
+		}
+
+		public FileSchema(IContainer Conteneur)
+		{
+			Conteneur.Add(this);
+		}
+
 		public string Table { get; set; }
 
 		/// <summary>
@@ -27,7 +37,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone de texte liée à une colonne : sa longueur maximale est celle de la colonne
 	/// </summary>
-	public class SchemaTextBox : VTextBox
+	public class SchemaTextBox : VTextBox, ISupportInitialize
 	{
 		/// <summary>
 		/// Présentation du texte
@@ -36,10 +46,14 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			None = 0,
+			Editable = 0,
 			Normal = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
+			/// <summary>Un libellé, tel qu'il est saisi</summary>
+			TafLibelle = 0,
 			Schema = 0,
 			Value = 0,
 			multiline = 0,
@@ -84,6 +98,26 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
+
+		/// <summary>
+		/// Signale que la donnée a changé, comme une frappe : les erreurs signalées sur la zone s'effacent
+		/// </summary>
+		public void OnDataChanged()
+		{
+			OnTextChanged(EventArgs.Empty);
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		/// <summary>
+		/// Fin de l'initialisation par le concepteur : la colonne, dont la table est maintenant connue, s'applique
+		/// </summary>
+		public void EndInit()
+		{
+			Appliquer();
+		}
 
 		private void Appliquer()
 		{

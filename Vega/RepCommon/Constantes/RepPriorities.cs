@@ -1,13 +1,15 @@
 namespace RepCommon.Constantes
 {
 	/// <summary>
-	/// Priorité des opérations envoyées à la base
+	/// Priorité de réplication d'une donnée
 	/// </summary>
 	public enum RepPriorities
 	{
-		Normal = 0,
-		Normale = 0,
+		Postgre = 0,
+		Normal = Postgre,
+		Normale = Postgre,
+		Warning = 1,
 		/// <summary>Réponse attendue par l'utilisateur</summary>
-		UserInteractions = 1,
+		UserInteractions = 2,
 	}
 }

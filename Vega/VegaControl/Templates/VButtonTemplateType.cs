@@ -5,9 +5,18 @@ namespace VegaControl.Templates
 	/// </summary>
 	public enum VButtonTemplateType
 	{
-		Creer = 0,
-		Ajouter = 0,
-		Modifier = 1,
-		Supprimer = 2,
+		Creer,
+		Modifier,
+		Supprimer,
+		/// <summary>Nouvel élément d'une liste en mémoire</summary>
+		New = Creer,
+		Ajouter = Creer,
+		Del = Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
+		Valider,
+		Annuler,
+		Fermer,
+		OK,
 	}
 }

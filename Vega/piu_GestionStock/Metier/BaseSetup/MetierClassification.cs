@@ -73,6 +73,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 
 		private readonly Dictionary<long, SiClassification> _Sites = new Dictionary<long, SiClassification>();
 		private string _CodeRefParent = "";
+		/// <summary>Niveau du parent, 1 pour un rayon (t_niveau + 1), 0 sans parent</summary>
 		private int _NiveauParent;
 		private bool _ParentExiste = true, _ParentTerminal, _ParentProtege;
 
@@ -134,7 +135,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 				ctx.Traitment.Logs.Warning(LoadPack.Translate("Classification : chaque niveau doit avoir un nom ({0} niveaux paramétrés)"), niveaux.Count);
 				return false;
 			}
-			int profondeur = Convert.ToInt32(ctx.Scalaire("SELECT COALESCE(max(t_niveau), 0) FROM classification"));
+			int profondeur = Convert.ToInt32(ctx.Scalaire("SELECT COALESCE(max(t_niveau) + 1, 0) FROM classification"));
 			if (profondeur > niveaux.Count)
 			{
 				ctx.Traitment.Logs.Warning(LoadPack.Translate("Classification : la base a {0} niveaux, les paramètres {1}"), profondeur, niveaux.Count);
@@ -170,7 +171,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 			{
 				_ParentExiste = true;
 				_CodeRefParent = r.GetString(0);
-				_NiveauParent = r.GetInt32(1);
+				_NiveauParent = r.GetInt32(1) + 1;
 				_ParentTerminal = r.GetBoolean(2);
 				_ParentProtege = r.GetBoolean(3);
 			}, NoClassificationLien.Value);
