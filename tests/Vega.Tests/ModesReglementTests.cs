@@ -100,5 +100,23 @@ namespace Vega.Tests
 			Ihm.Cocher(_Browse, "ZRES", 1);
 			Ihm.Attendre(() => !(bool)Ihm.Sql("SELECT remiseaveugle FROM reglement WHERE type_reg = 'ZRES'"));
 		}
+
+		[Fact]
+		public void Creer_et_supprimer_un_type_de_reglement_echeancier()
+		{
+			Ihm.Sql("DELETE FROM regech WHERE libelle LIKE 'ZZTEST%'");
+			_Liste.Dispose();
+			Ouvrir("Paramètres|Finances|Types de règlement échéancier");
+			Saisir("Créer", f =>
+			{
+				Ihm.Bouton(f, "OK").PerformClick();
+				Assert.Equal(VCtrlHotSpot.CouleurErreur, Ihm.Controle<TextBox>(f, "schemaTextBox").BackColor);
+				Ihm.Controle<TextBox>(f, "schemaTextBox").Text = "ZZTEST LCR A 30 JOURS";
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Ihm.Selectionner(_Browse, 0, "ZZTEST LCR A 30 JOURS");
+			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());
+			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM regech WHERE libelle LIKE 'ZZTEST%'"));
+		}
 	}
 }
