@@ -19,6 +19,14 @@ namespace Browse
 		public string ChampSQL { get; set; }
 		public string InfoToolTip { get; set; }
 		public ProcedureFormatage.PTransform procStyle;
+
+		/// <summary>
+		/// La colonne est lue mais pas montrée
+		/// </summary>
+		public void Cacher()
+		{
+			Width = 0;
+		}
 	}
 
 	/// <summary>
@@ -32,6 +40,36 @@ namespace Browse
 		public string SqlAddTable { get; set; }
 		public string SqlAddWhere { get; set; }
 		public string SqlChampDeReference { get; set; }
+
+		/// <summary>
+		/// Plusieurs lignes peuvent être sélectionnées, SqlLimite au plus
+		/// </summary>
+		public bool ActiveLimite { get { return MultiSelect; } set { MultiSelect = value; } }
+		public int SqlLimite { get; set; } = 1;
+
+		protected override void OnItemSelectionChanged(ListViewItemSelectionChangedEventArgs e)
+		{
+			if (e.IsSelected && ActiveLimite && SelectedIndices.Count > SqlLimite)
+				e.Item.Selected = false;
+			else
+				base.OnItemSelectionChanged(e);
+		}
+
+		/// <summary>
+		/// Au moins une ligne est sélectionnée
+		/// </summary>
+		public bool SelectValide()
+		{
+			return SelectedItems.Count > 0;
+		}
+
+		/// <summary>
+		/// Les références des lignes sélectionnées
+		/// </summary>
+		public List<string> GetSelectedNoInterne()
+		{
+			return SelectedItems.Cast<ListViewItem>().Select(l => System.Convert.ToString(l.Tag)).ToList();
+		}
 
 		/// <summary>
 		/// Bouton et requête d'un lien vers une autre liste

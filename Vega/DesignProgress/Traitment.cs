@@ -28,10 +28,77 @@ namespace DesignProgress
 		{
 		}
 
+		public Traitment(string Title) : this()
+		{
+			this.Title = Title;
+		}
+
+		/// <summary>
+		/// Titre montré pendant le traitement et sur ses erreurs
+		/// </summary>
+		public string Title { get; set; }
+
+		/// <summary>
+		/// Délai (en secondes) avant de montrer l'avancement
+		/// </summary>
+		public int QuietTime { get; set; }
+
+		/// <summary>
+		/// Donnée confiée au traitement par son lanceur
+		/// </summary>
+		public object ContextData { get; set; }
+
+		/// <summary>
+		/// Les étapes annoncées du traitement
+		/// </summary>
+		public ProgressStats Stats { get; } = new ProgressStats();
+
+		/// <summary>
+		/// Ajoute la procédure du traitement
+		/// </summary>
+		public Traitment OnDo(Action<Traitment, ProgressStats> Procedure)
+		{
+			TraitmentProc += (Source, Stats) => Procedure(Source, Stats);
+			return this;
+		}
+
+		/// <summary>
+		/// Ajoute le traitement de la fin
+		/// </summary>
+		public Traitment OnEnd(TraitmentCompleteEventHandler Fin)
+		{
+			TraitmentComplete += Fin;
+			return this;
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée. Il est fini au retour ; une erreur que TraitmentComplete
+		/// ne traite pas est montrée à l'utilisateur.
+		/// </summary>
+		public void BeginExecute(Control Owner)
+		{
+			bool traitee = false;
+			Exception erreur = Executer(ref traitee);
+			if (erreur != null && !traitee)
+			{
+				if (erreur is CancelException && ((CancelException)erreur).Silencieuse)
+					return;
+				MessageBox.Show(Owner, erreur.Message, Title ?? LoadResources.LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
 		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)
+		{
+			bool traitee = false;
+			Exception erreur = Executer(ref traitee);
+			if ((erreur != null) && !traitee)
+				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		private Exception Executer(ref bool traitee)
 		{
 			Exception erreur = null;
 			Cursor curseur = Cursor.Current;
@@ -39,7 +106,7 @@ namespace DesignProgress
 			try
 			{
 				if (TraitmentProc != null)
-					TraitmentProc(this, new ProgressStats());
+					TraitmentProc(this, Stats);
 			}
 			catch (Exception ex)
 			{
@@ -50,12 +117,9 @@ namespace DesignProgress
 				Cursor.Current = curseur;
 			}
 
-			bool traitee = false;
 			if (TraitmentComplete != null)
 				TraitmentComplete(this, erreur, ref traitee);
-
-			if ((erreur != null) && !traitee)
-				ExceptionDispatchInfo.Capture(erreur).Throw();
+			return erreur;
 		}
 	}
 }

@@ -23,5 +23,11 @@ namespace IOLicence
 		Droit_Creation = 512,
 		ParamContactFournisseur = 1024,
 		ParamContactMarque = 2048,
+		/// <summary>Modification des dessins d'éditions (étiquettes)</summary>
+		EditionModification = 4096,
+		/// <summary>Modification des paramètres généraux</summary>
+		RIGHT_UIMODIFPARAMETREGENERAUX = 8192,
+		/// <summary>Saisie des prix majorés</summary>
+		RIGHT_UISAISIEPRIXMAJORES = 16384,
 	}
 }

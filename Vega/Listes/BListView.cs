@@ -87,6 +87,48 @@ namespace Listes
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
 
+		public delegate void PSelectedIndexChanged(object sender, System.EventArgs e);
+
+		/// <summary>
+		/// La ligne sélectionnée a changé
+		/// </summary>
+		public new event PSelectedIndexChanged SelectedIndexChanged;
+
+		protected override void OnSelectedIndexChanged(System.EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (SelectedIndexChanged != null)
+				SelectedIndexChanged(this, e);
+		}
+
+		/// <summary>
+		/// Les lignes de la liste
+		/// </summary>
+		public new BListViewItemCollection Items { get { return new BListViewItemCollection(base.Items); } }
+
+		/// <summary>
+		/// Rang demandé pour la sélection, gardé quand la ligne n'existe pas encore
+		/// </summary>
+		protected int SelectionVoulue = -1;
+
+		/// <summary>
+		/// Rang de la ligne sélectionnée, -1 pour aucune
+		/// </summary>
+		public int Selected
+		{
+			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+			set
+			{
+				SelectionVoulue = value;
+				SelectedIndices.Clear();
+				if (value >= 0 && value < base.Items.Count)
+				{
+					base.Items[value].Selected = true;
+					base.Items[value].Focused = true;
+				}
+			}
+		}
+
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>
 		public int TailleHeader { get; set; }
 		public int Tailleligne { get; set; }

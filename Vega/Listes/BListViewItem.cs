@@ -8,21 +8,23 @@ namespace Listes
 	/// </summary>
 	public class BListViewItem : ListViewItem
 	{
-		/// <summary>
-		/// Une valeur de la ligne
-		/// </summary>
-		public class Donnee
-		{
-			public object donnee;
-		}
-
 		public BListViewItem(int NbColonnes)
 		{
-			data = new Donnee[NbColonnes + 2];
+			data = new BListViewModule[NbColonnes + 2];
 			for (int i = 0; i < data.Length; i++)
-				data[i] = new Donnee();
+				data[i] = new BListViewModule(null);
 		}
 
-		public readonly Donnee[] data;
+		/// <summary>
+		/// Ligne de ces valeurs ; la première est le texte affiché
+		/// </summary>
+		public BListViewItem(params BListViewModule[] Modules)
+		{
+			data = Modules;
+			if (Modules.Length > 0)
+				Text = System.Convert.ToString(Modules[0].donnee);
+		}
+
+		public readonly BListViewModule[] data;
 	}
 }

@@ -21,10 +21,20 @@ namespace Listes
 		/// <summary>
 		/// Boutons qui créent, modifient et suppriment par la liste
 		/// </summary>
-		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
-		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
-		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
+		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(_BCreer, value, BCreer_Click); } }
+		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(_BModifier, value, BModifier_Click); } }
+		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(_BSupprimer, value, BSupprimer_Click); } }
 		public Button BSelect { get; set; }
+
+		/// <summary>
+		/// Bouton qui duplique la ligne sélectionnée
+		/// </summary>
+		public Button BClone { get; set; }
+
+		/// <summary>
+		/// Présentation plate (style Metro) des lignes
+		/// </summary>
+		public bool Metro { get; set; }
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
@@ -48,11 +58,38 @@ namespace Listes
 		/// </summary>
 		public event EventHandler ApresGenerationList;
 
-		private Button Lier(Button Bouton, Action Action)
+		/// <summary>
+		/// Procédure qui remplit la liste : elle ajoute ses lignes et peut désigner celle à sélectionner
+		/// </summary>
+		public delegate void PThreadStart(ref BListViewItem Selected, BListViewItemCollection Collect);
+
+		public PThreadStart ThreadStart { get; set; }
+
+		/// <summary>
+		/// Le bouton remplace l'ancien (qui n'agit plus sur la liste) ; null pour aucun
+		/// </summary>
+		private static Button Lier(Button Ancien, Button Bouton, EventHandler Action)
 		{
+			if (Ancien != null)
+				Ancien.Click -= Action;
 			if (Bouton != null)
-				Bouton.Click += (s, e) => Action();
+				Bouton.Click += Action;
 			return Bouton;
+		}
+
+		private void BCreer_Click(object sender, EventArgs e)
+		{
+			Creer();
+		}
+
+		private void BModifier_Click(object sender, EventArgs e)
+		{
+			Modifier();
+		}
+
+		private void BSupprimer_Click(object sender, EventArgs e)
+		{
+			Supprimer();
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -67,6 +104,16 @@ namespace Listes
 		/// </summary>
 		public virtual void GeneListe()
 		{
+			if (ThreadStart == null)
+				return;
+			int selection = Selected >= 0 ? Selected : SelectionVoulue;
+			BListViewItem choisie = null;
+			BeginUpdate();
+			Items.Clear();
+			ThreadStart(ref choisie, Items);
+			EndUpdate();
+			Selected = choisie != null ? choisie.Index : selection;
+			OnApresGenerationList();
 		}
 
 		protected void OnApresGenerationList()

@@ -23,6 +23,11 @@ namespace LoadResources
 		public static Version ProductVersion { get { return typeof(LoadPack).Assembly.GetName().Version; } }
 
 		/// <summary>
+		/// Culture des textes et des nombres de l'application
+		/// </summary>
+		public static CultureInfo CurrentCulture { get { return CultureInfo.CurrentCulture; } }
+
+		/// <summary>
 		/// Retourne la traduction du texte, c'est-à-dire le texte français lui-même
 		/// </summary>
 		public static string Translate(string Texte)

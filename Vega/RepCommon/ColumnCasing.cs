@@ -33,5 +33,7 @@ namespace RepCommon
 		TitleCase = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		/// <summary>Type d'étiquette (RepCommon.TypeEtiquette) affiché par sa description</summary>
+		TYPEETIQUETTE_DESCRIPTION = 8,
 	}
 }

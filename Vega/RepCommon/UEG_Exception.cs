@@ -44,6 +44,14 @@ namespace RepCommon
 			UError = new UError((int)Id, Message);
 		}
 
+		/// <summary>
+		/// Erreur d'un échange avec le réplicateur
+		/// </summary>
+		public UEG_Exception(CST_ERROR Id) : base(LoadPack.Message(Id.ToString()))
+		{
+			UError = new UError((int)Id, Message);
+		}
+
 		public UError UError { get; private set; }
 
 		/// <summary>

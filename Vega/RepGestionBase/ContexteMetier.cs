@@ -1,7 +1,10 @@
 using System;
 using System.Data.Common;
+using RepCommon.Constantes;
+using RepGestionBase.Replication;
 using RepGestionSQL;
 using TemplateObjet;
+using TemplateObjet.ParamsControl;
 
 namespace RepGestionBase
 {
@@ -18,6 +21,39 @@ namespace RepGestionBase
 
 		public ProgressTraitment Traitment { get; private set; }
 		public ISqlConnectionsPool Pool { get; private set; }
+
+		/// <summary>
+		/// Les paramètres de l'utilisateur connecté
+		/// </summary>
+		public IParamsValues UserParams { get { return Parametre.CurrentUser.Params; } }
+
+		/// <summary>
+		/// La licence du poste
+		/// </summary>
+		public global::IOLicence.Licence IOLicence { get { return LienSGBDM.SGBDM.Replicateur.CurrentLicence; } }
+
+		/// <summary>
+		/// Fait exécuter l'ordre SQL par le réplicateur ; une erreur est levée s'il le refuse
+		/// </summary>
+		public void SendToReplicateur(InstSQL Instruction)
+		{
+			SendToReplicateur(Instruction, RepPriorities.Standard, JobTypes.SQLAdminAccess);
+		}
+
+		public void SendToReplicateur(InstSQL Instruction, RepPriorities Priorite, JobTypes Travail)
+		{
+			RepClient.RepMessage reponse = LienSGBDM.SGBDM.SendToReplicateur(Traitment, Priorite, Instruction);
+			if (reponse.AnswerCode != RepClient.CST_ANSWER.ANSW_OPERATION_OK)
+				throw new RepClient.RepException(reponse);
+		}
+
+		/// <summary>
+		/// Exécute la requête de lecture (pour vérifier qu'elle passe), sans lire ses lignes
+		/// </summary>
+		public void SQLReader(string Sql)
+		{
+			Lire(Sql, r => { });
+		}
 
 		/// <summary>
 		/// Lit les lignes de la requête ; ses valeurs sont les paramètres @p0, @p1...

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 
 namespace RepGestionSQL
 {
@@ -40,6 +41,64 @@ namespace RepGestionSQL
 				}
 			}
 			return res;
+		}
+
+		/// <summary>
+		/// Les colonnes de la table (ou de la vue), dans l'ordre de lecture
+		/// </summary>
+		public IEnumerable<InfoColonne> Colonnes(string Table)
+		{
+			return _Colonnes.Values.Where(c => string.Equals(c.Table, Table, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>
+		/// Les tables et vues du schéma
+		/// </summary>
+		public IEnumerable<string> Tables
+		{
+			get { return _Colonnes.Values.Select(c => c.Table).Distinct(StringComparer.OrdinalIgnoreCase); }
+		}
+
+		/// <summary>
+		/// Les jointures qui mènent d'une table à une autre par le plus court chemin : une table B se joint à une table A
+		/// quand A porte la clé de B (colonne no_B). Chaque étape est la table jointe et sa condition ; null si la table
+		/// n'est pas accessible, aucune étape pour la table elle-même.
+		/// </summary>
+		public IList<KeyValuePair<string, string>> GetJoinPath(string De, string Vers)
+		{
+			if (!Tables.Contains(De, StringComparer.OrdinalIgnoreCase))
+				return null;
+			var precedents = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) { { De, null } };
+			var file = new Queue<string>();
+			file.Enqueue(De);
+			while (file.Count > 0 && !precedents.ContainsKey(Vers))
+			{
+				string a = file.Dequeue();
+				foreach (InfoColonne c in Colonnes(a).Where(c => c.Nom.StartsWith("no_", StringComparison.OrdinalIgnoreCase)))
+				{
+					string b = c.Nom.Substring(3);
+					if (!precedents.ContainsKey(b) && GetColonne(b, c.Nom) != null)
+					{
+						precedents[b] = a;
+						file.Enqueue(b);
+					}
+				}
+			}
+			if (!precedents.ContainsKey(Vers))
+				return null;
+			var chemin = new List<KeyValuePair<string, string>>();
+			for (string t = Vers; precedents[t] != null; t = precedents[t])
+				chemin.Insert(0, new KeyValuePair<string, string>(t, t + ".no_" + t + " = " + precedents[t] + ".no_" + t));
+			return chemin;
+		}
+
+		/// <summary>
+		/// La clause FROM qui part d'une table et joint (LEFT JOIN) une autre par le plus court chemin ; "" si elle n'est pas accessible
+		/// </summary>
+		public string GetShortestLeftJoins(string De, string Vers)
+		{
+			IList<KeyValuePair<string, string>> chemin = GetJoinPath(De, Vers);
+			return chemin == null ? "" : De + string.Concat(chemin.Select(j => " LEFT JOIN " + j.Key + " ON (" + j.Value + ")"));
 		}
 
 		/// <summary>

@@ -46,7 +46,20 @@ namespace RepGestionSQL
 			this.DataReader = DataReader;
 		}
 
+		/// <summary>
+		/// Résultat d'une requête Scalar
+		/// </summary>
+		public SQLReaderResult(object ScalarResult)
+		{
+			this.ScalarResult = ScalarResult is DBNull ? null : ScalarResult;
+		}
+
 		public DbDataReader DataReader { get; private set; }
+
+		/// <summary>
+		/// La valeur lue par une requête Scalar, null si aucune
+		/// </summary>
+		public object ScalarResult { get; private set; }
 	}
 
 	/// <summary>
@@ -108,6 +121,29 @@ namespace RepGestionSQL
 		/// Résultat d'une requête Scalar ou NonQuery
 		/// </summary>
 		public object Result { get; private set; }
+
+		/// <summary>
+		/// Valeur rendue par le traitement des lignes (ReadScalarDataTraitment)
+		/// </summary>
+		public object ContextReturnData { get; set; }
+
+		/// <summary>
+		/// Traitement des lignes qui garde la première valeur de la première ligne dans ContextReturnData
+		/// </summary>
+		public static void ReadScalarDataTraitment(SQLDirectReader Reader, SQLReaderResult SqlDataResult)
+		{
+			if (SqlDataResult.DataReader.Read() && !SqlDataResult.DataReader.IsDBNull(0))
+				Reader.ContextReturnData = SqlDataResult.DataReader.GetValue(0);
+		}
+
+		/// <summary>
+		/// Vérifie que le traitement n'a pas été annulé
+		/// </summary>
+		public void CancelCheck()
+		{
+			if (Traitment != null)
+				Traitment.CancelCheck();
+		}
 
 		public void Execute(ProgressTraitment tt)
 		{

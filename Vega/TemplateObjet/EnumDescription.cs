@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 
 namespace TemplateObjet
@@ -14,10 +15,12 @@ namespace TemplateObjet
 		/// </summary>
 		public static string ReturnDescription(object Valeur)
 		{
-			string nom = Valeur.ToString();
-			var champ = Valeur.GetType().GetField(nom);
-			var desc = champ == null ? null : champ.GetCustomAttribute<DescriptionAttribute>();
-			return desc != null ? desc.Description : nom;
+			// Une valeur déclarée sous plusieurs noms prend la description portée par l'un d'eux
+			var desc = Valeur.GetType().GetFields(BindingFlags.Public | BindingFlags.Static)
+							 .Where(f => Equals(f.GetValue(null), Valeur))
+							 .Select(f => f.GetCustomAttribute<DescriptionAttribute>())
+							 .FirstOrDefault(d => d != null);
+			return desc != null ? desc.Description : Valeur.ToString();
 		}
 	}
 }

@@ -138,6 +138,35 @@ namespace TemplateObjet
 	/// </summary>
 	public class ProgressStats
 	{
+		private readonly List<ProgressStep> _Steps = new List<ProgressStep>();
+
+		/// <summary>
+		/// Les étapes annoncées
+		/// </summary>
+		public IList<ProgressStep> Steps { get { return _Steps; } }
+
+		public void AddStep(ProgressStep Step)
+		{
+			_Steps.Add(Step);
+		}
+	}
+
+	/// <summary>
+	/// Étape annoncée d'un traitement
+	/// </summary>
+	public class ProgressStep
+	{
+		/// <param name="Annulable">L'utilisateur peut arrêter l'étape</param>
+		public ProgressStep(string Title, string Description, bool Annulable)
+		{
+			this.Title = Title;
+			this.Description = Description;
+			this.Annulable = Annulable;
+		}
+
+		public string Title { get; private set; }
+		public string Description { get; private set; }
+		public bool Annulable { get; private set; }
 	}
 
 	/// <summary>

@@ -23,6 +23,14 @@ namespace TemplateObjet
 		/// <summary>
 		/// Écrit l'objet en XML
 		/// </summary>
+		public string ToXml()
+		{
+			return ToXML();
+		}
+
+		/// <summary>
+		/// Écrit l'objet en XML
+		/// </summary>
 		public string ToXML()
 		{
 			using (var ecrivain = new StringWriter())

@@ -179,11 +179,45 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
+		private RecordWindow _Fenetre;
+		private IWin32Window _Proprietaire;
+
+		/// <summary>
+		/// Prépare la fenêtre qui portera la saisie ouverte par LoadData
+		/// </summary>
+		public RecordWindow CreateRecordWindow(Form Proprietaire)
+		{
+			_Proprietaire = Proprietaire;
+			_Fenetre = new RecordWindow();
+			return _Fenetre;
+		}
+
+		/// <summary>
+		/// Ouvre la saisie dans la fenêtre préparée : création si la référence est vide, sinon modification ;
+		/// à sa fermeture la fenêtre lève ApresParentReactive
+		/// </summary>
+		/// <param name="LectureSeule">La saisie ne peut pas être validée</param>
+		/// <param name="Titre">Titre de la fenêtre, vide pour celui de la saisie</param>
+		public void LoadData(string Reference, bool LectureSeule, string Titre)
+		{
+			RecordWindow fenetre = _Fenetre ?? CreateRecordWindow(null);
+			fenetre.LectureSeule = LectureSeule;
+			fenetre.Titre = Titre;
+			if (string.IsNullOrEmpty(Reference))
+				OuvrirCreation(_Proprietaire);
+			else
+				OuvrirModification(_Proprietaire, Reference);
+			fenetre.Reactiver();
+		}
+
 		private bool Afficher(IWin32Window Proprietaire, string Titre)
 		{
 			_ValidatedRecord = false;
-			using (var fenetre = new VForm())
+			using (RecordWindow fenetre = _Fenetre ?? new RecordWindow())
 			{
+				_Fenetre = null;
+				if (!string.IsNullOrEmpty(fenetre.Titre))
+					Titre = fenetre.Titre;
 				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
 				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
 				fenetre.Text = Titre;
@@ -195,6 +229,7 @@ namespace TemplateRecord
 				ok.Location = new Point(Width - 164, Height + 7);
 				annuler.Location = new Point(Width - 83, Height + 7);
 				fenetre.Controls.Add(this);
+				ok.Visible = !fenetre.LectureSeule;
 				fenetre.Controls.Add(ok);
 				fenetre.Controls.Add(annuler);
 				fenetre.CancelButton = annuler;

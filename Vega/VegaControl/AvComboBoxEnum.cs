@@ -34,6 +34,35 @@ namespace VegaControl
 			}
 		}
 
+		/// <summary>
+		/// La valeur choisie a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
+
+		/// <summary>
+		/// Ne propose plus que ces valeurs de l'énumération
+		/// </summary>
+		public void Filter(System.Collections.IEnumerable Valeurs)
+		{
+			object choisie = SelectedItem;
+			Enumeration = _Enumeration;
+			var gardees = new System.Collections.Generic.List<object>();
+			foreach (object v in Valeurs)
+				gardees.Add(v);
+			for (int i = Items.Count - 1; i >= 0; i--)
+				if (!gardees.Contains(Items[i]))
+					Items.RemoveAt(i);
+			if (choisie != null && Items.Contains(choisie))
+				SelectedItem = choisie;
+		}
+
 		protected override void OnDrawItem(DrawItemEventArgs e)
 		{
 			if (e.Index < 0)

@@ -5,6 +5,10 @@ namespace VegaControl
 {
 	public class VLabel : Label
 	{
+		/// <summary>
+		/// Les couleurs du libellé ne suivent pas le thème
+		/// </summary>
+		public bool ColorFix { get; set; }
 	}
 
 	public class VGroupBox : GroupBox

@@ -128,3 +128,61 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail1                 varchar(100),
     mail2                 varchar(100)
 );
+
+-- Étiquettes : formats (ParamEtiquettes, ParamEtiquettesModif, EtiquetteDesigner) et planches
+-- (EtiquettesZone, EtiquettesTicket, EtiquettesMagasin, EtiquettesCodeGuid)
+CREATE TABLE IF NOT EXISTS etiquette (
+    no_etiquette          bigserial PRIMARY KEY,
+    libelle               varchar(60) NOT NULL,
+    typeetiquette         integer NOT NULL DEFAULT 0,
+    reduction             numeric(12,4) NOT NULL DEFAULT 0,
+    debut_edition         numeric(12,4) NOT NULL DEFAULT 0,
+    decalage              numeric(4,0) NOT NULL DEFAULT 0,
+    xml_def               text,
+    defaultprinter        varchar(128),
+    defaultpaper          varchar(64),
+    quarantaine           smallint NOT NULL DEFAULT 0
+);
+
+-- Paramètres (UserParams.GetString, ParamsCodeZoneCodeBarre) et leur lecture en SQL (getparam('autoport'))
+CREATE TABLE IF NOT EXISTS parametre (
+    cle                   varchar(64) PRIMARY KEY,
+    valeur                text
+);
+CREATE OR REPLACE FUNCTION getparam(text) RETURNS text LANGUAGE sql STABLE AS $$ SELECT valeur FROM parametre WHERE cle = $1 $$;
+
+-- Données des étiquettes : articles, clients, magasins et serveurs de réplication (vues _view_ticketqrcode et
+-- _view_magasinqrcode, créées par leurs fenêtres), références (vue _view_code_guid)
+CREATE TABLE IF NOT EXISTS article (
+    no_article            bigserial PRIMARY KEY,
+    code                  varchar(20) NOT NULL,
+    designation           varchar(80),
+    prix                  numeric(12,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS membre (
+    no_membre             bigserial PRIMARY KEY,
+    nom                   varchar(60),
+    prenom                varchar(60)
+);
+
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin            bigserial PRIMARY KEY,
+    code_magasin          smallint,
+    nom                   varchar(60)
+);
+
+CREATE TABLE IF NOT EXISTS rep_replicateur (
+    no_replicateur        bigserial PRIMARY KEY,
+    bddnur                integer NOT NULL,
+    port                  integer NOT NULL DEFAULT 0,
+    no_replicateur_maitre bigint REFERENCES rep_replicateur (no_replicateur),
+    no_magasin            bigint REFERENCES magasin (no_magasin)
+);
+
+CREATE TABLE IF NOT EXISTS code_guid (
+    no_code_guid          bigserial PRIMARY KEY,
+    code                  varchar(20) NOT NULL,
+    guid                  uuid NOT NULL DEFAULT gen_random_uuid()
+);
+CREATE OR REPLACE VIEW _view_code_guid AS SELECT no_code_guid, code, guid FROM code_guid;

@@ -19,5 +19,23 @@ namespace IOLicence
 		{
 			return false;
 		}
+
+		public bool HaveOption(IOLicenceOptions Option)
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Identifiant de la licence : aucune n'étant délivrée, celui du poste (nom de la machine)
+		/// </summary>
+		public string LicenceID { get { return System.Environment.MachineName; } }
+
+		/// <summary>
+		/// La signature de l'éditeur est-elle celle des données ? Sa clé étant chez le serveur de licences, jamais.
+		/// </summary>
+		public bool VerifierSignature(string Donnees, string Signature)
+		{
+			return false;
+		}
 	}
 }

@@ -1,6 +1,5 @@
 #region Imports
 
-using EditionsSpec.Métier;
 using ExtractionWindow;
 using LienSGBDM;
 using RepGestionBase;
@@ -10,15 +9,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Util;
 using Parametre;
-using static VegaControl.Constantes;
 using static Parametre.CurrentUser;
 using static System.Windows.Forms.MessageBoxIcon;
 using static System.Windows.Forms.MessageBoxDefaultButton;
-using static Port.Constantes.PortLicence.EBaseVersions;
 using System.Data;
-using Util.Raw;
 using System.Linq;
 using System.Data.Odbc;
 using LoadResources;
@@ -85,7 +80,7 @@ namespace BaseSetup
                 };
                 etiquettes.Execute(Source);
 
-                Dictionary<string, Etiquettes> filecache = new Dictionary<string, Etiquettes>();
+                Dictionary<string, VReport.Etiquette.Etiquettes> filecache = new Dictionary<string, VReport.Etiquette.Etiquettes>();
 
                 foreach (string et in etq)
                 {
@@ -115,7 +110,7 @@ namespace BaseSetup
                         p.ConfigurationTravail.DecalageColumn = this.vNumericUpDownCol.ValueInt;
                         rpts.Add(p);
                     }
-                    Impressions.VReporter.BuildAndPreview(this, rpts, LoadPack.CurrentCulture);
+                    LienSGBDM.Impressions.VReporter.BuildAndPreview(this, rpts, LoadPack.CurrentCulture);
                 }
             };
 

@@ -28,6 +28,7 @@ namespace BaseSetup
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
+			string etiquettes = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("É&tiquettes") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -39,6 +40,11 @@ namespace BaseSetup
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
+				new VFormPluginEntry("paramEtiquette", etiquettes + LoadPack.Translate("&Formats d'étiquettes"), "", typeof(ParamEtiquettes)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("Etiquettes de &zone"), "", typeof(EtiquettesZone)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("QR-Code des &tickets"), "", typeof(EtiquettesTicket)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("QR-Code des &magasins"), "", typeof(EtiquettesMagasin)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("Etiquettes de &référence"), "", typeof(EtiquettesCodeGuid)),
 			};
 		}
 

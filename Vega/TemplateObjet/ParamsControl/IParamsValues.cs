@@ -5,5 +5,9 @@ namespace TemplateObjet.ParamsControl
 	/// </summary>
 	public interface IParamsValues
 	{
+		/// <summary>
+		/// La valeur du paramètre, "" s'il n'est pas renseigné
+		/// </summary>
+		string GetString(string Cle);
 	}
 }

@@ -27,6 +27,17 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
+					case VButtonTemplateType.Valider:
+					case VButtonTemplateType.AcceptReadOnly:
+						Text = LoadPack.Translate("&Valider");
+						break;
+					case VButtonTemplateType.OK:
+						Text = LoadPack.Translate("&OK");
+						break;
+					case VButtonTemplateType.Annuler:
+					case VButtonTemplateType.Cancel:
+						Text = LoadPack.Translate("&Annuler");
+						break;
 				}
 			}
 		}

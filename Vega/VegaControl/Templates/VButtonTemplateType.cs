@@ -8,5 +8,13 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		Valider,
+		Annuler,
+		OK,
+		Cancel,
+		/// <summary>Bouton sans libellé propre</summary>
+		Generic,
+		/// <summary>Validation permise même en lecture seule</summary>
+		AcceptReadOnly,
 	}
 }

@@ -1,10 +1,19 @@
+using System;
+using TemplateObjet.ParamsControl;
+
 namespace piu_Systeme.Parametre
 {
 	/// <summary>
-	/// Paramètres de l'utilisateur connecté
+	/// Paramètres de l'utilisateur connecté ; GetString lit ceux de la table parametre
 	/// </summary>
-	public class MetierParametre
+	public class MetierParametre : IParamsValues
 	{
+		public string GetString(string Cle)
+		{
+			return Convert.ToString(new RepGestionBase.ContexteMetier(null, LienSGBDM.SGBDM.ListeConnexions)
+				.Scalaire("SELECT valeur FROM parametre WHERE cle = @p0", Cle)) ?? "";
+		}
+
 		private readonly Comportement _LocalComportement = new Comportement();
 
 		/// <summary>

@@ -197,7 +197,7 @@ namespace BaseSetup
 
                         if (instruction != null)
                         {
-                            RepMessage rmAnswer = SGBDM.SendToReplicateur(Source, Constantes.RepPriorities.PR_IMMEDIATE, instruction);
+                            RepMessage rmAnswer = SGBDM.SendToReplicateur(Source, RepCommon.Constantes.RepPriorities.PR_IMMEDIATE, instruction);
 
                             if (rmAnswer.AnswerCode != CST_ANSWER.ANSW_OPERATION_OK)
                                 throw new RepException(rmAnswer);
@@ -277,7 +277,7 @@ namespace BaseSetup
 
                                 if (instruction != null)
                                 {
-                                    RepMessage rmAnswer = SGBDM.SendToReplicateur(Source, Constantes.RepPriorities.PR_IMMEDIATE, instruction);
+                                    RepMessage rmAnswer = SGBDM.SendToReplicateur(Source, RepCommon.Constantes.RepPriorities.PR_IMMEDIATE, instruction);
 
                                     if (rmAnswer.AnswerCode != CST_ANSWER.ANSW_OPERATION_OK)
                                         throw new RepException(rmAnswer);
@@ -356,7 +356,7 @@ namespace BaseSetup
                 etq.TypeEtiquette = SqlDataResult.DataReader.GetInt32(SqlDataResult.DataReader.GetOrdinal("typeetiquette"));
 
                 etq.Libelle = SqlDataResult.DataReader.GetString(SqlDataResult.DataReader.GetOrdinal("libelle"));     // le libelle etant une entrée de la GUI on la met apres
-                etq.Format = Etiquettes.LoadFromXML(SqlDataResult.DataReader.GetString(SqlDataResult.DataReader.GetOrdinal("xml_def")));
+                etq.Format = VReport.Etiquette.Etiquettes.LoadFromXML(SqlDataResult.DataReader.GetString(SqlDataResult.DataReader.GetOrdinal("xml_def")));
 
                 etiquettesExportFile.Data.Liste.Add(etq);
             }

@@ -10,7 +10,6 @@ using VegaControl.Templates;
 using AvForm;
 using AvTextBox;
 using LienSGBDM;
-using Parametrage;
 using EditionsSpec.Etiquettes;
 using RepGestionSQL;
 using VReport;
@@ -23,7 +22,6 @@ using RepGestionBase;
 using RepGestionBase.Replication;
 using RepCommon;
 using LoadResources;
-using RepGestionBase.SchemaManagement;
 using Parametre;
 using ExtractionWindow;
 
@@ -91,7 +89,7 @@ namespace BaseSetup
                 reader.Execute(Source);
 
                 //Chargement et mise en cache
-                var etqCache = new Dictionary<string, Etiquettes>();
+                var etqCache = new Dictionary<string, VReport.Etiquette.Etiquettes>();
                 foreach (string f in etq)
                 {
                     ConfigurationPlanche conf = new ConfigurationPlanche();

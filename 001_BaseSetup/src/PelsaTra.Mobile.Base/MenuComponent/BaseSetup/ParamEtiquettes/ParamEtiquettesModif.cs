@@ -1,8 +1,7 @@
 #region Using Directives
 
 using Browse;
-using Browse.Symbols;
-using EditionsSpec.Etiquettes.PlancheEtiquettes;
+using static EditionsSpec.Etiquettes.PlancheEtiquettes;
 using logger;
 using LoadResources;
 using LienSGBDM.UIs;
@@ -23,8 +22,6 @@ using TemplateRecord;
 
 using VegaControl;
 using VReport.Etiquette;
-using AvForm.Exceptions;
-using Parametrage;
 
 #endregion
 
@@ -124,6 +121,10 @@ namespace BaseSetup
             this._PlancheTypeButton2 = TypePlanche.TypeTicketCheck;
             this._PlancheTypeButton3 = TypePlanche.TypeTicketCheck;
             break;
+          case TypeEtiquette.Zone: this._PlancheTypeButton1 = TypePlanche.Zones_emplacements; break;
+          case TypeEtiquette.MagasinQrCode: this._PlancheTypeButton1 = TypePlanche.QRCode_magasin; break;
+          case TypeEtiquette.TicketQrCode: this._PlancheTypeButton1 = TypePlanche.QRCode_ticket; break;
+          case TypeEtiquette.CodeGuid: this._PlancheTypeButton1 = TypePlanche.Code_et_Guid; break;
           default:
             break;
         }

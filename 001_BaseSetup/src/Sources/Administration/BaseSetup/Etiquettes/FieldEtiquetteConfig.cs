@@ -9,9 +9,6 @@ using VReport.Constantes;
 using AvTextBox;
 using ManagedReports.Elements;
 using MReportDesigner.UI.Manager;
-using ManagedReports.Document_Model;
-using ManagedReports.Document_Model.Collection;
-using ManagedReports.Document_Model.Collection.Items;
 using System.Drawing;
 
 namespace BaseSetup.Etiquettes
@@ -156,23 +153,23 @@ namespace BaseSetup.Etiquettes
 				}
 				this.vCheckBox3.Checked = this._Field.EmptyIfZero;
 				FontStyle fs = FontStyle.Regular;
-				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyle.Bold) > 0)
+				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyleEx.Bold) > 0)
 				{
 					fs |= FontStyle.Bold;
 				}
-				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyle.Italic) > 0)
+				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyleEx.Italic) > 0)
 				{
 					fs |= FontStyle.Italic;
 				}
-				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyle.Strikeout) > 0)
+				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyleEx.Strikeout) > 0)
 				{
 					fs |= FontStyle.Strikeout;
 				}
-				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyle.Underline) > 0)
+				if ((_Field.Font.Style & PdfSharp.Drawing.XFontStyleEx.Underline) > 0)
 				{
 					fs |= FontStyle.Underline;
 				}
-				this.avFont1.SelectFont = new Font(this._Field.Font.Name, Convert.ToSingle(this._Field.Font.Size), fs);
+				this.avFont1.SelectFont = new Font(this._Field.Font.FontFamily.Name, Convert.ToSingle(this._Field.Font.Size), fs);
 				this.avCouleursForeColor1.Color = this._Field.ForeColor1.ToGdiColor();
 				this.avCouleursForeColor2.Color = this._Field.ForeColor2.ToGdiColor();
 				this.avCouleursFrameColor1.Color = this._Field.FrameColor1.ToGdiColor();
@@ -256,22 +253,22 @@ namespace BaseSetup.Etiquettes
 			if (this._loading == false)
 			{
 				FontStyle fs1 = this.avFont1.SelectFont.Style;
-				PdfSharp.Drawing.XFontStyle fs = PdfSharp.Drawing.XFontStyle.Regular;
+				PdfSharp.Drawing.XFontStyleEx fs = PdfSharp.Drawing.XFontStyleEx.Regular;
 				if ((fs1 & FontStyle.Bold) > 0)
 				{
-					fs |= PdfSharp.Drawing.XFontStyle.Bold;
+					fs |= PdfSharp.Drawing.XFontStyleEx.Bold;
 				}
 				if ((fs1 & FontStyle.Italic) > 0)
 				{
-					fs |= PdfSharp.Drawing.XFontStyle.Italic;
+					fs |= PdfSharp.Drawing.XFontStyleEx.Italic;
 				}
 				if ((fs1 & FontStyle.Strikeout) > 0)
 				{
-					fs |= PdfSharp.Drawing.XFontStyle.Strikeout;
+					fs |= PdfSharp.Drawing.XFontStyleEx.Strikeout;
 				}
 				if ((fs1 & FontStyle.Underline) > 0)
 				{
-					fs |= PdfSharp.Drawing.XFontStyle.Underline;
+					fs |= PdfSharp.Drawing.XFontStyleEx.Underline;
 				}
 				this._Field.Font = new PdfSharp.Drawing.XFont(this.avFont1.SelectFont.Name,this.avFont1.SelectFont.Size, fs);
 				this.OnValueChange();
@@ -331,12 +328,12 @@ namespace BaseSetup.Etiquettes
 		{
 			if (this._loading == false)
 			{
-				this._Field.BackColor1 = (PdfSharp.Drawing.XColor)this.avCouleursBackColor1.Color;
-				this._Field.BackColor2 = (PdfSharp.Drawing.XColor)this.avCouleursBackColor2.Color;
-				this._Field.ForeColor1 = (PdfSharp.Drawing.XColor)this.avCouleursForeColor1.Color;
-				this._Field.ForeColor2 = (PdfSharp.Drawing.XColor)this.avCouleursForeColor2.Color;
-				this._Field.FrameColor1 = (PdfSharp.Drawing.XColor)this.avCouleursFrameColor1.Color;
-				this._Field.FrameColor2 = (PdfSharp.Drawing.XColor)this.avCouleursFrameColor2.Color;
+				this._Field.BackColor1 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursBackColor1.Color.ToArgb());
+				this._Field.BackColor2 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursBackColor2.Color.ToArgb());
+				this._Field.ForeColor1 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursForeColor1.Color.ToArgb());
+				this._Field.ForeColor2 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursForeColor2.Color.ToArgb());
+				this._Field.FrameColor1 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursFrameColor1.Color.ToArgb());
+				this._Field.FrameColor2 = PdfSharp.Drawing.XColor.FromArgb(this.avCouleursFrameColor2.Color.ToArgb());
 				this._Field.BackColorDegradeMode = (PdfSharp.Drawing.XLinearGradientMode)Convert.ToInt32(this.avComboBoxEnumBack.SelectedItem);
 				this._Field.ForeColorDegradeMode = (PdfSharp.Drawing.XLinearGradientMode)Convert.ToInt32(this.avComboBoxEnumFore.SelectedItem);
 				this._Field.FrameColorDegradeMode = (PdfSharp.Drawing.XLinearGradientMode)Convert.ToInt32(this.avComboBoxEnumFrame.SelectedItem);

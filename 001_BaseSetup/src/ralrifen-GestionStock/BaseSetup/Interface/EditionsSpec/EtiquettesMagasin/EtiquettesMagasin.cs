@@ -93,7 +93,7 @@ namespace BaseSetup
                 };
                 rdrRegulNegatives.Execute(Source);
 
-                Dictionary<string, Etiquettes> Etiquettes = new Dictionary<string, Etiquettes>();
+                Dictionary<string, VReport.Etiquette.Etiquettes> Etiquettes = new Dictionary<string, VReport.Etiquette.Etiquettes>();
                 foreach (string noEtiquette in etq)
                 {
                     // On ouvre la planche d'etiquettes
