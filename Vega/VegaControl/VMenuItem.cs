@@ -15,8 +15,8 @@ namespace VegaControl
 
 		protected override void OnMeasureItem(MeasureItemEventArgs e)
 		{
-			Size taille = TextRenderer.MeasureText(Text.Replace("&", ""), SystemFonts.MenuFont);
-			e.ItemWidth = taille.Width + Barre + 16;
+			Size taille = Size.Ceiling(e.Graphics.MeasureString(Text.Replace("&", ""), SystemFonts.MenuFont));
+			e.ItemWidth = taille.Width + Barre + 24;
 			e.ItemHeight = taille.Height + 6;
 			base.OnMeasureItem(e);
 		}
@@ -30,7 +30,7 @@ namespace VegaControl
 				e.Graphics.FillRectangle(barre, e.Bounds.X, e.Bounds.Y, Barre, e.Bounds.Height);
 			var zone = new Rectangle(e.Bounds.X + Barre + 6, e.Bounds.Y, e.Bounds.Width - Barre - 6, e.Bounds.Height);
 			TextRenderer.DrawText(e.Graphics, Text, SystemFonts.MenuFont, zone, choisi ? SystemColors.HighlightText : SystemColors.MenuText,
-								  TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+								  TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine);
 			base.OnDrawItem(e);
 		}
 	}

@@ -75,7 +75,7 @@ namespace BaseSetup
                     while (SqlDataResult.DataReader.Read())
                     {
                         Reader.CancelCheck();
-                        etq.Add(SqlDataResult.DataReader.GetString(0));
+                        etq.Add(Convert.ToString(SqlDataResult.DataReader.GetValue(0)));
                     }
                 };
                 etiquettes.Execute(Source);
