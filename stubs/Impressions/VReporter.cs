@@ -62,8 +62,9 @@ namespace LienSGBDM.Impressions
 				Directory.CreateDirectory(Dossier);
 				string nom = string.Concat((Reports.Count == 1 ? Reports[0].Name : "Editions").Split(Path.GetInvalidFileNameChars()));
 				string fichier = Path.Combine(Dossier, nom + " " + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".pdf");
+				int nbPages = doc.PageCount;
 				doc.Save(fichier);
-				MessageBox.Show(Owner, LoadPack.StringFormat("L'aperçu ({0} page(s)) est écrit dans :\n{1}", doc.PageCount, fichier), LoadPack.Translate("Aperçu"),
+				MessageBox.Show(Owner, LoadPack.StringFormat("L'aperçu ({0} page(s)) est écrit dans :\n{1}", nbPages, fichier), LoadPack.Translate("Aperçu"),
 								MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}

@@ -24,7 +24,7 @@ namespace Vega.Tests
 
 		public void Dispose()
 		{
-			_Liste.Dispose();
+			_Liste?.Dispose();
 			_Principale.Dispose();
 		}
 

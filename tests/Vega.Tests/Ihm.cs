@@ -42,7 +42,7 @@ namespace Vega.Tests
 		/// <summary>
 		/// Fait l'action, puis répond à la fenêtre modale de type T qu'elle ouvre
 		/// </summary>
-		public static void Repondre<T>(Action Action, Action<T> Reponse) where T : Form
+		public static void Repondre<T>(Action Action, Action<T> Reponse, Func<T, bool> Filtre = null) where T : Form
 		{
 			Exception erreur = null;
 			bool vue = false;
@@ -50,7 +50,7 @@ namespace Vega.Tests
 			var chrono = System.Diagnostics.Stopwatch.StartNew();
 			minuteur.Tick += (s, e) =>
 			{
-				T fenetre = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible);
+				T fenetre = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && f.Visible && (Filtre == null || Filtre(f)));
 				if (fenetre == null)
 				{
 					// Une autre fenêtre modale bloquerait le test : elle est fermée au bout de 20 s
@@ -94,6 +94,59 @@ namespace Vega.Tests
 		public static void RepondreOui(Action Action)
 		{
 			Repondre<Form>(Action, f => f.DialogResult = DialogResult.Yes);
+		}
+
+		/// <summary>
+		/// Le texte d'une boîte de message (fenêtre MessageBox de Mono)
+		/// </summary>
+		public static string Message(Form Boite)
+		{
+			var champ = Boite.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			return champ == null ? "" : (string)champ.GetValue(Boite);
+		}
+
+		/// <summary>
+		/// Fait l'action, puis ferme la boîte de message qu'elle ouvre en donnant son texte à Verification
+		/// </summary>
+		public static void RepondreMessage(Action Action, Action<string> Verification)
+		{
+			Repondre<Form>(Action, m =>
+			{
+				string texte = Message(m);
+				m.Close();
+				Verification(texte);
+			}, m => Message(m) != "");
+		}
+
+		/// <summary>
+		/// Fait l'action, puis donne le chemin au choix de fichier qu'elle ouvre
+		/// </summary>
+		public static void ChoisirFichier(Action Action, string Chemin)
+		{
+			Repondre<Form>(Action, f =>
+			{
+				Tous<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Chemin;
+				Tous<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			}, f => Message(f) == "");
+		}
+
+		private static System.Collections.Generic.IEnumerable<T> Tous<T>(Control Parent) where T : Control
+		{
+			foreach (Control c in Parent.Controls)
+			{
+				if (c is T)
+					yield return (T)c;
+				foreach (T e in Tous<T>(c))
+					yield return e;
+			}
+		}
+
+		/// <summary>
+		/// Un membre privé d'une fenêtre (élément de menu...)
+		/// </summary>
+		public static T Champ<T>(object Objet, string Nom)
+		{
+			return (T)Objet.GetType().GetField(Nom, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Objet);
 		}
 
 		public static T Controle<T>(Control Parent, string Nom) where T : Control
