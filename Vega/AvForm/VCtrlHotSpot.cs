@@ -43,10 +43,26 @@ namespace AvForm
 			Ctrl.TextChanged += Retablir;
 		}
 
+		public VCtrlHotSpot(Control Ctrl, long IdMessage) : this(Ctrl, (int)IdMessage)
+		{
+		}
+
+		public VCtrlHotSpot(Control Ctrl, HotSpot.HotSpotKey Cle) : this(Ctrl, (int)Cle)
+		{
+		}
+
 		/// <summary>
 		/// Le message affiché
 		/// </summary>
 		public string Message { get; private set; }
+
+		/// <summary>
+		/// Efface l'erreur signalée
+		/// </summary>
+		public void Close()
+		{
+			Retablir(_Control, EventArgs.Empty);
+		}
 
 		private void Retablir(object sender, EventArgs e)
 		{

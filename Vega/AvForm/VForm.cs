@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using VegaControl;
 
 namespace AvForm
 {
@@ -9,53 +11,40 @@ namespace AvForm
 	public class VForm : ThemeForm
 	{
 		/// <summary>
-		/// Bulles d'aide des contrôles
+		/// Bulles d'aide des contrôles de la fenêtre
 		/// </summary>
-		protected ToolTip vToolTip = new ToolTip();
+		protected VTooltip vToolTip;
+		private readonly IContainer _ComposantsVForm = new Container();
 
 		public VForm()
 		{
 			StartPosition = FormStartPosition.CenterParent;
 			KeyPreview = true;
+			vToolTip = new VTooltip(_ComposantsVForm);
 		}
 
 		/// <summary>
-		/// La fenêtre ouverte par ShowOwned s'est fermée et sa fenêtre parente est réactivée
+		/// La fenêtre ouverte par ShowOwned est fermée et sa fenêtre parente est de nouveau active
 		/// </summary>
 		public event EventHandler ApresParentReactive;
 
 		/// <summary>
-		/// Ouvre la fenêtre au-dessus de sa fenêtre parente, qui reste inactive jusqu'à sa fermeture ;
+		/// Ouvre la fenêtre au-dessus de sa fenêtre parente, inactive jusqu'à sa fermeture ;
 		/// ApresParentReactive est alors levé
 		/// </summary>
 		public void ShowOwned(Form Parent)
 		{
-			if (Parent != null)
-				Parent.Enabled = false;
-			FormClosed += (s, e) =>
-			{
-				if (Parent != null)
-				{
-					Parent.Enabled = true;
-					Parent.Activate();
-				}
-				OnApresParentReactive();
-			};
-			Show(Parent);
+			ShowDialog(Parent);
+			if (ApresParentReactive != null)
+				ApresParentReactive(this, EventArgs.Empty);
 		}
 
 		/// <summary>
-		/// Ouvre la fenêtre sans parent
+		/// Ouvre la fenêtre au-dessus de sa propriétaire (Owner)
 		/// </summary>
 		public void ShowOwned()
 		{
-			ShowOwned(null);
-		}
-
-		protected void OnApresParentReactive()
-		{
-			if (ApresParentReactive != null)
-				ApresParentReactive(this, EventArgs.Empty);
+			ShowOwned(Owner);
 		}
 
 		/// <summary>
@@ -63,6 +52,7 @@ namespace AvForm
 		/// </summary>
 		public void Kill()
 		{
+			ForceClose = true;
 			if (IsHandleCreated)
 				BeginInvoke((Action)Close);
 			else
@@ -72,8 +62,18 @@ namespace AvForm
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
-				vToolTip.Dispose();
+				_ComposantsVForm.Dispose();
 			base.Dispose(disposing);
 		}
+
+		/// <summary>
+		/// L'entrée de plug-in qui a ouvert la fenêtre (null pour une fenêtre fille)
+		/// </summary>
+		public PlugIns.PluginEntry PluginEntry { get; set; }
+
+		/// <summary>
+		/// La fenêtre se ferme sans rien demander
+		/// </summary>
+		public bool ForceClose { get; set; }
 	}
 }

@@ -72,10 +72,10 @@ namespace DesignProgress
 		}
 
 		/// <summary>
-		/// Lance le traitement pour la fenêtre indiquée. Il est fini au retour ; une erreur que TraitmentComplete
-		/// ne traite pas est montrée à l'utilisateur.
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt, sur le fil de la fenêtre.
+		/// Une erreur que TraitmentComplete ne traite pas est montrée à l'utilisateur.
 		/// </summary>
-		public void BeginExecute(Control Owner)
+		public void BeginExecute(IWin32Window Owner)
 		{
 			bool traitee = false;
 			Exception erreur = Executer(ref traitee);

@@ -1,66 +1,107 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
+using Filters;
 using LienSGBDM;
 using LoadResources;
-using VegaControl;
+using TemplateObjet;
 
 namespace ExtractionWindow
 {
 	/// <summary>
-	/// Saisie du filtre de son composant : une condition sur une colonne de la table filtrée
-	/// (colonne, opérateur, valeur) ; une valeur vide ne filtre pas
+	/// Réglage d'un filtre des données : à gauche les catégories proposées, à droite les données de la catégorie
+	/// choisie. "Toutes les données" la laisse libre ; sinon seules les données cochées sont gardées.
 	/// </summary>
 	public class FiltersControl : UserControl
 	{
-		private readonly ComboBox _Champ = new ComboBox { Name = "vComboBoxChamp", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(0, 0), Width = 160 };
-		private readonly ComboBox _Operateur = new ComboBox { Name = "vComboBoxOperateur", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(166, 0), Width = 110 };
-		private readonly VTextBox _Valeur = new VTextBox { Name = "vTextBoxValeur", Location = new Point(282, 0), Width = 200 };
+		private readonly ListBox _Categories = new ListBox { Name = "vCategories", Dock = DockStyle.Left, Width = 160, IntegralHeight = false };
+		private readonly CheckBox _Toutes = new CheckBox { Name = "vToutes", Dock = DockStyle.Top, Text = LoadPack.Translate("Toutes les données") };
+		private readonly CheckedListBox _Donnees = new CheckedListBox { Name = "vDonnees", Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
 		private FrontEndFilterComponent _Composant;
+		private bool _Affichage;
+
+		private class Donnee
+		{
+			public string Id, Libelle;
+			public override string ToString() { return Libelle; }
+		}
 
 		public FiltersControl()
 		{
-			_Operateur.Items.AddRange(FrontEndFilterComponent.Operateurs.Select(o => (object)o[0]).ToArray());
-			_Operateur.SelectedIndex = 0;
-			Controls.AddRange(new Control[] { _Champ, _Operateur, _Valeur });
-			_Champ.SelectedIndexChanged += (s, e) => Ecrire();
-			_Operateur.SelectedIndexChanged += (s, e) => Ecrire();
-			_Valeur.TextChanged += (s, e) => Ecrire();
+			Controls.Add(_Donnees);
+			Controls.Add(_Toutes);
+			Controls.Add(_Categories);
+			_Categories.SelectedIndexChanged += (s, e) => AfficherDonnees();
+			_Toutes.CheckedChanged += (s, e) => Appliquer();
+			_Donnees.ItemCheck += (s, e) => BeginInvoke((Action)Appliquer);
 		}
 
 		/// <summary>
-		/// Le composant dont le filtre est saisi
+		/// Les données en quarantaine ne se règlent pas
+		/// </summary>
+		public bool QuarantaineDisabled { get; set; }
+
+		/// <summary>
+		/// Le filtre réglé
 		/// </summary>
 		public FrontEndFilterComponent ExtractComponent
 		{
 			get { return _Composant; }
 			set
 			{
-				if (_Composant != null)
-					_Composant.QueryChanged -= Composant_QueryChanged;
 				_Composant = value;
-				if (_Composant != null)
-					_Composant.QueryChanged += Composant_QueryChanged;
+				if (value != null)
+					value.Changed += (s, e) => AfficherCategories();
+				AfficherCategories();
 			}
 		}
 
-		private void Composant_QueryChanged(object sender, EventArgs e)
+		private string Categorie { get { return _Categories.SelectedItem as string; } }
+
+		private void AfficherCategories()
 		{
-			_Champ.Items.Clear();
-			_Champ.Items.AddRange(SGBDM.ListeConnexions.BaseSchema.Colonnes(_Composant.Table).Select(c => (object)c.Nom).ToArray());
-			if (_Champ.Items.Count > 0)
-				_Champ.SelectedIndex = 0;
+			if (_Affichage || _Composant == null)
+				return;
+			string choisie = Categorie;
+			_Categories.Items.Clear();
+			_Categories.Items.AddRange(_Composant.Categories.ToArray<object>());
+			_Categories.SelectedItem = choisie;
+			AfficherDonnees();
 		}
 
-		private void Ecrire()
+		private void AfficherDonnees()
 		{
-			if (_Composant == null)
+			_Affichage = true;
+			_Donnees.Items.Clear();
+			_Toutes.Enabled = Categorie != null;
+			if (Categorie != null)
+			{
+				var def = FilterComponent.DataFilters[Categorie];
+				var inclus = _Composant.Inclus(Categorie);
+				_Toutes.Checked = inclus == null;
+				new ContexteFrontEnd(new ProgressTraitment()).Lire("SELECT " + def.Cle + ", " + def.Libelle + " FROM " + def.Table + " ORDER BY 2",
+					r => _Donnees.Items.Add(new Donnee { Id = Convert.ToString(r.GetValue(0)), Libelle = Convert.ToString(r.GetValue(1)) },
+											inclus != null && inclus.Contains(Convert.ToString(r.GetValue(0)))));
+			}
+			_Donnees.Enabled = Categorie != null && !_Toutes.Checked;
+			_Affichage = false;
+		}
+
+		private void Appliquer()
+		{
+			if (_Affichage || Categorie == null)
 				return;
-			_Composant.XMLFilter = _Champ.SelectedItem == null || _Valeur.Text == "" ? ""
-				: new XElement("Filtres", new XElement("Filtre", new XAttribute("Champ", _Champ.SelectedItem), new XAttribute("Operateur", _Operateur.SelectedItem),
-													   new XAttribute("Valeur", _Valeur.Text))).ToString();
+			_Affichage = true;
+			if (_Toutes.Checked)
+				_Composant.IncludeAll(Categorie);
+			else
+			{
+				_Composant.ExcludeAll(Categorie);
+				foreach (Donnee d in _Donnees.CheckedItems)
+					_Composant.Include(Categorie, d.Id);
+			}
+			_Donnees.Enabled = !_Toutes.Checked;
+			_Affichage = false;
 		}
 	}
 }

@@ -1,81 +1,173 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using Filters.Extractor.Filters;
+using Filters;
 using LienSGBDM;
+using RepGestionBase;
+using TemplateObjet;
 
 namespace ExtractionWindow
 {
 	/// <summary>
-	/// Filtre d'une extraction sur une table ou une vue (donnée par FilterQuery). XMLFilter en garde les conditions,
-	/// &lt;Filtres&gt;&lt;Filtre Champ="code" Operateur="Contient" Valeur="A1"/&gt;...&lt;/Filtres&gt;, et SQLFilter en est
-	/// la condition SQL (vide sans condition). Les lignes en quarantaine de la table sont exclues selon IncludeQuarantineDatas.
+	/// Filtre des données réglé par l'utilisateur (FiltersControl) et écrit en XML (XMLFilter) :
+	/// les catégories proposées sont celles de la requête (FilterQuery) hors ExcludeId.
+	/// Une requête SELECT est aussi la base de l'extraction (Extraire) : ses lignes restreintes par le filtre.
 	/// </summary>
-	public class FrontEndFilterComponent : Component
+	public class FrontEndFilterComponent : FilterComponent
 	{
-		/// <summary>Opérateurs des conditions et leur SQL ({0} : colonne, {1} : valeur)</summary>
-		public static readonly string[][] Operateurs =
-		{
-			new[] { "Egal", "{0} = {1}" },
-			new[] { "Different", "{0} <> {1}" },
-			new[] { "Contient", "{0}::text ILIKE '%' || {1} || '%'" },
-			new[] { "CommencePar", "{0}::text ILIKE {1} || '%'" },
-			new[] { "Superieur", "{0} > {1}" },
-			new[] { "Inferieur", "{0} < {1}" },
-		};
+		private List<string> _Categories = new List<string>();
+		private string _Requete = "";
 
-		private string _Table = "";
-
-		public FrontEndFilterComponent()
+		public FrontEndFilterComponent() : this(null)
 		{
 		}
 
-		public FrontEndFilterComponent(IContainer Container) : this()
+		public FrontEndFilterComponent(IContainer Container)
 		{
-			Container.Add(this);
+			if (Container != null)
+				Container.Add(this);
 		}
 
-		public QuarantineState IncludeQuarantineDatas { get; set; }
+		/// <summary>
+		/// Les filtres imposés à l'utilisateur connecté ne sont pas chargés dans ce filtre
+		/// </summary>
+		public bool DoNotLoadForcedFilters { get; set; } = true;
 
-		/// <summary>Filtre enregistré de l'utilisateur (nom et numéro), vides pour aucun</summary>
+		/// <summary>
+		/// Le filtre suit les changements de l'utilisateur au fur et à mesure
+		/// </summary>
+		public bool ActifDynamique { get; set; }
+
+		public Filters.Extractor.Filters.QuarantineState IncludeQuarantineDatas { get; set; }
+
+		/// <summary>
+		/// Nom et numéro du filtre enregistré que ce filtre reprend, "" pour aucun
+		/// </summary>
 		public string Name_OwnedFilter { get; set; } = "";
 		public string No_OwnedFilter { get; set; } = "";
 
-		public string XMLFilter { get; set; } = "";
+		/// <summary>
+		/// Catégories cachées à l'utilisateur
+		/// </summary>
+		public List<string> ExcludeId { get; } = new List<string>();
 
 		/// <summary>
-		/// La table filtrée, prise de la requête ("FROM table..." ou "SELECT ... FROM table ...")
+		/// Propose toutes les catégories intégrées
 		/// </summary>
-		public string Table { get { return _Table; } }
-
-		/// <summary>
-		/// La table ou la vue a changé
-		/// </summary>
-		public event EventHandler QueryChanged;
-
-		public void FilterQuery(string Requete)
+		public void AddBuiltinCategories()
 		{
-			Match m = Regex.Match(Requete ?? "", @"\bFROM\s+([A-Za-z0-9_\.]+)", RegexOptions.IgnoreCase);
-			_Table = m.Success ? m.Groups[1].Value : "";
-			if (QueryChanged != null)
-				QueryChanged(this, EventArgs.Empty);
+			_Categories = DataFilters.Keys.ToList();
+			OnChanged();
 		}
 
+		/// <summary>
+		/// Identifiants toujours compris dans l'extraction
+		/// </summary>
+		public List<long> IncludeId { get; } = new List<long>();
+
+		/// <summary>
+		/// Le filtre restreint les regroupements de la requête (HAVING) et non ses lignes (WHERE)
+		/// </summary>
+		public bool ActiveHaving { get; set; }
+
+		/// <summary>
+		/// Propose les catégories de la requête "FROM Cat1,Cat2...", ou celles des tables d'une requête "SELECT clé FROM ..."
+		/// </summary>
+		public void FilterQuery(string Requete)
+		{
+			if (Requete.TrimStart().StartsWith("SELECT ", StringComparison.OrdinalIgnoreCase))
+			{
+				_Requete = Requete;
+				_Categories = DataFilters.Where(d => Regex.IsMatch(Requete, @"\b(?:FROM|JOIN)\s+" + d.Value.Table + @"\b", RegexOptions.IgnoreCase)).Select(d => d.Key).ToList();
+				OnChanged();
+				return;
+			}
+			string liste = Requete.Trim();
+			if (liste.StartsWith("FROM ", System.StringComparison.OrdinalIgnoreCase))
+				liste = liste.Substring(5);
+			_Categories = liste.Split(',').Select(c => c.Trim()).Where(DataFilters.ContainsKey).ToList();
+			OnChanged();
+		}
+
+		/// <summary>
+		/// La condition SQL du filtre sur les tables de la requête SELECT (FilterQuery), "" sans restriction
+		/// </summary>
 		public string SQLFilter
 		{
 			get
 			{
-				string prefixe = _Table == "" ? "" : _Table + ".";
-				var conditions = (string.IsNullOrWhiteSpace(XMLFilter) ? Enumerable.Empty<XElement>() : XDocument.Parse(XMLFilter).Root.Elements("Filtre"))
-					.Select(f => string.Format(Operateurs.First(o => o[0] == (string)f.Attribute("Operateur"))[1],
-											   prefixe + Regex.Replace((string)f.Attribute("Champ"), "[^A-Za-z0-9_]", ""),
-											   "'" + ((string)f.Attribute("Valeur") ?? "").Replace("'", "''") + "'"))
-					.ToList();
-				if (IncludeQuarantineDatas == QuarantineState.Exclude && _Table != "" && SGBDM.ListeConnexions.BaseSchema.GetColonne(_Table, "quarantaine") != null)
-					conditions.Add("COALESCE(" + prefixe + "quarantaine, 0) = 0");
-				return string.Join(" AND ", conditions);
+				string c = Condition(_Requete);
+				return c.StartsWith(" AND ") ? c.Substring(5) : c;
+			}
+		}
+
+		/// <summary>
+		/// Annonce que le filtre a changé
+		/// </summary>
+		public void Invalidate()
+		{
+			OnChanged();
+		}
+
+		/// <summary>
+		/// Les identifiants que rend la requête SELECT restreinte par le filtre, plus IncludeId
+		/// </summary>
+		public List<long> Extraire(ContexteMetier ctx)
+		{
+			var res = new List<long>();
+			ctx.Lire(_Requete + (ActiveHaving ? " HAVING TRUE" : " WHERE TRUE") + Condition(_Requete), r => res.Add(Convert.ToInt64(r.GetValue(0))));
+			return res.Union(IncludeId).ToList();
+		}
+
+		/// <summary>
+		/// Le filtre en clair : le libellé des données gardées de chaque catégorie restreinte, "" sans restriction
+		/// </summary>
+		public static string Decrire(string Xml)
+		{
+			var res = new List<string>();
+			if (!string.IsNullOrEmpty(Xml))
+				foreach (XElement c in XElement.Parse(Xml).Elements("Categorie"))
+				{
+					DataFilter def = DataFilters[(string)c.Attribute("Nom")];
+					long[] ids = c.Elements("Id").Select(i => long.Parse(i.Value)).ToArray();
+					new ContexteFrontEnd(new ProgressTraitment()).Lire("SELECT " + def.Libelle + " FROM " + def.Table + " WHERE " + def.Cle + " = ANY(@p0) ORDER BY 1",
+																	   r => res.Add(Convert.ToString(r.GetValue(0))), ids);
+				}
+			return string.Join(", ", res);
+		}
+
+		/// <summary>
+		/// Les catégories que l'utilisateur peut restreindre
+		/// </summary>
+		public IEnumerable<string> Categories
+		{
+			get { return _Categories.Where(c => !ExcludeId.Contains(c, System.StringComparer.OrdinalIgnoreCase)).Distinct(); }
+		}
+
+		/// <summary>
+		/// Le filtre en XML : &lt;Filtre&gt;&lt;Categorie Nom="Magasin"&gt;&lt;Id&gt;1&lt;/Id&gt;...
+		/// </summary>
+		public string XMLFilter
+		{
+			get
+			{
+				var racine = new XElement("Filtre", Restreintes.Select(c => new XElement("Categorie", new XAttribute("Nom", c), Inclus(c).Select(i => new XElement("Id", i)))));
+				return racine.HasElements ? racine.ToString(SaveOptions.DisableFormatting) : "";
+			}
+			set
+			{
+				Vider();
+				if (!string.IsNullOrEmpty(value))
+					foreach (XElement c in XElement.Parse(value).Elements("Categorie"))
+					{
+						ExcludeAll((string)c.Attribute("Nom"));
+						foreach (XElement id in c.Elements("Id"))
+							Include((string)c.Attribute("Nom"), id.Value);
+					}
+				OnChanged();
 			}
 		}
 	}

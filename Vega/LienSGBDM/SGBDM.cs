@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DesignProgress;
 using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepClient;
@@ -46,13 +47,6 @@ namespace LienSGBDM
 			}
 		}
 
-		private static readonly ConnexionReplicateur _Replicateur = new ConnexionReplicateur();
-
-		/// <summary>
-		/// Le lien avec le réplicateur : licence du poste et droits de l'utilisateur
-		/// </summary>
-		public static ConnexionReplicateur Replicateur { get { return _Replicateur; } }
-
 		/// <summary>
 		/// Confie l'instruction au réplicateur, qui l'exécute sur la base, et rend sa réponse
 		/// </summary>
@@ -69,28 +63,6 @@ namespace LienSGBDM
 			if (Instruction is InstSQL)
 				ListeConnexions.InvalidateSchema();
 			return new RepMessage(CST_ANSWER.ANSW_OPERATION_OK, "");
-		}
-
-		/// <summary>
-		/// Fait le travail dans un contexte de la fenêtre, puis appelle Fin ; une erreur est remise à Erreur,
-		/// et montrée à l'utilisateur si Erreur ne la traite pas (ne rend pas true)
-		/// </summary>
-		/// <param name="Attendre">Le travail est fini au retour (toujours le cas dans cette version)</param>
-		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, Func<Traitment, Exception, bool> Erreur, bool Attendre)
-		{
-			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => Travail(new ContexteFrontEnd(Source));
-			trt.TraitmentComplete += (Traitment Source, Exception Error, ref bool ExceptionHandled) =>
-			{
-				if (Error == null)
-				{
-					if (Fin != null)
-						Fin(Source);
-				}
-				else if (Erreur != null)
-					ExceptionHandled = Erreur(Source, Error);
-			};
-			trt.BeginExecute(Proprietaire);
 		}
 
 		public static void Action<T>(Form Proprietaire, Action<T> Travail, Action<Traitment> Fin) where T : RepGestionBase.ContexteMetier
@@ -113,6 +85,66 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est remise à Erreur, et montrée à l'utilisateur si Erreur ne la traite pas (ne rend pas true)
+		/// </summary>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, Func<Traitment, Exception, bool> Erreur = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					if (Erreur == null || !Erreur(t, erreur))
+						MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste, 0 pour aucun</summary>
+				public long NoMagasin { get; set; }
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -8,11 +8,26 @@ namespace Listes
 	/// </summary>
 	public class BListViewItem : ListViewItem
 	{
+		/// <summary>
+		/// Une valeur de la ligne
+		/// </summary>
+		public class Donnee
+		{
+			public object donnee;
+
+			/// <summary>
+			/// Style de la cellule : 0 normal, n ≥ 2 le style StyleCase[n - 2] de la liste
+			/// </summary>
+			public int Apparence;
+			/// <summary>L'objet que montre la cellule</summary>
+			public object Tag;
+		}
+
 		public BListViewItem(int NbColonnes)
 		{
-			data = new BListViewModule[NbColonnes + 2];
+			data = new Donnee[NbColonnes + 2];
 			for (int i = 0; i < data.Length; i++)
-				data[i] = new BListViewModule(null);
+				data[i] = new Donnee();
 		}
 
 		/// <summary>
@@ -20,11 +35,17 @@ namespace Listes
 		/// </summary>
 		public BListViewItem(params BListViewModule[] Modules)
 		{
-			data = Modules;
+			data = new Donnee[Modules.Length];
+			Modules.CopyTo(data, 0);
 			if (Modules.Length > 0)
 				Text = System.Convert.ToString(Modules[0].donnee);
 		}
 
-		public readonly BListViewModule[] data;
+		public readonly Donnee[] data;
+
+		/// <summary>
+		/// Les valeurs lues en plus des colonnes (Browse.SqlAddColSelect)
+		/// </summary>
+		public object[] CustomData = new object[0];
 	}
 }

@@ -1,57 +1,39 @@
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Listes
 {
 	/// <summary>
-	/// Les lignes d'une liste
+	/// Les lignes d'une BListView, tenues en même temps que celles de la liste affichée
 	/// </summary>
-	public class BListViewItemCollection : IEnumerable<BListViewItem>
+	public class BListViewItemCollection : ArrayList
 	{
-		private readonly ListView.ListViewItemCollection _Lignes;
+		private readonly ListView _Liste;
 
-		public BListViewItemCollection(ListView.ListViewItemCollection Lignes)
+		public BListViewItemCollection(ListView Liste)
 		{
-			_Lignes = Lignes;
+			_Liste = Liste;
 		}
 
-		public int Count { get { return _Lignes.Count; } }
+		public new BListViewItem this[int Index] { get { return (BListViewItem)base[Index]; } }
 
-		/// <summary>
-		/// La ligne de rang Index (null si elle n'a pas été remplie valeur par valeur)
-		/// </summary>
-		public BListViewItem this[int Index] { get { return _Lignes[Index] as BListViewItem; } }
-
-		public void Add(ListViewItem Ligne)
+		public override int Add(object value)
 		{
-			_Lignes.Add(Ligne);
+			_Liste.Items.Add((ListViewItem)value);
+			return base.Add(value);
 		}
 
-		public void AddRange(ListViewItem[] Lignes)
+		public override void AddRange(ICollection c)
 		{
-			_Lignes.AddRange(Lignes);
+			_Liste.Items.AddRange(c.Cast<ListViewItem>().ToArray());
+			base.AddRange(c);
 		}
 
-		public void RemoveAt(int Index)
+		public override void Clear()
 		{
-			_Lignes.RemoveAt(Index);
-		}
-
-		public void Clear()
-		{
-			_Lignes.Clear();
-		}
-
-		public IEnumerator<BListViewItem> GetEnumerator()
-		{
-			return _Lignes.OfType<BListViewItem>().GetEnumerator();
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return GetEnumerator();
+			_Liste.Items.Clear();
+			base.Clear();
 		}
 	}
 }

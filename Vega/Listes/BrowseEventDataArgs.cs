@@ -3,15 +3,20 @@ using System;
 namespace Listes
 {
 	/// <summary>
-	/// La ligne choisie dans une liste : sa référence
+	/// Une liste va créer, modifier, supprimer ou sélectionner un enregistrement
+	/// </summary>
+	public delegate void EventData(object sender, BrowseEventDataArgs e);
+
+	/// <summary>
+	/// BrowseContext est remis à la fenêtre de saisie ouverte par la liste
 	/// </summary>
 	public class BrowseEventDataArgs : EventArgs
 	{
-		public BrowseEventDataArgs(object Reference)
-		{
-			this.Reference = Reference;
-		}
+		public object BrowseContext { get; set; }
 
-		public object Reference { get; private set; }
+		/// <summary>
+		/// L'abonné annule l'action de la liste, après l'avoir faite lui-même
+		/// </summary>
+		public bool Cancel { get; set; }
 	}
 }

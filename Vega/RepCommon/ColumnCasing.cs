@@ -9,13 +9,25 @@ namespace RepCommon
 		None = 0,
 		Aucune = 0,
 		Normal = 0,
+		Chaine = 0,
+		NormalCasing = 0,
+		/// <summary>Le texte coupé à la largeur de la colonne</summary>
+		Cut = 0,
+		/// <summary>Valeur d'énumération, écrite par la procédure de la colonne</summary>
+		ValeurEnumeree = 0,
+		/// <summary>Valeur saisie dans la liste, affichée telle quelle</summary>
+		Saisie = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		WordFirstWord = 1,
+		EnumFirstUpper = 1,
 		FirstLetter = 1,
 		Premiere = 1,
 		Casse = 1,
 		Capitalisation = 1,
 		SentenceCase = 1,
+		UpCaseFirstLetter = 1,
+		PremiereLettreEnMajuscule = 1,
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
@@ -28,11 +40,16 @@ namespace RepCommon
 		UpperCase = 5,
 		Majuscule = 5,
 		Capitale = 5,
+		CASE_UPPER = 5,
+		CaseSensitiveUpper = 5,
 		/// <summary>Chaque mot commence par une majuscule</summary>
 		Capitalize = 6,
 		TitleCase = 6,
+		CASE_CAPITALIZE = 6,
 		/// <summary>Nombre à deux décimales</summary>
 		DollardAvecNumerique = 7,
+		CasePrix = 7,
+		MontantNumerique = 7,
 		/// <summary>Type d'étiquette (RepCommon.TypeEtiquette) affiché par sa description</summary>
 		TYPEETIQUETTE_DESCRIPTION = 8,
 	}

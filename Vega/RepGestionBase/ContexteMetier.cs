@@ -47,13 +47,6 @@ namespace RepGestionBase
 				throw new RepClient.RepException(reponse);
 		}
 
-		/// <summary>
-		/// Exécute la requête de lecture (pour vérifier qu'elle passe), sans lire ses lignes
-		/// </summary>
-		public void SQLReader(string Sql)
-		{
-			Lire(Sql, r => { });
-		}
 
 		/// <summary>
 		/// Lit les lignes de la requête ; ses valeurs sont les paramètres @p0, @p1...
@@ -87,6 +80,14 @@ namespace RepGestionBase
 			var lecteur = new SQLDirectReader(Pool, new SQLQuery(0, TypeQuery.Scalar, Sql, Valeurs));
 			lecteur.Execute(Traitment);
 			return lecteur.Result is DBNull ? null : lecteur.Result;
+		}
+
+		/// <summary>
+		/// Retourne la première valeur d'une requête écrite en entier, ou null
+		/// </summary>
+		public object SQLReader(string Sql)
+		{
+			return Scalaire(Sql);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using AvForm;
 using DesignProgress;
@@ -18,8 +18,23 @@ namespace TemplateRecord
 	/// dans le métier, CheckData le vérifie (rien n'est écrit en cas d'erreur), PrepareSaving peut annuler,
 	/// puis WritingData l'écrit. La suppression passe par DeletingData.
 	/// </summary>
-	public abstract class RecordMetier : UserControl
+	public abstract class RecordMetier : RecordObjectControl
 	{
+		public delegate void DataWritedEventHandler(RecordMetier Source, DataWritedEventArgs Args);
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
+		/// </summary>
+		public class DataWritedEventArgs : System.EventArgs
+		{
+			public bool CloseWindow { get; set; } = true;
+		}
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit (sa référence est dans _Reference)
+		/// </summary>
+		public event DataWritedEventHandler DataWrited;
+
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
 		/// </summary>
@@ -60,7 +75,18 @@ namespace TemplateRecord
 			}
 		}
 
-		protected abstract string GetSQLTableName();
+		/// <summary>
+		/// Contexte remis par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext)
+		/// </summary>
+		public object BrowseContext { get; set; }
+
+		/// <summary>
+		/// La table de la saisie, "" si la saisie n'en a pas
+		/// </summary>
+		protected virtual string GetSQLTableName()
+		{
+			return "";
+		}
 
 		protected virtual string GetTitleOnCreate()
 		{
@@ -82,6 +108,21 @@ namespace TemplateRecord
 			return null;
 		}
 
+		/// <summary>
+		/// Charge une copie de l'enregistrement _Reference, à créer
+		/// </summary>
+		protected virtual CMetier CloneMetier(SQLDirectReader LoadingTraitment)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Reçoit le contexte de la liste qui ouvre la saisie (ListeAvecBouton.BrowseContext), avant son ouverture
+		/// </summary>
+		public virtual void SetBrowseContext(object Data)
+		{
+		}
+
 		protected virtual void OnOpeningCreation()
 		{
 			_CMetier = CreationMetier();
@@ -93,6 +134,21 @@ namespace TemplateRecord
 			trt.TraitmentProc += (Source, Stats) => _CMetier = ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
 			DataLoaded(_CMetier);
+			OnUpdateOpened();
+		}
+
+		/// <summary>
+		/// L'enregistrement modifié est chargé et affiché
+		/// </summary>
+		protected virtual void OnUpdateOpened()
+		{
+		}
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit, dans le traitement d'écriture
+		/// </summary>
+		protected virtual void OnDataWrited(Traitment WritingTraitment)
+		{
 		}
 
 		/// <summary>
@@ -170,6 +226,20 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// Ouvre la saisie d'un nouvel enregistrement copié de celui de la référence
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		public bool OuvrirClonage(IWin32Window Proprietaire, object Reference)
+		{
+			_Reference = Reference;
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => _CMetier = CloneMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
+			trt.Execute(FindForm());
+			DataLoaded(_CMetier);
+			return Afficher(Proprietaire, GetTitleOnCreate());
+		}
+
+		/// <summary>
 		/// Supprime l'enregistrement de la référence
 		/// </summary>
 		public void Supprimer(Form Proprietaire, object Reference)
@@ -179,70 +249,35 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
-		private RecordWindow _Fenetre;
-		private IWin32Window _Proprietaire;
-
-		/// <summary>
-		/// Prépare la fenêtre qui portera la saisie ouverte par LoadData
-		/// </summary>
-		public RecordWindow CreateRecordWindow(Form Proprietaire)
-		{
-			_Proprietaire = Proprietaire;
-			_Fenetre = new RecordWindow();
-			return _Fenetre;
-		}
-
-		/// <summary>
-		/// Ouvre la saisie dans la fenêtre préparée : création si la référence est vide, sinon modification ;
-		/// à sa fermeture la fenêtre lève ApresParentReactive
-		/// </summary>
-		/// <param name="LectureSeule">La saisie ne peut pas être validée</param>
-		/// <param name="Titre">Titre de la fenêtre, vide pour celui de la saisie</param>
-		public void LoadData(string Reference, bool LectureSeule, string Titre)
-		{
-			RecordWindow fenetre = _Fenetre ?? CreateRecordWindow(null);
-			fenetre.LectureSeule = LectureSeule;
-			fenetre.Titre = Titre;
-			if (string.IsNullOrEmpty(Reference))
-				OuvrirCreation(_Proprietaire);
-			else
-				OuvrirModification(_Proprietaire, Reference);
-			fenetre.Reactiver();
-		}
-
 		private bool Afficher(IWin32Window Proprietaire, string Titre)
 		{
 			_ValidatedRecord = false;
-			using (RecordWindow fenetre = _Fenetre ?? new RecordWindow())
+			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				_Fenetre = null;
-				if (!string.IsNullOrEmpty(fenetre.Titre))
-					Titre = fenetre.Titre;
-				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
 				fenetre.Text = Titre;
-				fenetre.NomDeSauveGarde = GetType().FullName;
-				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
-				fenetre.ClientSize = new Size(Width, Height + 37);
-				Location = new Point(0, 0);
-				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-				ok.Location = new Point(Width - 164, Height + 7);
-				annuler.Location = new Point(Width - 83, Height + 7);
-				fenetre.Controls.Add(this);
-				ok.Visible = !fenetre.LectureSeule;
-				fenetre.Controls.Add(ok);
-				fenetre.Controls.Add(annuler);
-				fenetre.CancelButton = annuler;
-				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
-				ok.Click += (s, e) =>
-				{
-					if (Valider())
-						fenetre.DialogResult = DialogResult.OK;
-				};
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
 			return _ValidatedRecord;
+		}
+
+		public override RecordWindow CreateRecordWindow(Form Owner)
+		{
+			return new RecordWindow(this) { Owner = Owner };
+		}
+
+		public override void LoadData(object Reference, bool LectureSeule, string Titre)
+		{
+			var fenetre = (RecordWindow)FindForm();
+			_ValidatedRecord = false;
+			_Reference = string.IsNullOrEmpty(Convert.ToString(Reference)) ? null : Reference;
+			if (_Reference == null)
+				OnOpeningCreation();
+			else
+				OnOpeningUpdate();
+			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
+			fenetre.ButtonOK.Enabled = !LectureSeule;
+			fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -252,7 +287,7 @@ namespace TemplateRecord
 			base.Dispose(disposing);
 		}
 
-		private bool Valider()
+		internal bool Valider()
 		{
 			FindForm().ValidateChildren();
 			PrepareData();
@@ -265,9 +300,20 @@ namespace TemplateRecord
 				return false;
 
 			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => WritingData(Source, donnees);
+			trt.TraitmentProc += (Source, Stats) =>
+			{
+				WritingData(Source, donnees);
+				if (_CMetier != null && !_CMetier.IsCreation())
+					_Reference = _CMetier.Reference;
+				OnDataWrited(Source);
+			};
 			trt.Execute(FindForm());
-			return _ValidatedRecord;
+			if (!_ValidatedRecord)
+				return false;
+			var args = new DataWritedEventArgs();
+			if (DataWrited != null)
+				DataWrited(this, args);
+			return args.CloseWindow;
 		}
 	}
 }

@@ -4,13 +4,18 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Zone numérique ; DataChanged est levé à chaque changement de valeur
+	/// Zone numérique ; ValueInt et ValueDouble lisent et écrivent sa valeur en entier et en double,
+	/// DataChanged est levé à chaque changement de valeur
 	/// </summary>
 	public class VNumericUpDown : NumericUpDown
 	{
 		public event EventHandler DataChanged;
 
-		public int ValueInt { get { return (int)Value; } }
+		public int ValueInt
+		{
+			get { return (int)Value; }
+			set { Value = value; }
+		}
 
 		public double ValueDouble
 		{

@@ -129,8 +129,74 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail2                 varchar(100)
 );
 
--- Étiquettes : formats (ParamEtiquettes, ParamEtiquettesModif, EtiquetteDesigner) et planches
--- (EtiquettesZone, EtiquettesTicket, EtiquettesMagasin, EtiquettesCodeGuid)
+-- Paramètres des articles : grilles de tailles (ParamGT, ParamGTModif), colis (ParamGestionColis, ParamGestionColisModif),
+-- grilles de quantités (ParamGestionQtes, ParamGestionQtesModif), niveaux 1 à 4 (ParamNiveauN, ParamNiveauNModif),
+-- grilles de saisie des niveaux (GrilleNiveauN, SaisieGrilleNiveau), catégories 1 à 4 (ParamCategorieN, ParamCategorieNModif),
+-- saisons (ParamSaisons), mots clés (ParamThemes, ParamThemesGroupeModif, ParamThemesModif), collections (ParamCollections)
+CREATE TABLE IF NOT EXISTS grille_taille (
+    no_grille_taille     bigserial PRIMARY KEY,
+    libelle              varchar(60) NOT NULL,
+    groupeclassification varchar(60),
+    use                  smallint NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS libtaille (
+    no_libtaille     bigserial PRIMARY KEY,
+    no_grille_taille bigint NOT NULL REFERENCES grille_taille (no_grille_taille) ON DELETE CASCADE,
+    libelle          varchar(20) NOT NULL,
+    ordre            integer NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS colisgrille (
+    no_colisgrille   bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille),
+    no_marque        bigint REFERENCES marque (no_marque),
+    colors           varchar(255)
+);
+
+CREATE TABLE IF NOT EXISTS colistaille (
+    no_colistaille bigserial PRIMARY KEY,
+    no_colisgrille bigint NOT NULL REFERENCES colisgrille (no_colisgrille) ON DELETE CASCADE,
+    ordre          integer NOT NULL,
+    piece          integer NOT NULL DEFAULT 0,
+    taille         varchar(20),
+    libelle        varchar(20)
+);
+
+CREATE TABLE IF NOT EXISTS grille_qte (
+    no_grille_qte bigserial PRIMARY KEY,
+    libelle       varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS liste_grille_qte (
+    no_liste_grille_qte bigserial PRIMARY KEY,
+    no_grille_qte       bigint NOT NULL REFERENCES grille_qte (no_grille_qte) ON DELETE CASCADE,
+    ordre               integer NOT NULL,
+    qt_liv              integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS niveau1 (no_niveau1 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau2 (no_niveau2 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau3 (no_niveau3 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS niveau4 (no_niveau4 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+
+CREATE TABLE IF NOT EXISTS grilleniveau1 (no_grilleniveau1 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau2 (no_grilleniveau2 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau3 (no_grilleniveau3 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+CREATE TABLE IF NOT EXISTS grilleniveau4 (no_grilleniveau4 bigserial PRIMARY KEY, libelle varchar(60) NOT NULL);
+
+CREATE TABLE IF NOT EXISTS groupe_taxe (
+    no_groupe_taxe bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS saison (
+    no_saison bigserial PRIMARY KEY,
+    libelle   varchar(60) NOT NULL
+);
+
+-- Formats d'étiquettes (ParamEtiquettes, ParamEtiquettesModif, EtiquetteDesigner, planches d'étiquettes)
 CREATE TABLE IF NOT EXISTS etiquette (
     no_etiquette          bigserial PRIMARY KEY,
     libelle               varchar(60) NOT NULL,
@@ -144,6 +210,299 @@ CREATE TABLE IF NOT EXISTS etiquette (
     quarantaine           smallint NOT NULL DEFAULT 0
 );
 
+CREATE TABLE IF NOT EXISTS categorie1 (
+    no_categorie1    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie2 (
+    no_categorie2    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie3 (
+    no_categorie3    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS categorie4 (
+    no_categorie4    bigserial PRIMARY KEY,
+    libelle          varchar(60) NOT NULL,
+    no_groupe_taxe   bigint REFERENCES groupe_taxe (no_groupe_taxe),
+    no_saison        bigint REFERENCES saison (no_saison),
+    no_etiquette     bigint REFERENCES etiquette (no_etiquette),
+    no_grille_taille bigint REFERENCES grille_taille (no_grille_taille)
+);
+
+CREATE TABLE IF NOT EXISTS groupetheme (
+    no_groupetheme bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS theme (
+    no_theme       bigserial PRIMARY KEY,
+    no_groupetheme bigint NOT NULL REFERENCES groupetheme (no_groupetheme) ON DELETE CASCADE,
+    libelle        varchar(60) NOT NULL,
+    quarantaine    integer NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS collection (
+    no_collection      bigserial PRIMARY KEY,
+    libelle            varchar(60) NOT NULL,
+    date_debut         date NOT NULL,
+    no_saison          bigint REFERENCES saison (no_saison),
+    analyse_date_debut date,
+    analyse_date_fin   date
+);
+
+-- Clients (membre) : les colonnes que lisent les campagnes de publipostage ; tel1 est le téléphone portable
+
+-- Sociétés et magasins, tels que les joignent les listes de profils (ParamProfils, ParamGroupeProfilsModif)
+-- et le choix du magasin d'un profil (AvRechFile TiersMagasin) ; la monnaie du magasin est celle des bons de ses clients
+CREATE TABLE IF NOT EXISTS societe (
+    no_societe bigserial PRIMARY KEY,
+    nom        varchar(60) NOT NULL
+);
+
+-- Monnaies, magasins, familles de clients et clients que lisent les bons (CreationBons, ModifBons, MetierBon)
+CREATE TABLE IF NOT EXISTS monnaies (
+    no_monnaies bigserial PRIMARY KEY,
+    nom         varchar(30) NOT NULL,
+    symbole     varchar(5),
+    code_int    varchar(3)
+);
+
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin  bigserial PRIMARY KEY,
+    code_magasin smallint,
+    nom         varchar(60) NOT NULL,
+    no_societe  bigint REFERENCES societe (no_societe),
+    no_monnaies bigint REFERENCES monnaies (no_monnaies)
+);
+
+CREATE TABLE IF NOT EXISTS familleclient (
+    no_familleclient bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL,
+    no_magasin       bigint REFERENCES magasin (no_magasin)
+);
+
+-- tel1 est le téléphone portable, que lisent aussi les campagnes de publipostage (Mailing)
+CREATE TABLE IF NOT EXISTS membre (
+    no_membre        bigserial PRIMARY KEY,
+    nom              text NOT NULL DEFAULT '',
+    prenom           text NOT NULL DEFAULT '',
+    tel1             text NOT NULL DEFAULT '',
+    no_familleclient bigint REFERENCES familleclient (no_familleclient)
+);
+
+-- Bons d'achat et de réduction (ListeBons, CreationBons, ModifBons, MetierBon)
+CREATE TABLE IF NOT EXISTS bon (
+    no_bon       bigserial PRIMARY KEY,
+    dateemis     timestamp NOT NULL DEFAULT now(),
+    typebon      smallint NOT NULL DEFAULT 0,
+    libelle      varchar(50) NOT NULL,
+    montant      numeric(10, 2) NOT NULL DEFAULT 0,
+    p100         numeric(5, 2),
+    pluscher     boolean NOT NULL DEFAULT false,
+    seuil        numeric(10, 2) NOT NULL DEFAULT 0,
+    no_monnaies  bigint NOT NULL REFERENCES monnaies (no_monnaies),
+    no_membre    bigint REFERENCES membre (no_membre),
+    datevalidite date
+);
+
+-- Groupes de promotions et leurs composants (ListePromoGroup, SaisiePormo, PromoGroup, PromoUnite)
+CREATE TABLE IF NOT EXISTS promogroup (
+    no_promogroup bigserial PRIMARY KEY,
+    libelle       varchar(50) NOT NULL,
+    vterfs        boolean NOT NULL DEFAULT false,
+    solde         boolean NOT NULL DEFAULT false,
+    isnonlimite   boolean NOT NULL DEFAULT false,
+    pourcentage   numeric(5, 2) NOT NULL DEFAULT 0,
+    isfixe        boolean NOT NULL DEFAULT false,
+    pvfixe        numeric(10, 2) NOT NULL DEFAULT 0,
+    isdernier     boolean NOT NULL DEFAULT false,
+    isroundeuro   boolean NOT NULL DEFAULT false,
+    remisemontant boolean NOT NULL DEFAULT false,
+    montantbase   numeric(10, 2) NOT NULL DEFAULT 0,
+    montantremise numeric(10, 2) NOT NULL DEFAULT 0,
+    tousles       boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE IF NOT EXISTS promounite (
+    no_promounite bigserial PRIMARY KEY,
+    no_promogroup bigint NOT NULL REFERENCES promogroup (no_promogroup) ON DELETE CASCADE,
+    qte           integer NOT NULL DEFAULT 1,
+    filtrexml     text
+);
+
+-- Modèles, leurs déclinaisons (critmod) et leur stock par magasin, filtrés par les promotions et les plans de soldes
+CREATE TABLE IF NOT EXISTS modele (
+    no_modele bigserial PRIMARY KEY,
+    code      varchar(20) NOT NULL,
+    nom       varchar(60) NOT NULL,
+    pv        numeric(10, 2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS critmod (
+    no_critmod bigserial PRIMARY KEY,
+    no_modele  bigint NOT NULL REFERENCES modele (no_modele) ON DELETE CASCADE,
+    taille     varchar(10),
+    couleur    varchar(30)
+);
+
+CREATE TABLE IF NOT EXISTS stock (
+    no_critmod bigint NOT NULL REFERENCES critmod (no_critmod) ON DELETE CASCADE,
+    no_magasin bigint NOT NULL REFERENCES magasin (no_magasin) ON DELETE CASCADE,
+    qte        integer NOT NULL DEFAULT 0,
+    PRIMARY KEY (no_critmod, no_magasin)
+);
+
+-- Plans de soldes ou de promotions et leurs prix soldés par déclinaison (ListeSoldes, PlanSolde, MetierSolde)
+CREATE TABLE IF NOT EXISTS soldeentete (
+    no_soldeentete bigserial PRIMARY KEY,
+    libelle        varchar(60) NOT NULL,
+    datedebut      date,
+    datefin        date,
+    arrondi        numeric(6, 2) NOT NULL DEFAULT 0.01,
+    sensarrondi    smallint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS soldeprix (
+    no_soldeentete bigint NOT NULL REFERENCES soldeentete (no_soldeentete) ON DELETE CASCADE,
+    no_critmod     bigint NOT NULL REFERENCES critmod (no_critmod) ON DELETE CASCADE,
+    prix           numeric(10, 2) NOT NULL,
+    PRIMARY KEY (no_soldeentete, no_critmod)
+);
+
+-- Campagnes de publipostage (Mailing : ListePublipostage, BrowseStat, BMailingFilter, SaisieSMS, MetierMailing) :
+-- support 0 courrier, 1 e-mail, 2 SMS ; sms_message est le texte du SMS, ses balises #Nom#, #Prenom# remplacées pour chaque client
+CREATE TABLE IF NOT EXISTS mailing (
+    no_mailing bigserial PRIMARY KEY,
+    libelle text NOT NULL DEFAULT '',
+    date_exp timestamp,
+    support smallint NOT NULL DEFAULT 0,
+    sms_message text NOT NULL DEFAULT ''
+);
+-- Statistiques de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_info (
+    no_mailing_info bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    nom text NOT NULL,
+    num numeric NOT NULL DEFAULT 0
+);
+-- Filtres avec lesquels les clients de chaque campagne ont été choisis
+CREATE TABLE IF NOT EXISTS mailing_filtre (
+    no_mailing_filtre bigserial PRIMARY KEY,
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    filtre text NOT NULL
+);
+-- Clients de chaque campagne
+CREATE TABLE IF NOT EXISTS mailing_membre (
+    no_mailing bigint NOT NULL REFERENCES mailing ON DELETE CASCADE,
+    no_membre bigint NOT NULL REFERENCES membre ON DELETE CASCADE,
+    PRIMARY KEY (no_mailing, no_membre)
+);
+
+-- Photos des collections (SqlPhotosCollection.Diaporama), rangées par numéro de séquence
+CREATE SEQUENCE IF NOT EXISTS sequencephoto_seq;
+
+CREATE TABLE IF NOT EXISTS photo (
+    no_photo         bigserial PRIMARY KEY,
+    no_sequencephoto bigint NOT NULL,
+    image            bytea NOT NULL
+);
+
+-- Profils de connexion (ParamProfils, ParamProfilsModif, MetierProfil) ; 16384 est le profil administrateur intégré
+CREATE TABLE IF NOT EXISTS profil (
+    no_profil        bigserial PRIMARY KEY,
+    utilisateur      varchar(60) NOT NULL,
+    type_prog        integer NOT NULL DEFAULT 0,
+    flag             integer NOT NULL DEFAULT 0,
+    work             integer NOT NULL DEFAULT 1,
+    no_magasin       bigint REFERENCES magasin (no_magasin) ON DELETE SET NULL,
+    no_sequencephoto bigint,
+    icon             bytea,
+    tel              varchar(20),
+    poste            varchar(20),
+    email            varchar(100),
+    xmlfilter        text,
+    outside          boolean NOT NULL DEFAULT false,
+    start_prog       varchar(255),
+    work_hd          time,
+    work_hf          time,
+    work_days        integer,
+    work_months      integer,
+    rights           text,
+    password         varchar(64),
+    parametres       text
+);
+
+INSERT INTO profil (no_profil, utilisateur, type_prog, rights) VALUES (16384, 'Administrateur', 0, '*') ON CONFLICT DO NOTHING;
+
+-- Groupes de profils (ParamGroupeProfils, ParamGroupeProfilsModif, MetierGroupeProfils) : un groupe de droits,
+-- ou une liste de diffusion système (droits '*', nommée par une valeur de piu_Systeme.IMail.TypeInfoSyst) ;
+-- leurs membres (VTabPageGroupes, VTabPageListesDiffusion, PMGroupProfil)
+CREATE TABLE IF NOT EXISTS groupe_profils (
+    no_groupe_profils bigserial PRIMARY KEY,
+    groupname         varchar(60) NOT NULL,
+    rights            text NOT NULL DEFAULT ''
+);
+
+CREATE TABLE IF NOT EXISTS groupe_profils_composition (
+    no_groupe_profils bigint NOT NULL REFERENCES groupe_profils (no_groupe_profils) ON DELETE CASCADE,
+    no_profil         bigint NOT NULL REFERENCES profil (no_profil) ON DELETE CASCADE,
+    recoit            boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (no_groupe_profils, no_profil)
+);
+
+INSERT INTO groupe_profils (groupname, rights)
+SELECT l.nom, '*' FROM (VALUES ('Replication'), ('TachesPlanifiees'), ('Administration')) AS l (nom)
+WHERE NOT EXISTS (SELECT 1 FROM groupe_profils g WHERE g.groupname = l.nom AND g.rights = '*');
+
+INSERT INTO groupe_profils_composition (no_groupe_profils, no_profil)
+SELECT no_groupe_profils, 16384 FROM groupe_profils WHERE rights = '*' ON CONFLICT DO NOTHING;
+
+-- Messagerie interne des profils (piu_Systeme.IMail.MetierMsg : message de bienvenue d'un nouveau profil)
+CREATE TABLE IF NOT EXISTS message (
+    no_message  bigserial PRIMARY KEY,
+    no_profil   bigint NOT NULL REFERENCES profil (no_profil) ON DELETE CASCADE,
+    expediteur  varchar(60) NOT NULL,
+    sujet       varchar(255) NOT NULL,
+    corps       text NOT NULL,
+    date_envoi  timestamp NOT NULL DEFAULT now()
+);
+
+-- Listes de diffusion des clients (ParamCliDiffusion, ParamCliDiffusionModif, MetierCliDiffusion)
+CREATE TABLE IF NOT EXISTS clidiffusion (
+    no_clidiffusion bigserial PRIMARY KEY,
+    libelle         varchar(60) NOT NULL,
+    canal           integer NOT NULL DEFAULT 0
+);
+
+-- Étiquettes : colonnes des formats ajoutées à une base déjà créée, et données des planches
+-- (EtiquettesZone, EtiquettesTicket, EtiquettesMagasin, EtiquettesCodeGuid)
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS typeetiquette integer NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS reduction numeric(12,4) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS debut_edition numeric(12,4) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS decalage numeric(4,0) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS xml_def text;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS defaultprinter varchar(128);
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS defaultpaper varchar(64);
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS quarantaine smallint NOT NULL DEFAULT 0;
+ALTER TABLE magasin ADD COLUMN IF NOT EXISTS code_magasin smallint;
+
 -- Paramètres (UserParams.GetString, ParamsCodeZoneCodeBarre) et leur lecture en SQL (getparam('autoport'))
 CREATE TABLE IF NOT EXISTS parametre (
     cle                   varchar(64) PRIMARY KEY,
@@ -151,25 +510,13 @@ CREATE TABLE IF NOT EXISTS parametre (
 );
 CREATE OR REPLACE FUNCTION getparam(text) RETURNS text LANGUAGE sql STABLE AS $$ SELECT valeur FROM parametre WHERE cle = $1 $$;
 
--- Données des étiquettes : articles, clients, magasins et serveurs de réplication (vues _view_ticketqrcode et
--- _view_magasinqrcode, créées par leurs fenêtres), références (vue _view_code_guid)
+-- Données des étiquettes : articles, serveurs de réplication et leurs magasins (vues _view_ticketqrcode et
+-- _view_magasinqrcode, créées par leurs fenêtres), références (vue _view_code_guid) ; les clients sont dans membre
 CREATE TABLE IF NOT EXISTS article (
     no_article            bigserial PRIMARY KEY,
     code                  varchar(20) NOT NULL,
     designation           varchar(80),
     prix                  numeric(12,2) NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS membre (
-    no_membre             bigserial PRIMARY KEY,
-    nom                   varchar(60),
-    prenom                varchar(60)
-);
-
-CREATE TABLE IF NOT EXISTS magasin (
-    no_magasin            bigserial PRIMARY KEY,
-    code_magasin          smallint,
-    nom                   varchar(60)
 );
 
 CREATE TABLE IF NOT EXISTS rep_replicateur (

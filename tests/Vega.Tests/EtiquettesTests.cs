@@ -159,8 +159,8 @@ namespace Vega.Tests
 			Ihm.Selectionner(_Browse, 0, "ZZTEST CHEMISE");
 			Saisir("Modifier", f =>
 			{
-				Ihm.Controle<Button>(f, "buttonEtq1").PerformClick();
-				EtiquetteDesigner d = Application.OpenForms.OfType<EtiquetteDesigner>().Single();
+				Ihm.Repondre<EtiquetteDesigner>(() => Ihm.Controle<Button>(f, "buttonEtq1").PerformClick(), d =>
+				{
 				Application.DoEvents();
 				var plan = Ihm.Controle<DesignProgress.ObjectDesigner>(d, "objectDesigner1");
 				Assert.Equal(new[] { "{article.designation}", "{article.prix}" }, plan.Objects.Cast<EtiquetteField>().Select(c => c.FieldUID));
@@ -173,6 +173,7 @@ namespace Vega.Tests
 
 				Ihm.RepondreMessage(() => Ihm.Controle<Button>(d, "vButtonTest").PerformClick(), texte => Assert.Contains("9 page(s)", texte));
 				Ihm.Controle<Button>(d, "vValider").PerformClick();
+				});
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
 			Assert.Equal(9, PagesEcrites());

@@ -129,17 +129,11 @@ namespace EditionsSpec.Etiquettes
 						jointures.Add(j);
 			}
 
-			string sql = "SELECT " + cle + string.Concat(lues.Select((e, i) => ", " + e.SqlFields.First().Expression + " AS d" + i)) +
-						 " FROM " + Racine + string.Concat(jointures.Select(j => " LEFT JOIN " + j.Key + " ON (" + j.Value + ")"));
-			var conditions = new List<string>();
+			string from = " FROM " + Racine + string.Concat(jointures.Select(j => " LEFT JOIN " + j.Key + " ON (" + j.Value + ")"));
+			string sql = "SELECT " + cle + string.Concat(lues.Select((e, i) => ", " + e.SqlFields.First().Expression + " AS d" + i)) + from + " WHERE TRUE";
 			if (Nos != null)
-				conditions.Add(cle + " IN (" + string.Join(", ", Nos.Select(n => long.Parse(n, CultureInfo.InvariantCulture))) + ")");
-			string filtre = new FrontEndFilterComponent { XMLFilter = XMLFilter }.SQLFilter;
-			if (filtre != "")
-				conditions.Add("(" + filtre + ")");
-			if (conditions.Count > 0)
-				sql += " WHERE " + string.Join(" AND ", conditions);
-			sql += " ORDER BY " + cle;
+				sql += " AND " + cle + " IN (" + string.Join(", ", Nos.Select(n => long.Parse(n, CultureInfo.InvariantCulture))) + ")";
+			sql += new FrontEndFilterComponent { XMLFilter = XMLFilter }.Condition(from) + " ORDER BY " + cle;
 
 			int exemplaires = string.IsNullOrEmpty(Quantite) ? 1 : Math.Max(1, int.Parse(Quantite, CultureInfo.InvariantCulture));
 			new ContexteMetier(Source, Connexions).Lire(sql, r =>

@@ -1,13 +1,15 @@
 namespace RepCommon.Constantes
 {
 	/// <summary>
-	/// Priorités des instructions envoyées au réplicateur
+	/// Priorité de réplication d'une donnée, ou d'une instruction confiée au réplicateur
 	/// </summary>
 	public enum RepPriorities
 	{
+		Postgre = 0,
+		Warning = 1,
 		/// <summary>Priorité ordinaire</summary>
-		Standard = 0,
+		Standard = 2,
 		/// <summary>Exécutée tout de suite, avant la réponse</summary>
-		PR_IMMEDIATE = 1,
+		PR_IMMEDIATE = 3,
 	}
 }

@@ -27,16 +27,20 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
-					case VButtonTemplateType.Valider:
-					case VButtonTemplateType.AcceptReadOnly:
-						Text = LoadPack.Translate("&Valider");
-						break;
 					case VButtonTemplateType.OK:
 						Text = LoadPack.Translate("&OK");
 						break;
+					case VButtonTemplateType.Duplicate:
+						Text = LoadPack.Translate("&Cloner");
+						break;
+					case VButtonTemplateType.Valider:
+						Text = LoadPack.Translate("&Valider");
+						break;
 					case VButtonTemplateType.Annuler:
-					case VButtonTemplateType.Cancel:
 						Text = LoadPack.Translate("&Annuler");
+						break;
+					case VButtonTemplateType.Fermer:
+						Text = LoadPack.Translate("&Fermer");
 						break;
 				}
 			}

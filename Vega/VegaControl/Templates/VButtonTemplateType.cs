@@ -8,13 +8,19 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		/// <summary>Nouvel élément d'une liste en mémoire</summary>
+		New = Creer,
+		Del = Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
 		Valider,
 		Annuler,
+		Fermer,
 		OK,
-		Cancel,
+		Cancel = Annuler,
 		/// <summary>Bouton sans libellé propre</summary>
-		Generic,
+		Generic = 8,
 		/// <summary>Validation permise même en lecture seule</summary>
-		AcceptReadOnly,
+		AcceptReadOnly = Valider,
 	}
 }

@@ -34,6 +34,7 @@ namespace BaseSetup
         {
 
             InitializeComponent();
+            vContainer.PublishContextChanged(this);
 
             if (SGBDM.Replicateur.CurrentUser.No_Profil == "16384")
             {
@@ -402,7 +403,7 @@ namespace BaseSetup
             });
         }
 
-        protected void OnDataWrited(Traitment WritingTraitment)
+        protected override void OnDataWrited(Traitment WritingTraitment)
         {
             if (createMode)
             {
