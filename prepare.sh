@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 
 MANQUE=""
-for paquet in mono-devel libgdiplus xvfb xauth postgresql python3-pyftpdlib; do
+for paquet in mono-devel libgdiplus xvfb xauth postgresql python3-pyftpdlib fonts-dejavu-core; do
     dpkg -s "$paquet" >/dev/null 2>&1 || MANQUE="$MANQUE $paquet"
 done
 if [ -n "$MANQUE" ]; then

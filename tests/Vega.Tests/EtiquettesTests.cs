@@ -24,11 +24,11 @@ namespace Vega.Tests
 		public EtiquettesTests()
 		{
 			Environment.SetEnvironmentVariable("VEGA_EDITIONS", _Editions);
-			Ihm.Sql("DELETE FROM etiquette WHERE libelle ILIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM article WHERE code LIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM rep_replicateur WHERE no_magasin IN (SELECT no_magasin FROM magasin WHERE nom LIKE 'ZZTEST%')");
-			Ihm.Sql("DELETE FROM magasin WHERE nom LIKE 'ZZTEST%'");
-			Ihm.Sql("DELETE FROM code_guid WHERE code LIKE 'ZZTEST%'");
+			Ihm.Sql("DELETE FROM etiquette WHERE libelle ILIKE 'ZZETQ%'");
+			Ihm.Sql("DELETE FROM article WHERE code LIKE 'ZZETQ%'");
+			Ihm.Sql("DELETE FROM rep_replicateur WHERE no_magasin IN (SELECT no_magasin FROM magasin WHERE nom LIKE 'ZZETQ%')");
+			Ihm.Sql("DELETE FROM magasin WHERE nom LIKE 'ZZETQ%'");
+			Ihm.Sql("DELETE FROM code_guid WHERE code LIKE 'ZZETQ%'");
 		}
 
 		/// <summary>
@@ -76,27 +76,27 @@ namespace Vega.Tests
 			Saisir2(() => Ihm.Champ<VMenuItem>(_Liste, "vMenuItemEtqArticle").PerformClick(), f =>
 			{
 				Assert.Equal("Création d'une étiquette", f.Text);
-				Ihm.Controle<TextBox>(f, "vTextBoxLibelle").Text = "ZZTEST PRIX";
+				Ihm.Controle<TextBox>(f, "vTextBoxLibelle").Text = "ZZETQ PRIX";
 				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownReduc").Value = 12.5m;
 				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownDebEdition").Value = 1.25m;
 				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownDecalage").Value = 3;
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle = 'ZZTEST PRIX' AND typeetiquette = 0 AND reduction = 12.5 AND debut_edition = 1.25 AND decalage = 3"));
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle = 'ZZETQ PRIX' AND typeetiquette = 0 AND reduction = 12.5 AND debut_edition = 1.25 AND decalage = 3"));
 			Assert.Contains("Etiquette article", Ihm.Lignes(_Browse, 1));
 
-			Ihm.Selectionner(_Browse, 0, "ZZTEST PRIX");
+			Ihm.Selectionner(_Browse, 0, "ZZETQ PRIX");
 			Saisir("Modifier", f =>
 			{
 				Assert.Equal(12.5m, Ihm.Controle<NumericUpDown>(f, "vNumericUpDownReduc").Value);
 				Ihm.Controle<TextBox>(f, "vTextBoxFormatPapier").Text = "A4";
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal("A4", Ihm.Sql("SELECT defaultpaper FROM etiquette WHERE libelle = 'ZZTEST PRIX'"));
+			Assert.Equal("A4", Ihm.Sql("SELECT defaultpaper FROM etiquette WHERE libelle = 'ZZETQ PRIX'"));
 
-			Ihm.Selectionner(_Browse, 0, "ZZTEST PRIX");
+			Ihm.Selectionner(_Browse, 0, "ZZETQ PRIX");
 			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());
-			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle ILIKE 'ZZTEST%'"));
+			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle ILIKE 'ZZETQ%'"));
 		}
 
 		/// <summary>
@@ -124,39 +124,39 @@ namespace Vega.Tests
 		[Fact]
 		public void F2_F3_export_de_deux_formats_puis_import_refuse_sans_option_ni_signature()
 		{
-			Format("ZZTEST UN", RepCommon.TypeEtiquette.Normal, Champ("Prix"));
-			Format("ZZTEST DEUX", RepCommon.TypeEtiquette.Zone, Champ("{_view_codezone.code}", TextTransformations.CodeBarre39));
+			Format("ZZETQ UN", RepCommon.TypeEtiquette.Normal, Champ("Prix"));
+			Format("ZZETQ DEUX", RepCommon.TypeEtiquette.Zone, Champ("{_view_codezone.code}", TextTransformations.CodeBarre39));
 			Ouvrir("Paramètres|Étiquettes|Formats d'étiquettes");
-			Ihm.Selectionner(_Browse, 0, "ZZTEST UN");
-			Ihm.Selectionner(_Browse, 0, "ZZTEST DEUX");
+			Ihm.Selectionner(_Browse, 0, "ZZETQ UN");
+			Ihm.Selectionner(_Browse, 0, "ZZETQ DEUX");
 			string fichier = Path.Combine(_Editions, "formats.xml");
 			Directory.CreateDirectory(_Editions);
 			Ihm.ChoisirFichier(() => Ihm.Bouton(_Liste, "Exporter").PerformClick(), fichier);
 			IOLicence.Distribution.DistributionFile<EtiquettesExportFormat> lu;
 			using (FileStream flux = File.OpenRead(fichier))
 				lu = IOLicence.Distribution.DistributionFile<EtiquettesExportFormat>.ImportFromStdAuthArchiveXml(flux);
-			Assert.Equal(new[] { "ZZTEST DEUX", "ZZTEST UN" }, lu.Data.Etiquettes.Select(e => e.Libelle).OrderBy(l => l));
-			Assert.Equal("{_view_codezone.code}", lu.Data.Etiquettes.Single(e => e.Libelle == "ZZTEST DEUX").Format.Normal.Fields[0].FieldUID);
+			Assert.Equal(new[] { "ZZETQ DEUX", "ZZETQ UN" }, lu.Data.Etiquettes.Select(e => e.Libelle).OrderBy(l => l));
+			Assert.Equal("{_view_codezone.code}", lu.Data.Etiquettes.Single(e => e.Libelle == "ZZETQ DEUX").Format.Normal.Fields[0].FieldUID);
 
 			// L'import demande les options d'import et d'export de bases, ou un fichier signé par l'éditeur :
 			// la licence n'accorde aucune option et le fichier exporté n'est pas signé
-			Ihm.Sql("DELETE FROM etiquette WHERE libelle ILIKE 'ZZTEST%'");
+			Ihm.Sql("DELETE FROM etiquette WHERE libelle ILIKE 'ZZETQ%'");
 			string instructions = Path.Combine(_Editions, "instructions.xml"), autre = Path.Combine(_Editions, "autre.xml");
-			File.WriteAllText(instructions, "<Instructions><Insert Table=\"etiquette\"><Field Champ=\"libelle\">ZZTEST INST</Field></Insert></Instructions>");
+			File.WriteAllText(instructions, "<Instructions><Insert Table=\"etiquette\"><Field Champ=\"libelle\">ZZETQ INST</Field></Insert></Instructions>");
 			File.WriteAllText(autre, "<Commande><Ligne/></Commande>");
 			foreach (var cas in new[] { Tuple.Create(fichier, "signé par l'éditeur"), Tuple.Create(instructions, "autorisation"), Tuple.Create(autre, "format du fichier") })
 				Ihm.RepondreMessage(() => Ihm.ChoisirFichier(() => Ihm.Bouton(_Liste, "Importer").PerformClick(), cas.Item1),
 									texte => Assert.Contains(cas.Item2, texte));
-			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle ILIKE 'ZZTEST%'"));
+			Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM etiquette WHERE libelle ILIKE 'ZZETQ%'"));
 		}
 
 		[Fact]
 		public void F4_le_concepteur_montre_les_champs_reste_en_lecture_seule_et_teste_la_planche()
 		{
-			Ihm.Sql("INSERT INTO article (code, designation, prix) VALUES ('ZZTEST1', 'Chemise', 29.9)");
-			Format("ZZTEST CHEMISE", RepCommon.TypeEtiquette.Normal, Champ("{article.designation}"), Champ("{article.prix}"));
+			Ihm.Sql("INSERT INTO article (code, designation, prix) VALUES ('ZZETQ1', 'Chemise', 29.9)");
+			Format("ZZETQ CHEMISE", RepCommon.TypeEtiquette.Normal, Champ("{article.designation}"), Champ("{article.prix}"));
 			Ouvrir("Paramètres|Étiquettes|Formats d'étiquettes");
-			Ihm.Selectionner(_Browse, 0, "ZZTEST CHEMISE");
+			Ihm.Selectionner(_Browse, 0, "ZZETQ CHEMISE");
 			Saisir("Modifier", f =>
 			{
 				Ihm.Repondre<EtiquetteDesigner>(() => Ihm.Controle<Button>(f, "buttonEtq1").PerformClick(), d =>
@@ -177,14 +177,14 @@ namespace Vega.Tests
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
 			Assert.Equal(9, PagesEcrites());
-			string xml = (string)Ihm.Sql("SELECT xml_def FROM etiquette WHERE libelle = 'ZZTEST CHEMISE'");
+			string xml = (string)Ihm.Sql("SELECT xml_def FROM etiquette WHERE libelle = 'ZZETQ CHEMISE'");
 			Assert.Equal(2, Etiquettes.LoadFromXML(xml).Normal.Fields.Length);
 		}
 
 		[Fact]
 		public void F5_le_choix_d_un_format_a_reprendre_rend_son_dessin()
 		{
-			long no = Format("ZZTEST MODELE", RepCommon.TypeEtiquette.Normal, Champ("{article.code}", TextTransformations.CodeBarre39));
+			long no = Format("ZZETQ MODELE", RepCommon.TypeEtiquette.Normal, Champ("{article.code}", TextTransformations.CodeBarre39));
 			using (var choix = new EtiquetteChooser(RepCommon.TypeEtiquette.Normal) { NoEtiquette = no.ToString() })
 			{
 				choix.Show();
@@ -200,7 +200,7 @@ namespace Vega.Tests
 		public void F6_les_codes_de_zone_remplissent_la_vue_et_la_planche_apres_le_decalage()
 		{
 			Ihm.Sql("INSERT INTO parametre (cle, valeur) VALUES ('ParamsCodeZoneCodeBarre', 'A[1-3]b[1-2]') ON CONFLICT (cle) DO UPDATE SET valeur = EXCLUDED.valeur");
-			long no = Format("ZZTEST ZONES", RepCommon.TypeEtiquette.Zone, Champ("{_view_codezone.code}", TextTransformations.CodeBarre39));
+			long no = Format("ZZETQ ZONES", RepCommon.TypeEtiquette.Zone, Champ("{_view_codezone.code}", TextTransformations.CodeBarre39));
 			// 24 étiquettes de 70 x 37 mm par page A4 : 7 lignes sautées font passer les 6 codes sur une deuxième page
 			Editer("Etiquettes de zone", no, f => Ihm.Controle<NumericUpDown>(f, "vNumericUpDownLig").Value = 7);
 			Assert.Equal("*A1B1* *A1B2* *A2B1* *A2B2* *A3B1* *A3B2*", Ihm.Sql("SELECT string_agg(code, ' ' ORDER BY no_codezone) FROM _view_codezone"));
@@ -224,17 +224,17 @@ namespace Vega.Tests
 		private static void Magasin()
 		{
 			Ihm.Sql("INSERT INTO parametre (cle, valeur) VALUES ('autoport', '1000') ON CONFLICT (cle) DO UPDATE SET valeur = EXCLUDED.valeur");
-			Ihm.Sql("WITH m AS (INSERT INTO magasin (code_magasin, nom) VALUES (1, 'ZZTEST LYON') RETURNING no_magasin) INSERT INTO rep_replicateur (bddnur, port, no_magasin) SELECT 7, 0, no_magasin FROM m");
+			Ihm.Sql("WITH m AS (INSERT INTO magasin (code_magasin, nom) VALUES (1, 'ZZETQ LYON') RETURNING no_magasin) INSERT INTO rep_replicateur (bddnur, port, no_magasin) SELECT 7, 0, no_magasin FROM m");
 		}
 
 		[Fact]
 		public void F7_les_QR_codes_de_telechargement_des_tickets()
 		{
 			Magasin();
-			long no = Format("ZZTEST TICKETS", RepCommon.TypeEtiquette.TicketQrCode, Champ("{_view_ticketqrcode.code}", TextTransformations.QRCode), Champ("{magasin.nom}"));
+			long no = Format("ZZETQ TICKETS", RepCommon.TypeEtiquette.TicketQrCode, Champ("{_view_ticketqrcode.code}", TextTransformations.QRCode), Champ("{magasin.nom}"));
 			Editer("QR-Code des tickets", no, f => Ihm.Controle<NumericUpDown>(f, "vQte").Value = 30);
 			string licence = Environment.MachineName.ToLower();
-			Assert.Equal("https://nur7." + licence + ".tickets-caisse.example:1443/ticket", Ihm.Sql("SELECT code FROM _view_ticketqrcode v JOIN magasin USING (no_magasin) WHERE nom = 'ZZTEST LYON'"));
+			Assert.Equal("https://nur7." + licence + ".tickets-caisse.example:1443/ticket", Ihm.Sql("SELECT code FROM _view_ticketqrcode v JOIN magasin USING (no_magasin) WHERE nom = 'ZZETQ LYON'"));
 			Assert.Equal(2, PagesEcrites());
 		}
 
@@ -242,18 +242,18 @@ namespace Vega.Tests
 		public void F8_les_QR_codes_de_changement_de_magasin()
 		{
 			Magasin();
-			long no = Format("ZZTEST MAGASINS", RepCommon.TypeEtiquette.MagasinQrCode, Champ("{_view_magasinqrcode.code}", TextTransformations.QRCode));
+			long no = Format("ZZETQ MAGASINS", RepCommon.TypeEtiquette.MagasinQrCode, Champ("{_view_magasinqrcode.code}", TextTransformations.QRCode));
 			Editer("QR-Code des magasins", no);
 			Assert.Equal("**https://nur7." + Environment.MachineName.ToLower() + ".storelink.example:1443**",
-						 Ihm.Sql("SELECT code FROM _view_magasinqrcode v JOIN magasin USING (no_magasin) WHERE nom = 'ZZTEST LYON'"));
+						 Ihm.Sql("SELECT code FROM _view_magasinqrcode v JOIN magasin USING (no_magasin) WHERE nom = 'ZZETQ LYON'"));
 			Assert.Equal(1, PagesEcrites());
 		}
 
 		[Fact]
 		public void F9_les_etiquettes_de_reference()
 		{
-			Ihm.Sql("INSERT INTO code_guid (code) SELECT 'ZZTEST' || n FROM generate_series(1, 30) n");
-			long no = Format("ZZTEST REFERENCES", RepCommon.TypeEtiquette.CodeGuid, Champ("{_view_code_guid.code}"), Champ("{_view_code_guid.guid}"));
+			Ihm.Sql("INSERT INTO code_guid (code) SELECT 'ZZETQ' || n FROM generate_series(1, 30) n");
+			long no = Format("ZZETQ REFERENCES", RepCommon.TypeEtiquette.CodeGuid, Champ("{_view_code_guid.code}"), Champ("{_view_code_guid.guid}"));
 			Editer("Etiquettes de référence", no);
 			Assert.Equal(2, PagesEcrites());
 		}
