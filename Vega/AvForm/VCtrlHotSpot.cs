@@ -30,10 +30,21 @@ namespace AvForm
 		private readonly Color _Couleur;
 		private readonly ToolTip _Bulle = new ToolTip();
 
-		public VCtrlHotSpot(Control Ctrl, int IdMessage)
+		public VCtrlHotSpot(Control Ctrl, int IdMessage) : this(Ctrl, LoadPack.Message(IdMessage))
+		{
+		}
+
+		/// <summary>
+		/// Erreur donnée avec son texte
+		/// </summary>
+		public VCtrlHotSpot(Control Ctrl, logger.UEG_Error Erreur) : this(Ctrl, Erreur.Message)
+		{
+		}
+
+		private VCtrlHotSpot(Control Ctrl, string Message)
 		{
 			_Control = Ctrl;
-			Message = LoadPack.Message(IdMessage);
+			this.Message = Message;
 			_Couleur = Ctrl.BackColor;
 			Ctrl.BackColor = CouleurErreur;
 			_Bulle.SetToolTip(Ctrl, Message);

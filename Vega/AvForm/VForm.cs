@@ -39,6 +39,14 @@ namespace AvForm
 				ApresParentReactive(this, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Ouvre la fenêtre au-dessus de sa propriétaire (Owner)
+		/// </summary>
+		public void ShowOwned()
+		{
+			ShowOwned(Owner);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

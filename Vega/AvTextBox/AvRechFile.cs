@@ -31,6 +31,22 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			Monnaies = 3,
+			Monnaie = 3,
+			aPays = 0,
+			ttPays = 0,
+			banque = 4,
+			societe = 5,
+			SOCIETE = 5,
+			magasin = 6,
+			MAGASIN = 6,
+			GroupeTaxe = 7,
+			Mode_reglement = 8,
+			famille_client = 9,
+			Membre = 10,
+			classification = 11,
+			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
+			type_carte = 12,
 		}
 
 		private class Definition
@@ -43,6 +59,14 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
+			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
+			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
+			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
+			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
+			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
+			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -58,7 +82,13 @@ namespace AvTextBox
 			Controls.Add(_Texte);
 			Controls.Add(_Bouton);
 			Height = 21;
-			_Texte.Validated += (s, e) => Rechercher();
+			_Texte.Validated += (s, e) =>
+			{
+				Rechercher();
+				EventHandler fin = ChoixNo > 0 ? AvValidated : AvNonValidated;
+				if (fin != null)
+					fin(this, EventArgs.Empty);
+			};
 			_Texte.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -88,6 +118,30 @@ namespace AvTextBox
 		}
 
 		/// <summary>
+		/// Condition de base de la recherche, comme SetSQLAddCondition ; "" pour aucune
+		/// </summary>
+		public void SetBaseModifier(string Condition)
+		{
+			SetSQLAddCondition(Condition);
+		}
+
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// Un enregistrement vient d'être choisi (par l'utilisateur ou par Choix)
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// L'utilisateur a quitté la recherche sur un enregistrement choisi, ou sans choix
+		/// </summary>
+		public event EventHandler AvValidated;
+		public event EventHandler AvNonValidated;
+
+		/// <summary>
 		/// Jointure ajoutée à la recherche ("LEFT JOIN ... ON (...)")
 		/// </summary>
 		public void SetSQLAddJointure(string Jointure)
@@ -104,6 +158,11 @@ namespace AvTextBox
 		/// Référence exclue du choix
 		/// </summary>
 		public string IgnoreRef { get; set; }
+
+		/// <summary>
+		/// La condition ajoutée (SetSQLAddCondition) ne restreint pas la recherche
+		/// </summary>
+		public bool AucunFiltre { get; set; }
 
 		/// <summary>
 		/// Référence choisie, "" sans choix
@@ -125,6 +184,15 @@ namespace AvTextBox
 		}
 
 		/// <summary>
+		/// La référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
+		/// <summary>
 		/// Le libellé affiché
 		/// </summary>
 		public override string Text
@@ -138,9 +206,22 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
+			bool change = (No ?? "") != _Choix;
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+			if (change && DataChanged != null)
+				DataChanged(this, EventArgs.Empty);
+			if (_Choix != "" && DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Efface le choix
+		/// </summary>
+		public void ResetObject()
+		{
+			FixeValeur("", "");
 		}
 
 		/// <summary>
@@ -177,7 +258,7 @@ namespace AvTextBox
 			var trouves = new List<KeyValuePair<string, string>>();
 			string cle = Def.Table + "." + Def.Cle, libelle = Def.Table + "." + Def.Libelle;
 			Contexte().Lire("SELECT " + cle + ", " + libelle + " FROM " + Def.Table + " " + _Jointure +
-							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + _Condition +
+							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + (AucunFiltre ? "" : _Condition) +
 							" ORDER BY upper(" + libelle + ") = upper(@p0) DESC, " + libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
 							texte, IgnoreRef);
@@ -190,6 +271,12 @@ namespace AvTextBox
 
 		private void Parcourir()
 		{
+			if (Def.Fenetre == null)
+			{
+				// Pas de liste pour cette table : le texte tapé doit désigner un seul enregistrement
+				_Texte.Text = _Libelle;
+				return;
+			}
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;

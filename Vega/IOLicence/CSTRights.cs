@@ -31,5 +31,17 @@ namespace IOLicence
 		Mailing_Campagne_SMS = 16384,
 		/// <summary>Confirmation et annulation des envois de publipostage</summary>
 		MAILING = 32768,
+		/// <summary>Modification de l'ordre des chèques d'une société</summary>
+		ModifOrdreCheque = 1048576,
+		/// <summary>Modification du compte de départ d'un client</summary>
+		Clients_ChangerClientDepart = 4194304,
+		/// <summary>Choix du type de carte d'un client</summary>
+		Clients_ChangerCarteClient = 8388608,
+		/// <summary>Création d'un client qui existe déjà (doublon), et la question posée avant</summary>
+		Clients_CreerDoublon = 16777216,
+		Clients_CreerDoublon_Solution = 33554432,
+		/// <summary>Modification de la date d'anniversaire d'un client déjà saisie, et la question posée avant</summary>
+		Anniversaire_Creer_Modifer_Valeur = 67108864,
+		Anniversaire_Creer_Modifer_Valeur_Solution = 134217728,
 	}
 }

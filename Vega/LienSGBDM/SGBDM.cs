@@ -62,9 +62,9 @@ namespace LienSGBDM
 
 		/// <summary>
 		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
-		/// son erreur est montrée à l'utilisateur
+		/// son erreur est montrée à l'utilisateur quand MontrerErreur, sous le titre Titre ("Erreur" par défaut), relancée sinon
 		/// </summary>
-		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin)
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, string Titre = null, bool MontrerErreur = true)
 		{
 			var traitement = new Traitment();
 			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
@@ -72,7 +72,9 @@ namespace LienSGBDM
 			{
 				if (erreur != null)
 				{
-					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					if (!MontrerErreur)
+						return;
+					MessageBox.Show(Proprietaire, erreur.Message, Titre ?? LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 					traitee = true;
 				}
 				else if (Fin != null)
@@ -92,6 +94,31 @@ namespace LienSGBDM
 			/// Les droits de l'utilisateur connecté
 			/// </summary>
 			public static Droits CurrentRights { get { return _CurrentRights; } }
+
+			/// <summary>
+			/// L'utilisateur connecté : le type de programme de son profil
+			/// </summary>
+			public class Utilisateur
+			{
+				public TokenKind ProfilToken { get; internal set; }
+			}
+
+			/// <summary>
+			/// Jeton de la connexion : le magasin du poste est le premier des magasins ("" sans magasin)
+			/// </summary>
+			public class Jeton
+			{
+				public string NoMagasin
+				{
+					get { return Convert.ToString(new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT min(no_magasin) FROM magasin")); }
+				}
+			}
+
+			/// <summary>
+			/// Le service de connexion n'étant pas reconstruit, l'administrateur est connecté en back-office
+			/// </summary>
+			public static Utilisateur CurrentUser { get; } = new Utilisateur { ProfilToken = TokenKind.BACKOFFICETOKEN };
+			public static Jeton CurrentToken { get; } = new Jeton();
 		}
 	}
 }

@@ -15,21 +15,6 @@ namespace RepCommon
 	}
 
 	/// <summary>
-	/// Erreur connue : son numéro et son texte
-	/// </summary>
-	public class UError
-	{
-		public UError(int IdErr, string Message)
-		{
-			this.IdErr = IdErr;
-			this.Message = Message;
-		}
-
-		public int IdErr { get; private set; }
-		public string Message { get; private set; }
-	}
-
-	/// <summary>
 	/// Exception portant une erreur connue de l'application
 	/// </summary>
 	public class UEG_Exception : Exception
@@ -41,10 +26,26 @@ namespace RepCommon
 		public UEG_Exception(Exception Inner, UErrIds Id, params object[] Args)
 			: base(string.Format(LoadPack.Message(Id.ToString()), Args), Inner)
 		{
-			UError = new UError((int)Id, Message);
+			UError = new logger.UEG_Error((int)Id, Message);
 		}
 
-		public UError UError { get; private set; }
+		/// <summary>
+		/// Erreur connue par son numéro de message
+		/// </summary>
+		public UEG_Exception(int IdMessage) : base(LoadPack.Message(IdMessage))
+		{
+			UError = new logger.UEG_Error(IdMessage, Message);
+		}
+
+		/// <summary>
+		/// Erreur connue par son numéro de message, complété des valeurs
+		/// </summary>
+		public UEG_Exception(int IdMessage, params object[] Valeurs) : base(string.Format(LoadPack.Message(IdMessage), Valeurs))
+		{
+			UError = new logger.UEG_Error(IdMessage, Message);
+		}
+
+		public logger.UEG_Error UError { get; private set; }
 
 		/// <summary>
 		/// Retourne la première erreur de base de données de la chaîne des exceptions, ou null

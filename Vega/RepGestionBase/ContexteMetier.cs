@@ -52,5 +52,13 @@ namespace RepGestionBase
 			lecteur.Execute(Traitment);
 			return lecteur.Result is DBNull ? null : lecteur.Result;
 		}
+
+		/// <summary>
+		/// Retourne la première valeur d'une requête écrite en entier, ou null
+		/// </summary>
+		public object SQLReader(string Sql)
+		{
+			return Scalaire(Sql);
+		}
 	}
 }

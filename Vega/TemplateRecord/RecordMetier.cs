@@ -96,6 +96,40 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// Contexte donné par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext), avant son ouverture
+		/// </summary>
+		public virtual void SetBrowseContext(object Data)
+		{
+		}
+
+		/// <summary>
+		/// La fenêtre qui porte la saisie
+		/// </summary>
+		public Form GetWindow()
+		{
+			return FindForm();
+		}
+
+		/// <summary>
+		/// La saisie crée un nouvel enregistrement
+		/// </summary>
+		protected bool IsInCreation { get { return _Reference == null; } }
+
+		/// <summary>
+		/// Charge dans la saisie ouverte l'enregistrement de la référence, qui passe en modification ;
+		/// LectureSeule le montre sans le laisser modifier. Titre remplace le titre de la fenêtre s'il n'est pas vide.
+		/// </summary>
+		public void LoadData(object Reference, bool LectureSeule, string Titre)
+		{
+			_Reference = Reference;
+			OnOpeningUpdate();
+			Enabled = !LectureSeule;
+			Form fenetre = FindForm();
+			if (fenetre != null)
+				fenetre.Text = string.IsNullOrEmpty(Titre) ? GetTitleOnUpdate() : Titre;
+		}
+
+		/// <summary>
 		/// Le métier est chargé : remplir les contrôles
 		/// </summary>
 		protected virtual void DataLoaded(object LoadedData)
@@ -155,7 +189,7 @@ namespace TemplateRecord
 		{
 			_Reference = null;
 			OnOpeningCreation();
-			return Afficher(Proprietaire, GetTitleOnCreate());
+			return Afficher(Proprietaire, GetTitleOnCreate);
 		}
 
 		/// <summary>
@@ -166,7 +200,7 @@ namespace TemplateRecord
 		{
 			_Reference = Reference;
 			OnOpeningUpdate();
-			return Afficher(Proprietaire, GetTitleOnUpdate());
+			return Afficher(Proprietaire, GetTitleOnUpdate);
 		}
 
 		/// <summary>
@@ -179,14 +213,13 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
-		private bool Afficher(IWin32Window Proprietaire, string Titre)
+		private bool Afficher(IWin32Window Proprietaire, System.Func<string> Titre)
 		{
 			_ValidatedRecord = false;
 			using (var fenetre = new VForm())
 			{
 				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
 				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-				fenetre.Text = Titre;
 				fenetre.NomDeSauveGarde = GetType().FullName;
 				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
 				fenetre.ClientSize = new Size(Width, Height + 37);
@@ -195,6 +228,8 @@ namespace TemplateRecord
 				ok.Location = new Point(Width - 164, Height + 7);
 				annuler.Location = new Point(Width - 83, Height + 7);
 				fenetre.Controls.Add(this);
+				// Le titre se donne dans la fenêtre, que la saisie peut régler (ParentForm)
+				fenetre.Text = Titre();
 				fenetre.Controls.Add(ok);
 				fenetre.Controls.Add(annuler);
 				fenetre.CancelButton = annuler;

@@ -16,6 +16,9 @@ CREATE TABLE IF NOT EXISTS pays (
     nom_taxe1         varchar(30),
     nom_taxe2         varchar(30)
 );
+-- Le pays 1 est celui des nouvelles fiches (LocalComportement.PaysDefaut)
+INSERT INTO pays (no_pays, pays, codeiso, iso_3166n1, iso_3166a2, iso_3166a3, prefixe_tel) VALUES (1, 'FRANCE', 'fr-FR', 250, 'FR', 'FRA', '+33') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('pays', 'no_pays'), (SELECT max(no_pays) FROM pays)); END $$;
 
 -- Codes postaux (ParamCP, ParamCPModif, MetierCodePostal)
 CREATE TABLE IF NOT EXISTS code_postal (
@@ -129,12 +132,100 @@ CREATE TABLE IF NOT EXISTS contactmarque (
     mail2                 varchar(100)
 );
 
--- Clients (membre) : les colonnes que lisent les campagnes de publipostage ; tel1 est le téléphone portable
+-- Magasins, dans leur forme la plus simple (le magasin d'un client) ; le magasin 1 est celui du poste
+CREATE TABLE IF NOT EXISTS magasin (
+    no_magasin bigserial PRIMARY KEY,
+    nom        varchar(60) NOT NULL
+);
+INSERT INTO magasin (no_magasin, nom) VALUES (1, 'MAGASIN PRINCIPAL') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('magasin', 'no_magasin'), (SELECT max(no_magasin) FROM magasin)); END $$;
+
+-- Familles de clients (ClientsModif, piu_Clients.MetierClient) : leur magasin, leur type (RepCommon.TypeClient)
+-- et leur compte (RepCommon.TypeCompte : 1 un seul pour la famille, 0 un par membre)
+CREATE TABLE IF NOT EXISTS familleclient (
+    no_familleclient bigserial PRIMARY KEY,
+    nom              varchar(60) NOT NULL DEFAULT '',
+    no_magasin       bigint REFERENCES magasin (no_magasin),
+    date_create      date NOT NULL DEFAULT current_date,
+    type_client      smallint NOT NULL DEFAULT 0,
+    type_compte      smallint NOT NULL DEFAULT 0
+);
+
+-- Clients (membre) : les campagnes de publipostage les lisent, ClientsModif les saisit (piu_Clients.MetierClient) ;
+-- tel1 est le téléphone portable, tel2 le fixe ; jj/mm/aa 1 la date de naissance, 2 et 3 les événements ;
+-- sex : RepCommon.Sexe ; password : empreinte MD5 du code de la carte
 CREATE TABLE IF NOT EXISTS membre (
-    no_membre bigserial PRIMARY KEY,
-    nom text NOT NULL DEFAULT '',
-    prenom text NOT NULL DEFAULT '',
-    tel1 text NOT NULL DEFAULT ''
+    no_membre        bigserial PRIMARY KEY,
+    nom              text NOT NULL DEFAULT '',
+    prenom           text NOT NULL DEFAULT '',
+    tel1             text NOT NULL DEFAULT '',
+    no_familleclient bigint REFERENCES familleclient (no_familleclient),
+    ident            varchar(20) NOT NULL DEFAULT '',
+    tel2             varchar(20) NOT NULL DEFAULT '',
+    mail             varchar(100) NOT NULL DEFAULT '',
+    jj1 smallint NOT NULL DEFAULT 0, mm1 smallint NOT NULL DEFAULT 0, aa1 smallint NOT NULL DEFAULT 0,
+    jj2 smallint NOT NULL DEFAULT 0, mm2 smallint NOT NULL DEFAULT 0, aa2 smallint NOT NULL DEFAULT 0,
+    jj3 smallint NOT NULL DEFAULT 0, mm3 smallint NOT NULL DEFAULT 0, aa3 smallint NOT NULL DEFAULT 0,
+    crit1 smallint NOT NULL DEFAULT 0, crit2 smallint NOT NULL DEFAULT 0, crit3 smallint NOT NULL DEFAULT 0,
+    comptedepart     numeric(10, 2),
+    raisonsociale    varchar(60) NOT NULL DEFAULT '',
+    code_naf         varchar(10) NOT NULL DEFAULT '',
+    siret            varchar(20) NOT NULL DEFAULT '',
+    tva_intra        varchar(20) NOT NULL DEFAULT '',
+    rcs              varchar(60) NOT NULL DEFAULT '',
+    sex              smallint NOT NULL DEFAULT 0,
+    password         varchar(32)
+);
+
+-- Adresse d'un client (ClientsModif) : tel1 est son autre téléphone
+CREATE TABLE IF NOT EXISTS adresses (
+    no_adresses bigserial PRIMARY KEY,
+    no_membre   bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    adresse1    varchar(60) NOT NULL DEFAULT '',
+    adresse2    varchar(60) NOT NULL DEFAULT '',
+    adresse3    varchar(60) NOT NULL DEFAULT '',
+    code_postal varchar(10) NOT NULL DEFAULT '',
+    ville       varchar(60) NOT NULL DEFAULT '',
+    tel1        varchar(20) NOT NULL DEFAULT '',
+    fax         varchar(20) NOT NULL DEFAULT '',
+    no_pays     bigint REFERENCES pays (no_pays)
+);
+
+-- Types de cartes de fidélité ; le type 1 est celui des nouveaux clients (OptionClient.CarteDefaut)
+CREATE TABLE IF NOT EXISTS type_carte (
+    no_type_carte bigserial PRIMARY KEY,
+    libelle       varchar(60) NOT NULL
+);
+INSERT INTO type_carte (no_type_carte, libelle) VALUES (1, 'CARTE DE FIDÉLITÉ') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('type_carte', 'no_type_carte'), (SELECT max(no_type_carte) FROM type_carte)); END $$;
+
+-- Cartes de fidélité des clients (ClientsModif, ListeCartes.PrintCarte) : solde est le compte de la carte
+CREATE TABLE IF NOT EXISTS carte (
+    no_carte      bigserial PRIMARY KEY,
+    no_membre     bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    no_type_carte bigint NOT NULL REFERENCES type_carte (no_type_carte),
+    solde         numeric(10, 2) NOT NULL DEFAULT 0,
+    date_create   date NOT NULL DEFAULT current_date
+);
+
+-- Code client : le code barre de la carte
+CREATE TABLE IF NOT EXISTS code (
+    no_code  bigserial PRIMARY KEY,
+    code     varchar(20) NOT NULL UNIQUE,
+    no_carte bigint NOT NULL REFERENCES carte (no_carte) ON DELETE CASCADE
+);
+
+-- Listes de diffusion des clients (ParamCliDiffusion, ParamCliDiffusionModif, MetierCliDiffusion)
+CREATE TABLE IF NOT EXISTS clidiffusion (
+    no_clidiffusion bigserial PRIMARY KEY,
+    libelle         varchar(60) NOT NULL,
+    canal           integer NOT NULL DEFAULT 0
+);
+-- Listes de diffusion auxquelles chaque client est inscrit (ClientsModif, BrowseCliDiffusion)
+CREATE TABLE IF NOT EXISTS membre_clidiffusion (
+    no_membre       bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    no_clidiffusion bigint NOT NULL REFERENCES clidiffusion (no_clidiffusion) ON DELETE CASCADE,
+    PRIMARY KEY (no_membre, no_clidiffusion)
 );
 
 -- Campagnes de publipostage (Mailing : ListePublipostage, BrowseStat, BMailingFilter, SaisieSMS, MetierMailing) :

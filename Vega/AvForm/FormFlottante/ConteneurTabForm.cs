@@ -56,5 +56,14 @@ namespace AvForm.FormFlottante
 			foreach (TabForm onglet in TabForms)
 				onglet.ContextControlChanged(ContextControl, true);
 		}
+
+		/// <summary>
+		/// La fiche va être écrite : chaque onglet lui rend ce qui y a été saisi
+		/// </summary>
+		public void ReturnControls(Control ContextControl)
+		{
+			foreach (TabForm onglet in TabForms)
+				onglet.ReturnControls(ContextControl);
+		}
 	}
 }

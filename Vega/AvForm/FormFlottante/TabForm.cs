@@ -35,6 +35,13 @@ namespace AvForm.FormFlottante
 		{
 		}
 
+		/// <summary>
+		/// La fiche va être écrite : l'onglet lui rend ce qui y a été saisi
+		/// </summary>
+		public virtual void ReturnControls(Control ContextControl)
+		{
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using RepGestionSQL;
 using VegaControl;
@@ -8,8 +9,17 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Table dont les contrôles de saisie prennent la description des colonnes dans le schéma de la base
 	/// </summary>
-	public class FileSchema
+	public class FileSchema : Component
 	{
+		public FileSchema()
+		{
+		}
+
+		public FileSchema(IContainer Conteneur)
+		{
+			Conteneur.Add(this);
+		}
+
 		public string Table { get; set; }
 
 		/// <summary>
@@ -26,7 +36,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone de texte liée à une colonne : sa longueur maximale est celle de la colonne
 	/// </summary>
-	public class SchemaTextBox : VTextBox
+	public class SchemaTextBox : VTextBox, ISupportInitialize
 	{
 		/// <summary>
 		/// Présentation du texte
@@ -35,19 +45,23 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			Text = 0,
 			Normal = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
+			Text_Upper = 1,
 			LED_MAJUSCULE = 1,
 			/// <summary>Tout en minuscules</summary>
 			Minuscule = 2,
+			Lower = 2,
 			MINUSCULE = 2,
 			NomDeVariable = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
+			Text_Capitalize = 3,
 		}
 
 		private string _Champs;
@@ -77,6 +91,26 @@ namespace LienSGBDM.UIs
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
 
+		/// <summary>
+		/// Signale que la donnée a changé, comme une frappe : les erreurs signalées sur la zone s'effacent
+		/// </summary>
+		public void OnDataChanged()
+		{
+			OnTextChanged(EventArgs.Empty);
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		/// <summary>
+		/// Fin de l'initialisation par le concepteur : la colonne, dont la table est maintenant connue, s'applique
+		/// </summary>
+		public void EndInit()
+		{
+			Appliquer();
+		}
+
 		private void Appliquer()
 		{
 			InfoColonne c = _FileSchema == null ? null : _FileSchema.Colonne(_Champs);
@@ -88,7 +122,7 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Zone numérique liée à une colonne : ses bornes sont celles de la précision de la colonne
 	/// </summary>
-	public class SchemaNumericUpDown : NumericUpDown
+	public class SchemaNumericUpDown : VNumericUpDown
 	{
 		private string _Champs;
 		private FileSchema _FileSchema;
@@ -102,18 +136,6 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
-
-		/// <summary>
-		/// La valeur a changé
-		/// </summary>
-		public event EventHandler DataChanged;
-
-		protected override void OnValueChanged(EventArgs e)
-		{
-			base.OnValueChanged(e);
-			if (DataChanged != null)
-				DataChanged(this, e);
-		}
 
 		/// <summary>
 		/// Les valeurs négatives sont permises

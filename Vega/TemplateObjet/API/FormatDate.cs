@@ -11,6 +11,21 @@ namespace TemplateObjet.API
 		private static readonly string[] _Formats = { "dd/MM/yyyy", "yyyyMMdd", "yyyy-MM-dd", "dd/MM/yyyy HH:mm:ss", "yyyyMMddHHmmss", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss" };
 
 		/// <summary>
+		/// L'âge en années révolues à la date du jour d'une personne née le jour, le mois et l'année donnés ;
+		/// un jour ou un mois à 0 compte pour le premier, 0 sans année de naissance
+		/// </summary>
+		public static int CalculAge(int Jour, int Mois, int Annee)
+		{
+			DateTime aujourdhui = DateTime.Today;
+			if (Annee <= 0 || Annee > aujourdhui.Year)
+				return 0;
+			Mois = Math.Min(Math.Max(Mois, 1), 12);
+			Jour = Math.Min(Math.Max(Jour, 1), DateTime.DaysInMonth(Annee, Mois));
+			int age = aujourdhui.Year - Annee;
+			return aujourdhui < new DateTime(Annee, Mois, Jour).AddYears(age) ? age - 1 : age;
+		}
+
+		/// <summary>
 		/// Lit une date écrite jj/mm/aaaa, aaaammjj ou aaaa-mm-jj, avec ou sans heure
 		/// </summary>
 		public static DateTime GetDate(string Texte)

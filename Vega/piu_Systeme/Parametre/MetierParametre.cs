@@ -1,3 +1,5 @@
+using System;
+
 namespace piu_Systeme.Parametre
 {
 	/// <summary>
@@ -11,6 +13,38 @@ namespace piu_Systeme.Parametre
 		/// Comportement du poste : libellés des catégories et des niveaux
 		/// </summary>
 		public Comportement LocalComportement { get { return _LocalComportement; } }
+
+		/// <summary>
+		/// Paramètres nommés, avec leur valeur par défaut : les civilités proposées (séparées par | ; ou ,),
+		/// la civilité libre, et les autorisations RGPD de saisie de chaque information d'un client
+		/// </summary>
+		private readonly System.Collections.Generic.Dictionary<string, string> _Valeurs = new System.Collections.Generic.Dictionary<string, string>
+		{
+			{ "ParamsIdentDefaut", "M.|Mme|Mlle" }, { "ParamsIdentLibre", "True" },
+			{ "AutorisationRGPDEmail", "True" }, { "AutorisationRGPDRaisonSociale", "True" }, { "AutorisationRGPDAdresse", "True" },
+			{ "AutorisationRGPDCPVille", "True" }, { "AutorisationRGPDPays", "True" }, { "AutorisationRGPDTelPortable", "True" },
+			{ "AutorisationRGPDTelfixe", "True" }, { "AutorisationRGPDTelautre", "True" }, { "AutorisationRGPDfax", "True" },
+			{ "AutorisationRGPDNAF", "True" }, { "AutorisationRGPDSiret", "True" }, { "AutorisationRGPDRCS", "True" },
+			{ "AutorisationRGPDAnniversaire", "True" }, { "AutorisationRGPDEvènement1", "True" }, { "AutorisationRGPDEvènement2", "True" },
+			{ "AutorisationRGPDCompteDépart", "True" }, { "AutorisationRGPDCritere1", "True" }, { "AutorisationRGPDCritere2", "True" },
+			{ "AutorisationRGPDCritere3", "True" }, { "AutorisationRGPDCompteMembre", "True" }, { "AutorisationRGPDSex", "True" },
+			{ "AutorisationRGPDMagasin", "True" }, { "AutorisationRGPDTypeClient", "True" }, { "AutorisationRGPDTypeCarte", "True" },
+		};
+
+		/// <summary>
+		/// La valeur du paramètre nommé, "" s'il n'existe pas
+		/// </summary>
+		public string GetString(string Nom)
+		{
+			string v;
+			return _Valeurs.TryGetValue(Nom, out v) ? v : "";
+		}
+
+		public bool GetBool(string Nom)
+		{
+			bool v;
+			return bool.TryParse(GetString(Nom), out v) && v;
+		}
 	}
 
 	/// <summary>
@@ -35,8 +69,15 @@ namespace piu_Systeme.Parametre
 		public string Niveau3 { get; set; } = "Niveau 3";
 		public string Niveau4 { get; set; } = "Niveau 4";
 
-		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
-		public string PaysDefaut { get; set; } = "";
+		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun ; le pays 1 (France) du schéma par défaut</summary>
+		public string PaysDefaut { get; set; } = "1";
+
+		/// <summary>Libellés des deux événements datés d'un client</summary>
+		public string EvtClient1 { get; set; } = "Événement 1";
+		public string EvtClient2 { get; set; } = "Événement 2";
+
+		/// <summary>Options des fiches clients</summary>
+		public OptionClient OptionClient { get; } = new OptionClient();
 
 		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
 		public bool CreaFourMarqAssocie { get; set; }
