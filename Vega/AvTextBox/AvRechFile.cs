@@ -31,22 +31,17 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
-			Monnaies = 3,
-			Monnaie = 3,
-			aPays = 0,
-			ttPays = 0,
-			banque = 4,
-			societe = 5,
-			SOCIETE = 5,
-			magasin = 6,
-			MAGASIN = 6,
-			GroupeTaxe = 7,
-			Mode_reglement = 8,
-			famille_client = 9,
-			Membre = 10,
-			classification = 11,
+			FILEMARQUE = 2,
+			grille_tailles = 3,
+			GrilleTaille = 3,
+			GRILLETAILLE = 3,
+			GroupeTaxe = 4,
+			Saison = 5,
+			AvStyleSaison = 5,
+			Etiquette = 6,
+			magasin = 7,
 			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
-			type_carte = 12,
+			type_carte = 8,
 		}
 
 		private class Definition
@@ -59,14 +54,12 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
-			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
-			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
-			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.GrilleTaille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
 			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
-			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
-			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
+			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
+			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
 			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
-			{ table.Monnaies, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -82,13 +75,7 @@ namespace AvTextBox
 			Controls.Add(_Texte);
 			Controls.Add(_Bouton);
 			Height = 21;
-			_Texte.Validated += (s, e) =>
-			{
-				Rechercher();
-				EventHandler fin = ChoixNo > 0 ? AvValidated : AvNonValidated;
-				if (fin != null)
-					fin(this, EventArgs.Empty);
-			};
+			_Texte.Validated += (s, e) => Rechercher();
 			_Texte.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter)
@@ -116,30 +103,6 @@ namespace AvTextBox
 		{
 			_Condition = Condition ?? "";
 		}
-
-		/// <summary>
-		/// Condition de base de la recherche, comme SetSQLAddCondition ; "" pour aucune
-		/// </summary>
-		public void SetBaseModifier(string Condition)
-		{
-			SetSQLAddCondition(Condition);
-		}
-
-		/// <summary>
-		/// Le choix a changé
-		/// </summary>
-		public event EventHandler DataChanged;
-
-		/// <summary>
-		/// Un enregistrement vient d'être choisi (par l'utilisateur ou par Choix)
-		/// </summary>
-		public event EventHandler DataValidated;
-
-		/// <summary>
-		/// L'utilisateur a quitté la recherche sur un enregistrement choisi, ou sans choix
-		/// </summary>
-		public event EventHandler AvValidated;
-		public event EventHandler AvNonValidated;
 
 		/// <summary>
 		/// Jointure ajoutée à la recherche ("LEFT JOIN ... ON (...)")
@@ -173,6 +136,25 @@ namespace AvTextBox
 			set { FixeValeur(value, LibelleDe(value)); }
 		}
 
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// L'utilisateur a choisi un enregistrement
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
 		public long ChoixNo
 		{
 			get
@@ -181,15 +163,6 @@ namespace AvTextBox
 				return long.TryParse(_Choix, out n) ? n : 0;
 			}
 			set { Choix = value > 0 ? value.ToString() : ""; }
-		}
-
-		/// <summary>
-		/// La référence choisie, null sans choix
-		/// </summary>
-		public long? NextGenChoix
-		{
-			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
-			set { ChoixNo = value ?? 0; }
 		}
 
 		/// <summary>
@@ -206,22 +179,19 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
-			bool change = (No ?? "") != _Choix;
+			bool change = _Choix != (No ?? "");
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
 			if (change && DataChanged != null)
 				DataChanged(this, EventArgs.Empty);
-			if (_Choix != "" && DataValidated != null)
-				DataValidated(this, EventArgs.Empty);
 		}
 
-		/// <summary>
-		/// Efface le choix
-		/// </summary>
-		public void ResetObject()
+		private void Valider(string No, string Libelle)
 		{
-			FixeValeur("", "");
+			FixeValeur(No, Libelle);
+			if (DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -264,7 +234,7 @@ namespace AvTextBox
 							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
-				FixeValeur(trouves[0].Key, trouves[0].Value);
+				Valider(trouves[0].Key, trouves[0].Value);
 			else
 				Parcourir();
 		}
@@ -285,7 +255,7 @@ namespace AvTextBox
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
-					Choix = liste.ChoixReference;
+					Valider(liste.ChoixReference, LibelleDe(liste.ChoixReference));
 				else
 					_Texte.Text = _Libelle;
 			}

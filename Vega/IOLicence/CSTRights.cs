@@ -31,6 +31,17 @@ namespace IOLicence
 		Mailing_Campagne_SMS = 16384,
 		/// <summary>Confirmation et annulation des envois de publipostage</summary>
 		MAILING = 32768,
+		/// <summary>Gestion des colis par grille de tailles</summary>
+		ParamGestionColis = 65536,
+		/// <summary>Mêmes droits sous les noms d'autres fenêtres</summary>
+		ACCESS = READ,
+		Creat = CREATE,
+		ADD = CREATE,
+		UPDATE = MODIFY,
+		Write = MODIFY,
+		Delete = DELETE,
+		/// <summary>Tous les droits</summary>
+		All = -1,
 		/// <summary>Modification de l'ordre des chèques d'une société</summary>
 		ModifOrdreCheque = 1048576,
 		/// <summary>Modification du compte de départ d'un client</summary>

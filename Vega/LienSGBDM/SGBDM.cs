@@ -62,9 +62,11 @@ namespace LienSGBDM
 
 		/// <summary>
 		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
-		/// son erreur est montrée à l'utilisateur quand MontrerErreur, sous le titre Titre ("Erreur" par défaut), relancée sinon
+		/// son erreur est montrée à l'utilisateur
 		/// </summary>
-		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, string Titre = null, bool MontrerErreur = true)
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
 		{
 			var traitement = new Traitment();
 			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
@@ -72,9 +74,7 @@ namespace LienSGBDM
 			{
 				if (erreur != null)
 				{
-					if (!MontrerErreur)
-						return;
-					MessageBox.Show(Proprietaire, erreur.Message, Titre ?? LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 					traitee = true;
 				}
 				else if (Fin != null)

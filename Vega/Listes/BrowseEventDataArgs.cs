@@ -3,12 +3,15 @@ using System;
 namespace Listes
 {
 	/// <summary>
-	/// Création, modification ou suppression demandée dans une liste : l'abonné peut l'annuler (Cancel)
-	/// ou donner à la fenêtre de saisie son contexte (BrowseContext, remis à RecordMetier.SetBrowseContext)
+	/// Une liste va créer, modifier, supprimer ou sélectionner un enregistrement
+	/// </summary>
+	public delegate void EventData(object sender, BrowseEventDataArgs e);
+
+	/// <summary>
+	/// BrowseContext est remis à la fenêtre de saisie ouverte par la liste
 	/// </summary>
 	public class BrowseEventDataArgs : EventArgs
 	{
 		public object BrowseContext { get; set; }
-		public bool Cancel { get; set; }
 	}
 }

@@ -1,4 +1,4 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using AvForm;
 using DesignProgress;
@@ -18,7 +18,7 @@ namespace TemplateRecord
 	/// dans le métier, CheckData le vérifie (rien n'est écrit en cas d'erreur), PrepareSaving peut annuler,
 	/// puis WritingData l'écrit. La suppression passe par DeletingData.
 	/// </summary>
-	public abstract class RecordMetier : UserControl
+	public abstract class RecordMetier : RecordObjectControl
 	{
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
@@ -60,7 +60,18 @@ namespace TemplateRecord
 			}
 		}
 
-		protected abstract string GetSQLTableName();
+		/// <summary>
+		/// Contexte remis par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext)
+		/// </summary>
+		public object BrowseContext { get; set; }
+
+		/// <summary>
+		/// La table de la saisie, "" si la saisie n'en a pas
+		/// </summary>
+		protected virtual string GetSQLTableName()
+		{
+			return "";
+		}
 
 		protected virtual string GetTitleOnCreate()
 		{
@@ -114,20 +125,6 @@ namespace TemplateRecord
 		/// La saisie crée un nouvel enregistrement
 		/// </summary>
 		protected bool IsInCreation { get { return _Reference == null; } }
-
-		/// <summary>
-		/// Charge dans la saisie ouverte l'enregistrement de la référence, qui passe en modification ;
-		/// LectureSeule le montre sans le laisser modifier. Titre remplace le titre de la fenêtre s'il n'est pas vide.
-		/// </summary>
-		public void LoadData(object Reference, bool LectureSeule, string Titre)
-		{
-			_Reference = Reference;
-			OnOpeningUpdate();
-			Enabled = !LectureSeule;
-			Form fenetre = FindForm();
-			if (fenetre != null)
-				fenetre.Text = string.IsNullOrEmpty(Titre) ? GetTitleOnUpdate() : Titre;
-		}
 
 		/// <summary>
 		/// Le métier est chargé : remplir les contrôles
@@ -213,36 +210,37 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
-		private bool Afficher(IWin32Window Proprietaire, System.Func<string> Titre)
+		private bool Afficher(IWin32Window Proprietaire, Func<string> Titre)
 		{
 			_ValidatedRecord = false;
-			using (var fenetre = new VForm())
+			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-				fenetre.NomDeSauveGarde = GetType().FullName;
-				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
-				fenetre.ClientSize = new Size(Width, Height + 37);
-				Location = new Point(0, 0);
-				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-				ok.Location = new Point(Width - 164, Height + 7);
-				annuler.Location = new Point(Width - 83, Height + 7);
-				fenetre.Controls.Add(this);
-				// Le titre se donne dans la fenêtre, que la saisie peut régler (ParentForm)
+				// Le titre se donne la saisie placée dans sa fenêtre, qu'elle peut régler (ParentForm)
 				fenetre.Text = Titre();
-				fenetre.Controls.Add(ok);
-				fenetre.Controls.Add(annuler);
-				fenetre.CancelButton = annuler;
-				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
-				ok.Click += (s, e) =>
-				{
-					if (Valider())
-						fenetre.DialogResult = DialogResult.OK;
-				};
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
 			return _ValidatedRecord;
+		}
+
+		public override RecordWindow CreateRecordWindow(Form Owner)
+		{
+			return new RecordWindow(this) { Owner = Owner };
+		}
+
+		public override void LoadData(object Reference, bool LectureSeule, string Titre)
+		{
+			var fenetre = (RecordWindow)FindForm();
+			_ValidatedRecord = false;
+			_Reference = string.IsNullOrEmpty(Convert.ToString(Reference)) ? null : Reference;
+			if (_Reference == null)
+				OnOpeningCreation();
+			else
+				OnOpeningUpdate();
+			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
+			fenetre.ButtonOK.Enabled = !LectureSeule;
+			if (!fenetre.Visible)
+				fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -252,7 +250,7 @@ namespace TemplateRecord
 			base.Dispose(disposing);
 		}
 
-		private bool Valider()
+		internal bool Valider()
 		{
 			FindForm().ValidateChildren();
 			PrepareData();
