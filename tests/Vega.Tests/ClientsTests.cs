@@ -84,5 +84,99 @@ namespace Vega.Tests
 			});
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM membre WHERE nom = 'ZZDUPONT'"));
 		}
+
+		[Fact]
+		public void H2_le_bouton_verifie_les_noms_et_rend_les_noms_corriges()
+		{
+			Saisir("Créer", f =>
+			{
+				var verifier = Ihm.Controle<Button>(f, "vButtonCheckNames");
+				verifier.PerformClick();
+				Assert.Equal(VCtrlHotSpot.CouleurErreur, Couleur(f, "vTextBoxPrenom"));
+
+				Nommer(f, "  zz   dupont ", "jean -pierre2");
+				Ihm.Repondre<VerifNoms>(verifier.PerformClick, v =>
+				{
+					Assert.Equal("ZZ DUPONT", Ihm.Controle<TextBox>(v, "vTextBoxNom").Text);
+					Assert.Contains("2", Ihm.Controle<Label>(v, "vLabelRemarques").Text);
+					Ihm.Bouton(v, "OK").PerformClick();
+				});
+				Assert.Equal("ZZ DUPONT", Ihm.Controle<TextBox>(f, "vTextBoxNom").Text);
+				Assert.Equal("Jean-Pierre", Ihm.Controle<TextBox>(f, "vTextBoxPrenom").Text);
+				f.Close();
+			});
+		}
+
+		[Fact]
+		public void H3_un_numero_de_TVA_faux_est_refuse_un_juste_est_enregistre()
+		{
+			Saisir("Créer", f =>
+			{
+				Nommer(f, "ZZSOCIETE", "");
+				Ihm.Controle<TextBox>(f, "schemaRaison").Text = "ZZ SARL";
+				var tva = Ihm.Controle<TextBox>(f, "schematva_intra");
+				tva.Text = "FR00404833048";
+				Ihm.Bouton(f, "OK").PerformClick();
+				Assert.Equal(VCtrlHotSpot.CouleurErreur, tva.BackColor);
+				Assert.Equal(0L, Ihm.Sql("SELECT count(*) FROM membre WHERE nom = 'ZZSOCIETE'"));
+
+				tva.Text = "FR 83 404833048";
+				Ihm.Repondre<Form>(Ihm.Bouton(f, "OK").PerformClick, message => message.DialogResult = DialogResult.OK);
+			});
+			Assert.Equal((short)RepCommon.TypeClient.Societe, Ihm.Sql("SELECT f.type_client FROM membre m JOIN familleclient f USING (no_familleclient) WHERE m.nom = 'ZZSOCIETE' AND m.tva_intra = 'FR83404833048'"));
+		}
+
+		[Fact]
+		public void Chaque_erreur_de_la_fiche_est_signalee_sur_sa_zone_et_rien_n_est_ecrit()
+		{
+			Ihm.Sql("INSERT INTO membre (nom) VALUES ('ZZCODE'); INSERT INTO carte (no_membre, no_type_carte) SELECT no_membre, 1 FROM membre WHERE nom = 'ZZCODE';" +
+					"INSERT INTO code (code, no_carte) SELECT 'ZZ0001', no_carte FROM carte JOIN membre USING (no_membre) WHERE nom = 'ZZCODE'");
+			long avant = (long)Ihm.Sql("SELECT count(*) FROM membre");
+			Saisir("Créer", f =>
+			{
+				Ihm.Controle<TextBox>(f, "vTextBoxEMail").Text = "marie.dupont";
+				Ihm.Controle<AvPhone>(f, "avPhoneTelPortable").Text = "06 12 AB";
+				Ihm.Controle<TextBox>(f, "schemacode_naf").Text = "47";
+				Ihm.Controle<TextBox>(f, "schemaSIRET").Text = "1234";
+				Ihm.Controle<TextBox>(f, "schematva_intra").Text = "F";
+				Ihm.Controle<TextBox>(f, "vTextBoxAdr2").Text = "Bâtiment B";
+				Ihm.Controle<AvVille>(f, "avVille1").CodePostal = "69001";
+				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownAA2").Value = 1700;
+				Ihm.Controle<ComboBox>(f, "vCombTypeClient").SelectedItem = RepCommon.TypeClient.Societe;
+				Ihm.Controle<TextBox>(f, "vTextBoxCodeClient").Text = "ZZ0001";
+				Ihm.Controle<AvRechFile>(f, "avPays1").Choix = "";
+				Ihm.Controle<AvRechFile>(f, "avRechercheMagasin").Choix = "";
+				Ihm.Controle<AvRechFile>(f, "avRechFileCarte").Choix = "";
+				Ihm.Bouton(f, "OK").PerformClick();
+				foreach (string zone in new[] { "vTextBoxNom", "vNumericUpDownAA2", "vTextBoxEMail", "avPhoneTelPortable", "schemacode_naf", "schemaSIRET",
+												"schematva_intra", "schemaRaison", "vTextBoxAdr1", "avVille1", "vTextBoxCodeClient" })
+					Assert.True(VCtrlHotSpot.CouleurErreur == Couleur(f, zone), zone);
+				foreach (string recherche in new[] { "avPays1", "avRechercheMagasin", "avRechFileCarte" })
+					Assert.True(VCtrlHotSpot.CouleurErreur == Ihm.Controle<AvRechFile>(f, recherche).Controls.OfType<TextBox>().Single().BackColor, recherche);
+				f.Close();
+			});
+			Assert.Equal(avant, Ihm.Sql("SELECT count(*) FROM membre"));
+		}
+
+		[Fact]
+		public void La_carte_d_un_nouveau_client_s_imprime_quand_le_poste_le_demande()
+		{
+			ImpressionDirect.ParamIDirect.OptionIDirect.EltronAutoCli = true;
+			try
+			{
+				Saisir("Créer", f =>
+				{
+					Nommer(f, "ZZCARTE", "Paul");
+					Ihm.Bouton(f, "OK").PerformClick();
+				});
+			}
+			finally
+			{
+				ImpressionDirect.ParamIDirect.OptionIDirect.EltronAutoCli = false;
+			}
+			object carte = Ihm.Sql("SELECT no_carte FROM carte JOIN membre USING (no_membre) WHERE nom = 'ZZCARTE'");
+			string[] lignes = System.IO.File.ReadAllLines(System.IO.Path.Combine(Eltron.ImprimanteCartes.Dossier, "carte_" + carte + ".txt"));
+			Assert.Equal(new[] { "CARTE DE FIDÉLITÉ", "ZZCARTE Paul", "N° " + carte, (string)Ihm.Sql("SELECT code FROM code WHERE no_carte = @p0", carte) }, lignes);
+		}
 	}
 }

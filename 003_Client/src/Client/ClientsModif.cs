@@ -1787,7 +1787,7 @@ namespace Clients
             this._MetierClient.SetAdressesFax(this.avPhoneFax.Number);
             this._MetierClient.SetFamilleClientDateCreate(this.avDateCrea.Date);
             this._MetierClient.SetAdressesNoPays(this.avPays1.NextGenChoix);
-            this._MetierClient.SetFamilleClientNoMagasin(this.avRechercheMagasin.NextGenChoix.Value);
+            this._MetierClient.SetFamilleClientNoMagasin(this.avRechercheMagasin.NextGenChoix.GetValueOrDefault());
             this._MetierClient.SetFamilleClientTypeClient((TypeClient) this.vCombTypeClient.SelectedItem);
             if (this.vCheckCompte.Checked)
             {
