@@ -43,7 +43,7 @@ namespace Clients
 			});
 			var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Location = new Point(476, 5), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
 			var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Location = new Point(557, 5), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-			var bas = new VPanel { Dock = DockStyle.Bottom, Height = 34 };
+			var bas = new VPanel { Dock = DockStyle.Bottom, Size = new Size(640, 34) };
 			bas.Controls.Add(ok);
 			bas.Controls.Add(annuler);
 			Controls.Add(browse);
