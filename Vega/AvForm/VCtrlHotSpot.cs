@@ -54,6 +54,10 @@ namespace AvForm
 			Ctrl.TextChanged += Retablir;
 		}
 
+		public VCtrlHotSpot(Control Ctrl, long IdMessage) : this(Ctrl, (int)IdMessage)
+		{
+		}
+
 		public VCtrlHotSpot(Control Ctrl, HotSpot.HotSpotKey Cle) : this(Ctrl, (int)Cle)
 		{
 		}

@@ -53,5 +53,15 @@ namespace AvForm
 				_ComposantsVForm.Dispose();
 			base.Dispose(disposing);
 		}
+
+		/// <summary>
+		/// L'entrée de plug-in qui a ouvert la fenêtre (null pour une fenêtre fille)
+		/// </summary>
+		public PlugIns.PluginEntry PluginEntry { get; set; }
+
+		/// <summary>
+		/// La fenêtre se ferme sans rien demander
+		/// </summary>
+		public bool ForceClose { get; set; }
 	}
 }

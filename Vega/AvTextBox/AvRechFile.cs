@@ -39,6 +39,7 @@ namespace AvTextBox
 			Saison = 5,
 			AvStyleSaison = 5,
 			Etiquette = 6,
+			TiersMagasin = 7,
 			magasin = 7,
 			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
 			type_carte = 8,
@@ -58,7 +59,7 @@ namespace AvTextBox
 			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
 			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
 			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
-			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
 			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 		};
 

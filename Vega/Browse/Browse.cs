@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,7 +22,14 @@ namespace Browse
 		public string ChampSQL { get; set; }
 		/// <summary>Le texte long des cellules revient à la ligne</summary>
 		public bool ReturnLigne { get; set; }
-		public ProcedureFormatage.PTransform procStyle;
+
+		/// <summary>
+		/// Impose une mise en forme à la colonne (AutoFormat.ForceFormat)
+		/// </summary>
+		public void ForceFormat(FormatHeaderType Type, params string[] Alias)
+		{
+			AutoFormat.ForceFormat(this, Type, Alias);
+		}
 	}
 
 	/// <summary>
@@ -30,15 +38,30 @@ namespace Browse
 	/// En mode GT (AutoGT), les lignes d'une même référence n'en font qu'une : la valeur SqlChampDonneeGT de chacune
 	/// est rangée dans la colonne de position SqlPosGT (colonnes 1, 2... ajoutées après les autres).
 	/// En arbre (TreeColumn et TreeFormat), chaque ligne lue donne un nœud par niveau que TreeFormat découpe.
+	/// Chaque ligne garde aussi sa référence telle que lue après ses colonnes, et les valeurs SqlAddColSelect dans
+	/// CustomData ; le filtre de la liste (GetFilterComponent) restreint la requête. En MultiSelect, les lignes se cochent.
 	/// </summary>
 	public class Browse : ListeAvecBouton
 	{
+		private readonly Filters.FilterComponent _Filtre = new Filters.FilterComponent();
+		private bool _CocheParCode;
+
 		public string GuidBrowse { get; set; }
 		public bool SauveIcone { get; set; }
 		public string SqlAddTable { get; set; }
 		public string SqlAddWhere { get; set; }
 		public string SqlChampDeReference { get; set; }
 		public string SqlAddOrder { get; set; }
+
+		/// <summary>
+		/// Valeurs lues en plus des colonnes, sans être affichées (GetCustomData)
+		/// </summary>
+		public string SqlAddColSelect { get; set; }
+
+		/// <summary>
+		/// Styles des cellules, désignés par leur Apparence
+		/// </summary>
+		public List<BStyle> StyleCase { get; } = new List<BStyle>();
 
 		/// <summary>
 		/// Mode GT : valeur et position des cellules de positions, colonnes de positions créées d'après les données
@@ -92,9 +115,9 @@ namespace Browse
 		private bool ModeGT { get { return AutoGT && !string.IsNullOrEmpty(SqlPosGT); } }
 
 		/// <summary>
-		/// Bouton et requête d'un lien vers une autre liste
+		/// Liste liée et sa requête
 		/// </summary>
-		public Button BLien { get; set; }
+		public Browse BLien { get; set; }
 		public string SQLLien { get; set; }
 
 		/// <summary>
@@ -113,6 +136,24 @@ namespace Browse
 		public event System.EventHandler EventAvantGesliste;
 
 		/// <summary>
+		/// La liste est construite, avant son affichage : ses lignes peuvent être retouchées (Apparence...)
+		/// </summary>
+		public event EventBrowse ApresConstructionListe;
+
+		/// <summary>
+		/// L'utilisateur a coché ou décoché une ligne (AddMultiCheck ne le signale pas)
+		/// </summary>
+		public event System.EventHandler EvMultiSelectCheckChange;
+
+		/// <summary>
+		/// Le filtre des données de la liste
+		/// </summary>
+		public Filters.FilterComponent GetFilterComponent()
+		{
+			return _Filtre;
+		}
+
+		/// <summary>
 		/// La requête de la liste
 		/// </summary>
 		private string Requete
@@ -120,12 +161,18 @@ namespace Browse
 			get
 			{
 				return "SELECT " + SqlChampDeReference + ", " + string.Join(", ", Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)) +
+					   (string.IsNullOrEmpty(SqlAddColSelect) ? "" : ", NULL AS " + FinColonnes + ", " + SqlAddColSelect) +
 					   (ModeGT ? ", " + SqlChampDonneeGT + ", " + SqlPosGT : "") +
 					   " FROM " + SqlAddTable +
-					   (string.IsNullOrEmpty(SqlAddWhere) ? "" : " WHERE " + SqlAddWhere) +
+					   " WHERE " + (string.IsNullOrEmpty(SqlAddWhere) ? "TRUE" : "(" + SqlAddWhere + ")") + _Filtre.Condition(SqlAddTable) +
 					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
 			}
 		}
+
+		/// <summary>
+		/// Colonne de la requête qui sépare les colonnes affichées des valeurs SqlAddColSelect
+		/// </summary>
+		private const string FinColonnes = "fin_colonnes_browse";
 
 		public override void GeneListe()
 		{
@@ -143,17 +190,22 @@ namespace Browse
 			lecteur.DatasTraitment += (r, res) =>
 			{
 				var dr = res.DataReader;
-				// Nombre de valeurs lues par la colonne de l'arbre, une pour chacune des autres
-				int nbArbre = dr.FieldCount - 1 - (ModeGT ? 2 : 0) - (Columns.Count - 1);
+				// Nombre de valeurs lues par la colonne de l'arbre, une pour chacune des autres ; puis les valeurs SqlAddColSelect
+				int finCustom = dr.FieldCount - (ModeGT ? 2 : 0);
+				int fin = string.IsNullOrEmpty(SqlAddColSelect) ? finCustom : dr.GetOrdinal(FinColonnes);
+				int nbArbre = fin - 1 - (Columns.Count - 1);
 				while (dr.Read())
 				{
 					string reference = Convert.ToString(dr.GetValue(0));
 					ListViewItem ligne;
 					if (!ModeGT || !parReference.TryGetValue(reference, out ligne))
 					{
-						ligne = TreeColumn != null && TreeFormat != null ? Noeuds(dr, nbArbre, reference, lignes, noeuds) : new ListViewItem { Tag = reference };
+						ligne = TreeColumn != null && TreeFormat != null ? Noeuds(dr, nbArbre, reference, lignes, noeuds) : new BListViewItem(Columns.Count) { Tag = reference };
 						if (ligne == null)
 							continue;
+						var donnees = (BListViewItem)ligne;
+						donnees.data[Columns.Count].donnee = dr.GetValue(0);
+						donnees.CustomData = Enumerable.Range(fin + 1, Math.Max(0, finCustom - fin - 1)).Select(c => dr.IsDBNull(c) ? null : dr.GetValue(c)).ToArray();
 						ligne.UseItemStyleForSubItems = false;
 						int champ = 1;
 						for (int i = 0; i < Columns.Count; i++)
@@ -161,6 +213,7 @@ namespace Browse
 							var colonne = (BrowseColumnHeader)Columns[i];
 							bool arbre = colonne == TreeColumn && TreeFormat != null;
 							object valeur = dr.GetValue(champ);
+							donnees.data[i].donnee = valeur;
 							champ += arbre ? nbArbre : 1;
 							string texte = arbre ? ligne.Text : colonne.procStyle != null ? colonne.procStyle(null, null, new[] { valeur }) : Formate(colonne, valeur);
 							ListViewItem.ListViewSubItem cellule = i == 0 ? ligne.SubItems[0] : ligne.SubItems.Add(texte);
@@ -186,6 +239,20 @@ namespace Browse
 				AjouterPositions(lignes, positions);
 			Items.Clear();
 			Items.AddRange(lignes.ToArray());
+			if (ApresConstructionListe != null)
+				ApresConstructionListe(this, new EventBrowseArgs(Items));
+			foreach (BListViewItem ligne in lignes)
+				for (int i = 0; i < ligne.data.Length - 2; i++)
+				{
+					int style = ligne.data[i].Apparence - 2;
+					if (style >= 0 && style < StyleCase.Count)
+					{
+						ligne.SubItems[i].ForeColor = StyleCase[style].ForeColor;
+						ligne.SubItems[i].BackColor = StyleCase[style].BackColor;
+						if (StyleCase[style].Font != null)
+							ligne.SubItems[i].Font = StyleCase[style].Font;
+					}
+				}
 			EndUpdate();
 			OnApresGenerationList();
 		}
@@ -237,7 +304,7 @@ namespace Browse
 					parent = noeud;
 					continue;
 				}
-				noeud = new BNode { Niveau = niveau + 1, NiveauAbs = niveau + 1, Parent = parent, Tag = reference, Text = new string(' ', 4 * niveau) + Formate(TreeColumn, textes[niveau]) };
+				noeud = new BNode(Columns.Count) { Niveau = niveau + 1, NiveauAbs = niveau + 1, Parent = parent, Tag = reference, Text = new string(' ', 4 * niveau) + Formate(TreeColumn, textes[niveau]) };
 				string quarantaine = Convert.ToString(quarantaines[0]);
 				if (niveau == textes.Length - 1 && quarantaine != "" && quarantaine != "0")
 					noeud.ForeColor = ColorDisable;
@@ -251,5 +318,82 @@ namespace Browse
 			}
 			return dernier;
 		}
+
+		protected override void OnItemChecked(ItemCheckedEventArgs e)
+		{
+			base.OnItemChecked(e);
+			if (EvMultiSelectCheckChange != null && !_CocheParCode)
+				EvMultiSelectCheckChange(this, e);
+		}
+
+		/// <summary>
+		/// Valeur SqlAddColSelect n° Colonne de la ligne sélectionnée, null sans sélection
+		/// </summary>
+		public object GetCustomData(int Colonne)
+		{
+			return Selected < 0 ? null : GetCustomData(Items, Selected, Colonne);
+		}
+
+		/// <summary>
+		/// Valeur SqlAddColSelect n° Colonne de la ligne n° Ligne
+		/// </summary>
+		public object GetCustomData(BListViewItemCollection Lignes, int Ligne, int Colonne)
+		{
+			return Lignes[Ligne].CustomData[Colonne];
+		}
+
+		/// <summary>
+		/// La référence de la ligne, telle que lue en base
+		/// </summary>
+		public object GetChampDeReference(BListViewItem Ligne)
+		{
+			return Ligne.data[Ligne.data.Length - 2].donnee;
+		}
+
+		/// <summary>
+		/// Index de la ligne de la référence, -1 si elle n'est pas dans la liste
+		/// </summary>
+		public int IndexReference(string Reference)
+		{
+			for (int i = 0; i < Items.Count; i++)
+				if ((string)Items[i].Tag == Reference)
+					return i;
+			return -1;
+		}
+
+		/// <summary>
+		/// Coche la ligne, sans le signaler à EvMultiSelectCheckChange
+		/// </summary>
+		public void AddMultiCheck(BListViewItem Ligne)
+		{
+			_CocheParCode = true;
+			try
+			{
+				Ligne.Checked = true;
+			}
+			finally
+			{
+				_CocheParCode = false;
+			}
+		}
+
+		/// <summary>
+		/// Coche la ligne n° Index ; un index hors de la liste est ignoré
+		/// </summary>
+		public void AddMultiCheck(int Index)
+		{
+			if (Index >= 0 && Index < Items.Count)
+				AddMultiCheck(Items[Index]);
+		}
+
+		/// <summary>
+		/// Les références des lignes cochées (ou sélectionnées si CheckedOnly est faux)
+		/// </summary>
+		public IEnumerable<string> GetSelectedNoInterne(bool CheckedOnly)
+		{
+			IEnumerable lignes = CheckedOnly ? (IEnumerable)CheckedItems : SelectedItems;
+			return lignes.Cast<ListViewItem>().Select(l => (string)l.Tag).ToList();
+		}
 	}
 }
+

@@ -5,7 +5,11 @@ namespace IOLicence
 	/// </summary>
 	public enum CSTRights
 	{
+		/// <summary>Aucun droit nécessaire</summary>
+		None = 0,
 		READ = 1,
+		Read = 1,
+		Lecture = 1,
 		CREATE = 2,
 		MODIFY = 4,
 		DELETE = 8,
@@ -42,6 +46,8 @@ namespace IOLicence
 		Delete = DELETE,
 		/// <summary>Tous les droits</summary>
 		All = -1,
+		/// <summary>Modification du mot de passe des profils</summary>
+		ModificationMotDePasse = 131072,
 		/// <summary>Modification de l'ordre des chèques d'une société</summary>
 		ModifOrdreCheque = 1048576,
 		/// <summary>Modification du compte de départ d'un client</summary>

@@ -84,11 +84,37 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
-		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté et ses droits
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
 		/// </summary>
 		public static class Replicateur
 		{
 			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+				/// <summary>Type de programme de son profil : le service de connexion n'étant pas reconstruit, l'administrateur est en back-office</summary>
+				public TokenKind ProfilToken { get; internal set; } = TokenKind.BACKOFFICETOKEN;
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste, 0 pour aucun</summary>
+				public long NoMagasin { get; set; }
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
 
 			/// <summary>
 			/// Les droits de l'utilisateur connecté
@@ -96,28 +122,20 @@ namespace LienSGBDM
 			public static Droits CurrentRights { get { return _CurrentRights; } }
 
 			/// <summary>
-			/// L'utilisateur connecté : le type de programme de son profil
-			/// </summary>
-			public class Utilisateur
-			{
-				public TokenKind ProfilToken { get; internal set; }
-			}
-
-			/// <summary>
-			/// Jeton de la connexion : le magasin du poste est le premier des magasins ("" sans magasin)
+			/// Jeton de la connexion : son magasin est celui du poste, ou le premier des magasins ("" sans magasin)
 			/// </summary>
 			public class Jeton
 			{
 				public string NoMagasin
 				{
-					get { return Convert.ToString(new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT min(no_magasin) FROM magasin")); }
+					get
+					{
+						return CurrentService.NoMagasin > 0 ? CurrentService.NoMagasin.ToString()
+							: Convert.ToString(new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT min(no_magasin) FROM magasin"));
+					}
 				}
 			}
 
-			/// <summary>
-			/// Le service de connexion n'étant pas reconstruit, l'administrateur est connecté en back-office
-			/// </summary>
-			public static Utilisateur CurrentUser { get; } = new Utilisateur { ProfilToken = TokenKind.BACKOFFICETOKEN };
 			public static Jeton CurrentToken { get; } = new Jeton();
 		}
 	}

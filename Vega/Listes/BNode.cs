@@ -5,8 +5,12 @@ namespace Listes
 	/// <summary>
 	/// Nœud d'une liste en arbre : son niveau (1 pour la racine) et le nœud qui le porte
 	/// </summary>
-	public class BNode : ListViewItem
+	public class BNode : BListViewItem
 	{
+		public BNode(int NbColonnes) : base(NbColonnes)
+		{
+		}
+
 		/// <summary>Niveau du nœud dans l'arbre</summary>
 		public int Niveau { get; set; }
 

@@ -4,7 +4,8 @@ using System.Drawing;
 namespace Listes
 {
 	/// <summary>
-	/// Style de présentation de lignes de liste : couleurs, police, cadre et icône, normales et sélectionnées
+	/// Style de présentation de lignes de liste : couleurs, police, cadre et icône, normales et sélectionnées.
+	/// Dans une Browse, une cellule d'Apparence n (n ≥ 2) prend le style StyleCase[n - 2]
 	/// </summary>
 	public class BStyle : Component
 	{
@@ -19,5 +20,8 @@ namespace Listes
 		public Color SelectBackColor { get; set; }
 		public Font SelectFont { get; set; }
 		public Color SelectForeColor { get; set; }
+		/// <summary>Le style reprend l'écriture par défaut de la liste</summary>
+		public bool EcritureStyleDefaut { get; set; }
+		public ContentAlignment ImageAlign { get; set; }
 	}
 }

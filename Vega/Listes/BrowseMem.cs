@@ -112,7 +112,7 @@ namespace Listes
 			public BListViewItem this[int Index] { get { return (BListViewItem)_Liste.BaseItems[Index]; } }
 		}
 
-		private ListViewItemCollection BaseItems { get { return base.Items; } }
+		private BListViewItemCollection BaseItems { get { return base.Items; } }
 
 		/// <summary>
 		/// Les objets de la liste ; la liste est réaffichée
@@ -148,7 +148,7 @@ namespace Listes
 		{
 			Afficher();
 			if (ApresConstructionListe != null)
-				ApresConstructionListe(this, new EventBrowseArgs());
+				ApresConstructionListe(this, new EventBrowseArgs(BaseItems));
 		}
 
 		/// <summary>

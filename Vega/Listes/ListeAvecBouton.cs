@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using LoadResources;
 using TemplateObjet;
 using TemplateRecord;
+using VegaControl;
 
 namespace Listes
 {
@@ -16,22 +17,21 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
-		private Button _BCreer, _BModifier, _BSupprimer;
+		private IListBouton _BCreer, _BModifier, _BSupprimer, _BClone;
 
 		/// <summary>
-		/// Boutons qui créent, modifient et suppriment par la liste
+		/// Boutons qui créent, modifient, suppriment et clonent par la liste
 		/// </summary>
-		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
-		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
-		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
-		public Button BSelect { get; set; }
-		public Button BClone { get; set; }
+		public IListBouton BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
+		public IListBouton BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
+		public IListBouton BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
+		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
+		public IListBouton BSelect { get; set; }
 
 		/// <summary>Réglages de présentation et de sauvegarde de la liste</summary>
 		public bool FenetrePop { get; set; }
 		public bool isRGPD { get; set; }
 		public bool MenuSauve { get; set; }
-		public bool Metro { get; set; }
 		public bool MonoLecture { get; set; }
 		public bool Quarantaine { get; set; }
 		public bool SaisieBox { get; set; }
@@ -62,7 +62,7 @@ namespace Listes
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
 		/// </summary>
-		public bool ActiveLecture { get; set; }
+		public bool ActiveLecture { get; set; } = true;
 
 		/// <summary>
 		/// Niveau de l'arbre dont les lignes se sélectionnent
@@ -93,7 +93,7 @@ namespace Listes
 		/// </summary>
 		public event EventHandler ApresGenerationList;
 
-		private Button Lier(Button Bouton, Action Action)
+		private IListBouton Lier(IListBouton Bouton, Action Action)
 		{
 			if (Bouton != null)
 				Bouton.Click += (s, e) => Action();
@@ -130,6 +130,9 @@ namespace Listes
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
+			foreach (IListBouton b in new[] { _BModifier, _BSupprimer, _BClone })
+				if (b != null)
+					b.Enabled = true;
 			base.OnSelectedIndexChanged(e);
 			if (SelectedItems.Count > 0)
 				Contexte(EventSelection);
@@ -162,6 +165,20 @@ namespace Listes
 					GeneListe();
 		}
 
+		/// <summary>
+		/// Crée un enregistrement à partir d'une copie de celui qui est sélectionné
+		/// </summary>
+		public void Cloner()
+		{
+			object reference = ReferenceSelectionnee;
+			if (reference == null)
+				return;
+			object contexte = Contexte(EventCreation);
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
+				if (saisie.OuvrirClonage(FindForm(), reference))
+					GeneListe();
+		}
+
 		public void Supprimer()
 		{
 			object reference = ReferenceSelectionnee;
@@ -180,6 +197,8 @@ namespace Listes
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
 			saisie.BrowseContext = Contexte;
+			if (Contexte != null)
+				saisie.SetBrowseContext(Contexte);
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

@@ -53,7 +53,7 @@ namespace VegaControl
 		}
 	}
 
-	public class VButton : Button
+	public class VButton : Button, IListBouton
 	{
 		public int IconSize { get; set; }
 		public string ImageFromIconPack { get; set; }

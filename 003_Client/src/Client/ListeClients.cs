@@ -28,7 +28,7 @@ namespace Clients
 				new BrowseColumnHeader { Text = LoadPack.Translate("Portable"), ChampSQL = "m.tel1", Width = 110 },
 			});
 			// Une fiche ouverte de la liste n'a pas de carte lue : son code client se calcule, ou se saisit (OptionClient.SaisieCodeBarre)
-			browse.EventApresCreation += (s, e) => ((TemplateRecord.RecordMetier)e.CtrlModif).SetBrowseContext(new object[] { "0", "", "" });
+			browse.EventCreation += (s, e) => e.BrowseContext = new object[] { "0", "", "" };
 		}
 	}
 }

@@ -8,6 +8,8 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
 		Valider,
 		Annuler,
 		Fermer,
