@@ -124,6 +124,30 @@ namespace Vega.Tests
 				Ihm.Repondre<Form>(Ihm.Bouton(f, "OK").PerformClick, message => message.DialogResult = DialogResult.OK);
 			});
 			Assert.Equal((short)RepCommon.TypeClient.Societe, Ihm.Sql("SELECT f.type_client FROM membre m JOIN familleclient f USING (no_familleclient) WHERE m.nom = 'ZZSOCIETE' AND m.tva_intra = 'FR83404833048'"));
+
+			// Le numéro inchangé n'est pas revérifié : la fiche s'enregistre sans message
+			Ihm.Selectionner(_Browse, 0, "ZZSOCIETE");
+			string message = null;
+			using (var guet = new Timer { Interval = 50 })
+			{
+				guet.Tick += (s, e) =>
+				{
+					Form boite = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Modal && b.Visible && !(b is VForm));
+					if (boite != null)
+					{
+						message = boite.Text;
+						boite.DialogResult = DialogResult.OK;
+					}
+				};
+				guet.Start();
+				Saisir("Modifier", f =>
+				{
+					Ihm.Controle<TextBox>(f, "schemaRaison").Text = "ZZ SARL";
+					Ihm.Bouton(f, "OK").PerformClick();
+				});
+			}
+			Assert.Null(message);
+			Assert.Equal("ZZ SARL", Ihm.Sql("SELECT raisonsociale FROM membre WHERE nom = 'ZZSOCIETE'"));
 		}
 
 		[Fact]

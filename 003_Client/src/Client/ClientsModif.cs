@@ -222,6 +222,7 @@ namespace Clients
             this.schemacode_naf.Text = this._MetierClient.GetMembreNAF();
             this.schemaSIRET.Text = this._MetierClient.GetMembreSIRET();
             this.schematva_intra.Text = this._MetierClient.GetMembreTVAIntra();
+            this.oldtvacode = this._MetierClient.GetMembreTVAIntra();
             this.schrcs.Text = this._MetierClient.RCS;
             this.avVille1.CodePostal = this._MetierClient.GetAdressesCodePostal();
             this.avVille1.Ville = this._MetierClient.GetAdressesVille();
