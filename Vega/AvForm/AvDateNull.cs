@@ -25,6 +25,15 @@ namespace AvForm
 		}
 
 		/// <summary>
+		/// La date affichée (sans l'heure), donnée ou non
+		/// </summary>
+		public DateTime Date
+		{
+			get { return Value.Date; }
+			set { Value = value; }
+		}
+
+		/// <summary>
 		/// La date donnée, null sans date
 		/// </summary>
 		public DateTime? DateNext

@@ -40,9 +40,13 @@ namespace AvTextBox
 			AvStyleSaison = 5,
 			Etiquette = 6,
 			TiersMagasin = 7,
+			MONNAIES = 8,
+			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
+			MEMBRE = 9,
+			REF_TIERS = 9,
 			magasin = 7,
 			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
-			type_carte = 8,
+			type_carte = 10,
 		}
 
 		private class Definition
@@ -60,6 +64,8 @@ namespace AvTextBox
 			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
 			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
 			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
 			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 		};
 
@@ -198,10 +204,15 @@ namespace AvTextBox
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		public void CheckMustExist(bool MustExist)
+		/// <returns>false si c'est le cas</returns>
+		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+			{
 				new VCtrlHotSpot(_Texte, 150999044);
+				return false;
+			}
+			return true;
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }

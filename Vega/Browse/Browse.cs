@@ -234,6 +234,7 @@ namespace Browse
 			using (var trt = new ProgressTraitment(LString.From("Chargement de la liste"), null, null))
 				lecteur.Execute(trt);
 
+			DebutRegeneration();
 			BeginUpdate();
 			if (ModeGT)
 				AjouterPositions(lignes, positions);
@@ -254,6 +255,7 @@ namespace Browse
 					}
 				}
 			EndUpdate();
+			FinRegeneration();
 			OnApresGenerationList();
 		}
 

@@ -14,9 +14,9 @@ namespace ExtractionWindow
 	/// </summary>
 	public class FiltersControl : UserControl
 	{
-		private readonly ListBox _Categories = new ListBox { Dock = DockStyle.Left, Width = 160, IntegralHeight = false };
-		private readonly CheckBox _Toutes = new CheckBox { Dock = DockStyle.Top, Text = LoadPack.Translate("Toutes les données") };
-		private readonly CheckedListBox _Donnees = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+		private readonly ListBox _Categories = new ListBox { Name = "vCategories", Dock = DockStyle.Left, Width = 160, IntegralHeight = false };
+		private readonly CheckBox _Toutes = new CheckBox { Name = "vToutes", Dock = DockStyle.Top, Text = LoadPack.Translate("Toutes les données") };
+		private readonly CheckedListBox _Donnees = new CheckedListBox { Name = "vDonnees", Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
 		private FrontEndFilterComponent _Composant;
 		private bool _Affichage;
 

@@ -38,6 +38,7 @@ namespace Filters
 			{ "Marque", new DataFilter("marque", "no_marque", "nom") },
 			{ "Fournisseur", new DataFilter("fournisseur", "no_fournisseur", "nom") },
 			{ "CliDiffusion", new DataFilter("clidiffusion", "no_clidiffusion", "libelle") },
+			{ "Modele", new DataFilter("modele", "no_modele", "code || ' ' || nom") },
 		};
 
 		/// <summary>

@@ -24,6 +24,11 @@ namespace LienSGBDM
 		}
 
 		/// <summary>
+		/// Le traitement du contexte
+		/// </summary>
+		public ProgressTraitment ProgressTraitment { get { return Traitment; } }
+
+		/// <summary>
 		/// Les paramètres de l'utilisateur connecté
 		/// </summary>
 		public MetierParametre UserParams { get { return CurrentUser.Params; } }

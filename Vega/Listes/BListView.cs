@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using RepCommon;
@@ -154,6 +156,9 @@ namespace Listes
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }
 
+		private int _Selection = -1;
+		private bool _Regeneration;
+
 		/// <summary>
 		/// Les lignes de la liste
 		/// </summary>
@@ -176,11 +181,82 @@ namespace Listes
 		/// <summary>Présentation à plat (Metro)</summary>
 		public bool Metro { get; set; }
 
-		protected override void OnSelectedIndexChanged(System.EventArgs e)
+		/// <summary>
+		/// La ligne sélectionnée va changer : Selected, SelectValide() désignent encore l'ancienne
+		/// </summary>
+		public event EventHandler<CancelEventArgs> EvAvantSelectedIndexChanged;
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
 			base.OnSelectedIndexChanged(e);
+			int nouvelle = SelectedIndices.Count > 0 ? SelectedIndices[0] : -1;
+			if (_Regeneration || (nouvelle == _Selection && !MultiSelect))
+				return;
+			if (EvAvantSelectedIndexChanged != null)
+				EvAvantSelectedIndexChanged(this, new CancelEventArgs());
+			_Selection = nouvelle;
+			AnnounceNewSelection();
+		}
+
+		/// <summary>
+		/// Le rang de la ligne sélectionnée, -1 sans sélection (il peut dépasser les lignes d'une liste
+		/// qui vient de raccourcir) ; l'affecter sélectionne la ligne
+		/// </summary>
+		public int Selected
+		{
+			get { return _Selection; }
+			set
+			{
+				if (value >= 0 && value < base.Items.Count)
+				{
+					base.Items[value].Selected = true;
+					base.Items[value].Focused = true;
+					EnsureVisible(value);
+				}
+				else
+					SelectedItems.Clear();
+			}
+		}
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public bool SelectValide()
+		{
+			return _Selection >= 0 && _Selection < base.Items.Count;
+		}
+
+		/// <summary>
+		/// Annonce la sélection aux abonnés, comme si elle venait de changer
+		/// </summary>
+		public void AnnounceNewSelection()
+		{
 			if (SelectedIndexChanged != null)
-				SelectedIndexChanged(this, e);
+				SelectedIndexChanged(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Les lignes vont être remplacées : les changements de sélection qui en viennent ne sont pas annoncés
+		/// </summary>
+		protected void DebutRegeneration()
+		{
+			_Regeneration = true;
+		}
+
+		/// <summary>
+		/// Les lignes sont remplacées : la ligne du même rang reste sélectionnée quand GarderSelection,
+		/// sinon aucune ne l'est, ce qui est annoncé
+		/// </summary>
+		protected void FinRegeneration(bool GarderSelection = true)
+		{
+			bool perdue = !GarderSelection && _Selection >= 0;
+			if (!GarderSelection)
+				_Selection = -1;
+			if (_Selection >= 0 && _Selection < base.Items.Count)
+				base.Items[_Selection].Selected = true;
+			_Regeneration = false;
+			if (perdue)
+				AnnounceNewSelection();
 		}
 
 		/// <summary>Hauteurs de l'en-tête, des lignes et du sur-en-tête</summary>

@@ -13,5 +13,10 @@ namespace Listes
 	public class BrowseEventDataArgs : EventArgs
 	{
 		public object BrowseContext { get; set; }
+
+		/// <summary>
+		/// L'abonné annule l'action de la liste, après l'avoir faite lui-même
+		/// </summary>
+		public bool Cancel { get; set; }
 	}
 }

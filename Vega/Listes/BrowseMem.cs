@@ -115,7 +115,7 @@ namespace Listes
 		private BListViewItemCollection BaseItems { get { return base.Items; } }
 
 		/// <summary>
-		/// Les objets de la liste ; la liste est réaffichée
+		/// Les objets de la liste ; la liste est réaffichée, sans sélection
 		/// </summary>
 		public List<T> Liste
 		{
@@ -123,8 +123,16 @@ namespace Listes
 			set
 			{
 				_Liste = value ?? new List<T>();
-				Afficher();
+				Afficher(false);
 			}
+		}
+
+		/// <summary>
+		/// L'objet de la ligne sélectionnée, ou null
+		/// </summary>
+		public object ChampDeReference
+		{
+			get { return SelectValide() ? (object)_Liste[Selected] : null; }
 		}
 
 		/// <summary>
@@ -146,7 +154,7 @@ namespace Listes
 		/// </summary>
 		public void GeneListeNonThread()
 		{
-			Afficher();
+			Afficher(true);
 			if (ApresConstructionListe != null)
 				ApresConstructionListe(this, new EventBrowseArgs(BaseItems));
 		}
@@ -162,9 +170,10 @@ namespace Listes
 			return largeur > ClientSize.Width;
 		}
 
-		private void Afficher()
+		private void Afficher(bool GarderSelection)
 		{
 			FinSaisie();
+			DebutRegeneration();
 			BeginUpdate();
 			BaseItems.Clear();
 			foreach (T donnee in _Liste)
@@ -187,6 +196,7 @@ namespace Listes
 				BaseItems.Add(ligne);
 			}
 			EndUpdate();
+			FinRegeneration(GarderSelection);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)

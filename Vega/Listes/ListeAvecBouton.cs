@@ -17,6 +17,11 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
+		/// <summary>
+		/// Nom du type de la fenêtre de création, quand ce n'est pas TypeFormSaisie
+		/// </summary>
+		public string TypeFormCreation { get; set; }
+
 		private IListBouton _BCreer, _BModifier, _BSupprimer, _BClone;
 
 		/// <summary>
@@ -47,19 +52,6 @@ namespace Listes
 		}
 
 		/// <summary>
-		/// Rang de la ligne sélectionnée, -1 sans sélection
-		/// </summary>
-		public int Selected
-		{
-			get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
-			set
-			{
-				if (value >= 0 && value < Items.Count)
-					Items[value].Selected = true;
-			}
-		}
-
-		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
 		/// </summary>
 		public bool ActiveLecture { get; set; } = true;
@@ -75,7 +67,8 @@ namespace Listes
 		public event PEventArpreConstructeur EventApresCreation;
 
 		/// <summary>
-		/// Avant la construction de la fenêtre de saisie : le moment de choisir TypeFormSaisie et le contexte remis à la saisie
+		/// Avant la construction de la fenêtre de saisie : le moment de choisir TypeFormSaisie et le contexte remis à la saisie,
+		/// ou de faire l'action soi-même et de l'annuler (Cancel)
 		/// </summary>
 		public event EventData EventCreation;
 		public event EventData EventModification;
@@ -138,18 +131,27 @@ namespace Listes
 				Contexte(EventSelection);
 		}
 
-		private object Contexte(EventData Evenement)
+		private BrowseEventDataArgs Contexte(EventData Evenement)
 		{
 			var args = new BrowseEventDataArgs();
 			if (Evenement != null)
 				Evenement(this, args);
-			return args.BrowseContext;
+			return args;
 		}
 
 		public void Creer()
 		{
-			object contexte = Contexte(EventCreation);
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
+			BrowseEventDataArgs contexte = Contexte(EventCreation);
+			if (contexte.Cancel)
+				return;
+			string type = string.IsNullOrEmpty(TypeFormCreation) ? TypeFormSaisie : TypeFormCreation;
+			if (typeof(IBrowseRecordFormTemplateContainer).IsAssignableFrom(TypeLoader.Resoudre(type)))
+			{
+				if (Ouvrir(type, contexte.BrowseContext, null))
+					GeneListe();
+				return;
+			}
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte.BrowseContext))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
@@ -159,10 +161,34 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			object contexte = Contexte(EventModification);
-			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte))
+			BrowseEventDataArgs contexte = Contexte(EventModification);
+			if (contexte.Cancel)
+				return;
+			if (typeof(IBrowseRecordFormTemplateContainer).IsAssignableFrom(TypeLoader.Resoudre(TypeFormSaisie)))
+			{
+				if (Ouvrir(TypeFormSaisie, contexte.BrowseContext, reference))
+					GeneListe();
+				return;
+			}
+			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte.BrowseContext))
 				if (saisie.OuvrirModification(FindForm(), reference))
 					GeneListe();
+		}
+
+		/// <summary>
+		/// Ouvre la fenêtre de saisie qui n'est pas une fiche (IBrowseRecordFormTemplateContainer) sur la référence, null en création
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		private bool Ouvrir(string Type, object Contexte, object Reference)
+		{
+			using (var fenetre = (Control)Activator.CreateInstance(TypeLoader.Resoudre(Type)))
+			{
+				IBrowseRecordFormTemplate saisie = ((IBrowseRecordFormTemplateContainer)fenetre).GetContain();
+				saisie.CreateRecordWindow(FindForm());
+				saisie.SetBrowseContext(Contexte);
+				saisie.LoadData(Reference);
+				return saisie.GetIfRecordValidated();
+			}
 		}
 
 		/// <summary>
@@ -173,7 +199,7 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			object contexte = Contexte(EventCreation);
+			object contexte = Contexte(EventCreation).BrowseContext;
 			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirClonage(FindForm(), reference))
 					GeneListe();
@@ -187,8 +213,10 @@ namespace Listes
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			object contexte = Contexte(EventSuppression);
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, contexte))
+			BrowseEventDataArgs suppression = Contexte(EventSuppression);
+			if (suppression.Cancel)
+				return;
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, suppression.BrowseContext))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}

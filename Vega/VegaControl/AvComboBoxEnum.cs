@@ -6,11 +6,17 @@ namespace VegaControl
 {
 	/// <summary>
 	/// Liste déroulante des valeurs d'une énumération, nommée par Enumeration ("Espace.Classe+Enum, Assemblage") ;
-	/// la première valeur est choisie d'office ; les lignes alternent les couleurs ligne1 / ligne2
+	/// la première valeur est choisie d'office, et la valeur choisie est annoncée à l'affichage ; chacune s'affiche
+	/// par sa description ([Description]) ; les lignes alternent les couleurs ligne1 / ligne2
 	/// </summary>
 	public class AvComboBoxEnum : VComboBox
 	{
 		private string _Enumeration = "";
+
+		public AvComboBoxEnum()
+		{
+			FormattingEnabled = true;
+		}
 
 		/// <summary>
 		/// Nom du type de l'énumération proposée
@@ -28,6 +34,22 @@ namespace VegaControl
 				if (Items.Count > 0)
 					SelectedIndex = 0;
 			}
+		}
+
+		/// <summary>
+		/// À l'affichage, la valeur choisie est annoncée (SelectedIndexChanged) : les abonnés l'appliquent,
+		/// même s'ils se sont abonnés après qu'elle a été choisie
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (SelectedIndex >= 0)
+				OnSelectedIndexChanged(EventArgs.Empty);
+		}
+
+		protected override void OnFormat(ListControlConvertEventArgs e)
+		{
+			e.Value = EnumDescription.ReturnDescription(e.ListItem);
 		}
 	}
 }

@@ -128,6 +128,18 @@ namespace Vega.Tests
 			return Liste.Items.Cast<ListViewItem>().Single(i => i.Text == Texte).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray();
 		}
 
+		/// <summary>
+		/// Dans le filtre (FiltersControl) de la fenêtre, restreint la catégorie à la donnée cochée
+		/// </summary>
+		public static void Filtrer(Control Parent, string Categorie, string Donnee)
+		{
+			Controle<ListBox>(Parent, "vCategories").SelectedItem = Categorie;
+			Controle<CheckBox>(Parent, "vToutes").Checked = false;
+			var donnees = Controle<CheckedListBox>(Parent, "vDonnees");
+			donnees.SetItemChecked(donnees.Items.Cast<object>().Select(d => d.ToString()).ToList().IndexOf(Donnee), true);
+			Application.DoEvents();
+		}
+
 		public static void Selectionner(ListView Liste, int Colonne, string Texte)
 		{
 			ListViewItem ligne = Liste.Items.Cast<ListViewItem>().Single(i => i.SubItems[Colonne].Text == Texte);

@@ -13,6 +13,8 @@ namespace Filters.Extractor
 			NotDefined = 0,
 			Incluses = 1,
 			Exclues = 2,
+			/// <summary>Les seules données actives : la quarantaine est exclue</summary>
+			Actif = Exclues,
 		}
 	}
 }

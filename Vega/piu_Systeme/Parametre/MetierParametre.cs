@@ -127,6 +127,9 @@ namespace piu_Systeme.Parametre
 		/// <summary>Options des fiches clients</summary>
 		public OptionClient OptionClient { get; set; } = new OptionClient();
 
+		/// <summary>Monnaie proposée dans les nouveaux bons (no_monnaies), "" pour aucune</summary>
+		public string MonnaieDefaut { get; set; } = "";
+
 		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
 		public bool CreaFourMarqAssocie { get; set; }
 

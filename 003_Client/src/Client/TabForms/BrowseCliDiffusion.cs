@@ -11,8 +11,6 @@ namespace Clients.TabForms
 	/// </summary>
 	public class BrowseCliDiffusion : BrowseMem<MetierClient.Diffusion>
 	{
-		private bool _Remplissage;
-
 		public BrowseCliDiffusion()
 		{
 			CheckBoxes = true;
@@ -35,41 +33,6 @@ namespace Clients.TabForms
 		/// </summary>
 		public bool AutoFocus { get; set; } = true;
 
-		/// <summary>
-		/// Les inscriptions suivent le consentement du client (RGPD)
-		/// </summary>
-		public bool isRGPD { get; set; }
-
-		/// <summary>
-		/// Fenêtre ouverte en surimpression par la liste, aucune ici
-		/// </summary>
-		public bool FenetrePop { get; set; }
-
-		/// <summary>
-		/// Affichage en tuiles
-		/// </summary>
-		public bool Metro { get; set; }
-
-		/// <summary>
-		/// Bouton qui copie la ligne choisie
-		/// </summary>
-		public Button BClone { get; set; }
-
-		/// <summary>
-		/// Remplit la liste tout de suite, dans le fil de la fenêtre
-		/// </summary>
-		public void GeneListeNonThread()
-		{
-			GeneListe();
-		}
-
-		public override void GeneListe()
-		{
-			_Remplissage = true;
-			base.GeneListe();
-			_Remplissage = false;
-		}
-
 		protected override void OnHandleCreated(System.EventArgs e)
 		{
 			base.OnHandleCreated(e);
@@ -88,7 +51,7 @@ namespace Clients.TabForms
 		{
 			base.OnItemChecked(e);
 			var diffusion = e.Item.Tag as MetierClient.Diffusion;
-			if (!_Remplissage && diffusion != null)
+			if (diffusion != null)
 				diffusion.Inscrit = e.Item.Checked;
 		}
 	}
