@@ -46,6 +46,9 @@ namespace AvTextBox
 			REF_TIERS = 9,
 			etiquette = 6,
 			et_typetypeetiquettes = 6,
+			magasin = 7,
+			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
+			type_carte = 10,
 		}
 
 		private class Definition
@@ -65,6 +68,7 @@ namespace AvTextBox
 			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
 			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
+			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -126,6 +130,11 @@ namespace AvTextBox
 		/// Référence exclue du choix
 		/// </summary>
 		public string IgnoreRef { get; set; }
+
+		/// <summary>
+		/// La condition ajoutée (SetSQLAddCondition) ne restreint pas la recherche
+		/// </summary>
+		public bool AucunFiltre { get; set; }
 
 		/// <summary>
 		/// Référence choisie, "" sans choix
@@ -233,7 +242,7 @@ namespace AvTextBox
 			var trouves = new List<KeyValuePair<string, string>>();
 			string cle = Def.Table + "." + Def.Cle, libelle = Def.Table + "." + Def.Libelle;
 			Contexte().Lire("SELECT " + cle + ", " + libelle + " FROM " + Def.Table + " " + _Jointure +
-							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + _Condition +
+							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + (AucunFiltre ? "" : _Condition) +
 							" ORDER BY upper(" + libelle + ") = upper(@p0) DESC, " + libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
 							texte, IgnoreRef);

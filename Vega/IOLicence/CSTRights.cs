@@ -48,11 +48,23 @@ namespace IOLicence
 		All = -1,
 		/// <summary>Modification du mot de passe des profils</summary>
 		ModificationMotDePasse = 131072,
+		/// <summary>Modification de l'ordre des chèques d'une société</summary>
+		ModifOrdreCheque = 1048576,
+		/// <summary>Modification du compte de départ d'un client</summary>
+		Clients_ChangerClientDepart = 4194304,
+		/// <summary>Choix du type de carte d'un client</summary>
+		Clients_ChangerCarteClient = 8388608,
+		/// <summary>Création d'un client qui existe déjà (doublon), et la question posée avant</summary>
+		Clients_CreerDoublon = 16777216,
+		Clients_CreerDoublon_Solution = 33554432,
+		/// <summary>Modification de la date d'anniversaire d'un client déjà saisie, et la question posée avant</summary>
+		Anniversaire_Creer_Modifer_Valeur = 67108864,
+		Anniversaire_Creer_Modifer_Valeur_Solution = 134217728,
 		/// <summary>Modification des dessins d'éditions (étiquettes)</summary>
-		EditionModification = 262144,
+		EditionModification = 268435456,
 		/// <summary>Modification des paramètres généraux</summary>
-		RIGHT_UIMODIFPARAMETREGENERAUX = 524288,
+		RIGHT_UIMODIFPARAMETREGENERAUX = 536870912,
 		/// <summary>Saisie des prix majorés</summary>
-		RIGHT_UISAISIEPRIXMAJORES = 1048576,
+		RIGHT_UISAISIEPRIXMAJORES = 1073741824,
 	}
 }

@@ -15,5 +15,7 @@ namespace IOLicence
 		WEBTOKEN = 3,
 		/// <summary>Extraction comptable</summary>
 		EXTRACOMPTA = 4,
+		/// <summary>Vendeur : il ne change pas le magasin d'un client</summary>
+		VendeurToken = 5,
 	}
 }

@@ -124,6 +124,8 @@ namespace LienSGBDM
 			{
 				public string Name { get { return Parametre.CurrentUser.Nom; } }
 				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+				/// <summary>Type de programme de son profil : le service de connexion n'étant pas reconstruit, l'administrateur est en back-office</summary>
+				public TokenKind ProfilToken { get; internal set; } = TokenKind.BACKOFFICETOKEN;
 			}
 
 			/// <summary>
@@ -145,6 +147,23 @@ namespace LienSGBDM
 			/// Les droits de l'utilisateur connecté
 			/// </summary>
 			public static Droits CurrentRights { get { return _CurrentRights; } }
+
+			/// <summary>
+			/// Jeton de la connexion : son magasin est celui du poste, ou le premier des magasins ("" sans magasin)
+			/// </summary>
+			public class Jeton
+			{
+				public string NoMagasin
+				{
+					get
+					{
+						return CurrentService.NoMagasin > 0 ? CurrentService.NoMagasin.ToString()
+							: Convert.ToString(new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT min(no_magasin) FROM magasin"));
+					}
+				}
+			}
+
+			public static Jeton CurrentToken { get; } = new Jeton();
 		}
 	}
 }

@@ -152,6 +152,19 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// La fenêtre qui porte la saisie
+		/// </summary>
+		public Form GetWindow()
+		{
+			return FindForm();
+		}
+
+		/// <summary>
+		/// La saisie crée un nouvel enregistrement
+		/// </summary>
+		protected bool IsInCreation { get { return _Reference == null; } }
+
+		/// <summary>
 		/// Le métier est chargé : remplir les contrôles
 		/// </summary>
 		protected virtual void DataLoaded(object LoadedData)
@@ -211,7 +224,7 @@ namespace TemplateRecord
 		{
 			_Reference = null;
 			OnOpeningCreation();
-			return Afficher(Proprietaire, GetTitleOnCreate());
+			return Afficher(Proprietaire, GetTitleOnCreate);
 		}
 
 		/// <summary>
@@ -222,7 +235,7 @@ namespace TemplateRecord
 		{
 			_Reference = Reference;
 			OnOpeningUpdate();
-			return Afficher(Proprietaire, GetTitleOnUpdate());
+			return Afficher(Proprietaire, GetTitleOnUpdate);
 		}
 
 		/// <summary>
@@ -236,7 +249,7 @@ namespace TemplateRecord
 			trt.TraitmentProc += (Source, Stats) => _CMetier = CloneMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
 			DataLoaded(_CMetier);
-			return Afficher(Proprietaire, GetTitleOnCreate());
+			return Afficher(Proprietaire, GetTitleOnCreate);
 		}
 
 		/// <summary>
@@ -249,12 +262,13 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
-		private bool Afficher(IWin32Window Proprietaire, string Titre)
+		private bool Afficher(IWin32Window Proprietaire, Func<string> Titre)
 		{
 			_ValidatedRecord = false;
 			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				fenetre.Text = Titre;
+				// Le titre se donne la saisie placée dans sa fenêtre, qu'elle peut régler (ParentForm)
+				fenetre.Text = Titre();
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
@@ -277,7 +291,8 @@ namespace TemplateRecord
 				OnOpeningUpdate();
 			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
 			fenetre.ButtonOK.Enabled = !LectureSeule;
-			fenetre.ShowOwned(fenetre.Owner);
+			if (!fenetre.Visible)
+				fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -4,17 +4,22 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Zone numérique ; ValueInt et ValueDouble lisent et écrivent sa valeur en entier et en double,
-	/// DataChanged est levé à chaque changement de valeur
+	/// Zone numérique ; ValueInt et ValueDouble sont sa valeur entière et en double
 	/// </summary>
 	public class VNumericUpDown : NumericUpDown
 	{
+		public int ValueInt { get { return (int)Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); } }
+
+		/// <summary>
+		/// La valeur a changé
+		/// </summary>
 		public event EventHandler DataChanged;
 
-		public int ValueInt
+		protected override void OnValueChanged(EventArgs e)
 		{
-			get { return (int)Value; }
-			set { Value = value; }
+			base.OnValueChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
 		}
 
 		public double ValueDouble
@@ -23,11 +28,5 @@ namespace VegaControl
 			set { Value = Math.Max(Minimum, Math.Min(Maximum, (decimal)value)); }
 		}
 
-		protected override void OnValueChanged(EventArgs e)
-		{
-			base.OnValueChanged(e);
-			if (DataChanged != null)
-				DataChanged(this, e);
-		}
 	}
 }

@@ -222,6 +222,7 @@ namespace Clients
             this.schemacode_naf.Text = this._MetierClient.GetMembreNAF();
             this.schemaSIRET.Text = this._MetierClient.GetMembreSIRET();
             this.schematva_intra.Text = this._MetierClient.GetMembreTVAIntra();
+            this.oldtvacode = this._MetierClient.GetMembreTVAIntra();
             this.schrcs.Text = this._MetierClient.RCS;
             this.avVille1.CodePostal = this._MetierClient.GetAdressesCodePostal();
             this.avVille1.Ville = this._MetierClient.GetAdressesVille();
@@ -340,10 +341,10 @@ namespace Clients
             this.avPays1 = new AvTextBox.AvRechFile();
             this.vButtonCheckNames = new VegaControl.VButton();
             this.fileCode_Postal = new LienSGBDM.UIs.FileSchema(this.components);
-            this.browseColumnHeaderVil = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderCode = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderCP = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderVille = new Browse.BrowseColumnHeader();
+            this.browseColumnHeaderVil = new BrowseColumnHeader();
+            this.browseColumnHeaderCode = new BrowseColumnHeader();
+            this.browseColumnHeaderCP = new BrowseColumnHeader();
+            this.browseColumnHeaderVille = new BrowseColumnHeader();
             this.vLabelMagasin = new VegaControl.VLabel();
             this.vTextBoxCodeClient = new LienSGBDM.UIs.SchemaTextBox();
             this.fileCode = new LienSGBDM.UIs.FileSchema(this.components);
@@ -364,12 +365,12 @@ namespace Clients
             this.vLabel6 = new VegaControl.VLabel();
             this.vLabel5 = new VegaControl.VLabel();
             this.schematva_intra = new LienSGBDM.UIs.SchemaTextBox();
-            this.browseColumnHeaderCPVilleCP = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderCPVilleVille = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderCPCP = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderCPVille = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderVilleCP = new Browse.BrowseColumnHeader();
-            this.browseColumnHeaderVilleVille = new Browse.BrowseColumnHeader();
+            this.browseColumnHeaderCPVilleCP = new BrowseColumnHeader();
+            this.browseColumnHeaderCPVilleVille = new BrowseColumnHeader();
+            this.browseColumnHeaderCPCP = new BrowseColumnHeader();
+            this.browseColumnHeaderCPVille = new BrowseColumnHeader();
+            this.browseColumnHeaderVilleCP = new BrowseColumnHeader();
+            this.browseColumnHeaderVilleVille = new BrowseColumnHeader();
             this.vTabFormConteneur.SuspendLayout();
             this.vTabPage1.SuspendLayout();
             this.vGroupeCarte.SuspendLayout();
@@ -1787,7 +1788,7 @@ namespace Clients
             this._MetierClient.SetAdressesFax(this.avPhoneFax.Number);
             this._MetierClient.SetFamilleClientDateCreate(this.avDateCrea.Date);
             this._MetierClient.SetAdressesNoPays(this.avPays1.NextGenChoix);
-            this._MetierClient.SetFamilleClientNoMagasin(this.avRechercheMagasin.NextGenChoix.Value);
+            this._MetierClient.SetFamilleClientNoMagasin(this.avRechercheMagasin.NextGenChoix.GetValueOrDefault());
             this._MetierClient.SetFamilleClientTypeClient((TypeClient) this.vCombTypeClient.SelectedItem);
             if (this.vCheckCompte.Checked)
             {

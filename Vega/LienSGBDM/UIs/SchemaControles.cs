@@ -45,6 +45,7 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			Text = 0,
 			None = 0,
 			Editable = 0,
 			Normal = 0,
@@ -55,13 +56,16 @@ namespace LienSGBDM.UIs
 			TafLibelle = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
+			Text_Upper = 1,
 			LED_MAJUSCULE = 1,
 			/// <summary>Tout en minuscules</summary>
 			Minuscule = 2,
+			Lower = 2,
 			MINUSCULE = 2,
 			NomDeVariable = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
+			Text_Capitalize = 3,
 		}
 
 		private string _Champs;
@@ -136,18 +140,6 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
-
-		/// <summary>
-		/// La valeur a changé
-		/// </summary>
-		public event EventHandler DataChanged;
-
-		protected override void OnValueChanged(EventArgs e)
-		{
-			base.OnValueChanged(e);
-			if (DataChanged != null)
-				DataChanged(this, e);
-		}
 
 		/// <summary>
 		/// Les valeurs négatives sont permises
