@@ -30,10 +30,14 @@ namespace AvForm
 		private readonly Color _Couleur;
 		private readonly ToolTip _Bulle = new ToolTip();
 
-		public VCtrlHotSpot(Control Ctrl, int IdMessage)
+		public VCtrlHotSpot(Control Ctrl, int IdMessage) : this(Ctrl, new UEG_Error(IdMessage))
+		{
+		}
+
+		public VCtrlHotSpot(Control Ctrl, UEG_Error Erreur)
 		{
 			_Control = Ctrl;
-			Message = LoadPack.Message(IdMessage);
+			Message = Erreur.Message;
 			_Couleur = Ctrl.BackColor;
 			Ctrl.BackColor = CouleurErreur;
 			_Bulle.SetToolTip(Ctrl, Message);

@@ -12,5 +12,15 @@ namespace AvForm
 			StartPosition = FormStartPosition.CenterParent;
 			KeyPreview = true;
 		}
+
+		/// <summary>
+		/// L'entrée de menu qui a ouvert la fenêtre, null pour une fenêtre ouverte par une autre
+		/// </summary>
+		public PlugIns.PluginEntry PluginEntry { get; set; }
+
+		/// <summary>
+		/// La fenêtre se ferme sans rien demander
+		/// </summary>
+		public bool ForceClose { get; set; }
 	}
 }

@@ -44,6 +44,8 @@ namespace AvForm
 				return null;
 			}
 			var fenetre = (Form)Activator.CreateInstance(_FormType);
+			if (fenetre is VForm)
+				((VForm)fenetre).PluginEntry = this;
 			fenetre.Show(Proprietaire);
 			return fenetre;
 		}

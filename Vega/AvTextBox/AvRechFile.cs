@@ -26,11 +26,16 @@ namespace AvTextBox
 			pays = 0,
 			PAYS = 0,
 			Pays = 0,
+			PAYS_T = 0,
 			fournisseur = 1,
 			FOURNISSEURS = 1,
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			magasin = 3,
+			MAGASIN_T = 3,
+			societe = 4,
+			monnaie = 5,
 		}
 
 		private class Definition
@@ -43,6 +48,9 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
+			{ table.monnaie, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -146,10 +154,28 @@ namespace AvTextBox
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		public void CheckMustExist(bool MustExist)
+		/// <returns>false si c'est signalé</returns>
+		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+			{
 				new VCtrlHotSpot(_Texte, 150999044);
+				return false;
+			}
+			return true;
+		}
+
+		public bool CheckMustExist()
+		{
+			return CheckMustExist(true);
+		}
+
+		/// <summary>
+		/// Efface le choix
+		/// </summary>
+		public void ResetObject()
+		{
+			FixeValeur("", "");
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }

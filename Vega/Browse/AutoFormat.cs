@@ -19,6 +19,20 @@ namespace Browse
 		{
 			switch (Type)
 			{
+				case FormatHeaderType.FirstLetterUpperMonoEspace:
+					var colonne = Colonne as BrowseColumnHeader;
+					if (colonne != null && Alias.Length > 0)
+					{
+						if (string.IsNullOrEmpty(colonne.ChampSQL))
+							colonne.ChampSQL = Alias[0] + ".nom";
+						colonne.ChampTri = Alias[0] + ".ordre, " + Alias[0] + ".nom";
+					}
+					Colonne.FormatAuto = v =>
+					{
+						string s = string.Join(" ", Texte(v).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+						return s.Length == 0 ? s : char.ToUpper(s[0]) + s.Substring(1);
+					};
+					break;
 				case FormatHeaderType.NomPays:
 					Colonne.FormatAuto = NomPays;
 					break;

@@ -19,11 +19,22 @@ namespace Browse
 		public string ChampSQL { get; set; }
 		public string InfoToolTip { get; set; }
 		public ProcedureFormatage.PTransform procStyle;
+
+		/// <summary>
+		/// Expression du tri de la liste sur cette colonne ; vide pour la colonne elle-même
+		/// </summary>
+		public string ChampTri { get; set; }
+
+		/// <summary>
+		/// Place de la colonne à l'écran
+		/// </summary>
+		public int PosIndex { get { return DisplayIndex; } }
 	}
 
 	/// <summary>
 	/// Liste des lignes d'une requête : SELECT SqlChampDeReference, ChampSQL des colonnes FROM SqlAddTable WHERE SqlAddWhere,
-	/// triée sur la première colonne. La référence de chaque ligne est gardée dans son Tag.
+	/// triée sur la colonne dont l'icône de tri est posée (ImageIndex 0, la première sinon ; un clic sur un en-tête
+	/// y pose le tri). La référence de chaque ligne est gardée dans son Tag.
 	/// </summary>
 	public class Browse : ListeAvecBouton
 	{
@@ -32,6 +43,54 @@ namespace Browse
 		public string SqlAddTable { get; set; }
 		public string SqlAddWhere { get; set; }
 		public string SqlChampDeReference { get; set; }
+
+		/// <summary>
+		/// Colonnes lues en plus de celles affichées
+		/// </summary>
+		public string SqlAddColSelect { get; set; }
+
+		/// <summary>
+		/// Les colonnes de la liste sont en place à l'écran
+		/// </summary>
+		public event System.EventHandler ApresRestaureColonnes;
+
+		public Browse()
+		{
+			HeaderClickColumn += (s, Index) =>
+			{
+				foreach (BColumnHeader c in Columns)
+					c.ImageIndex = c.Index == Index ? 0 : -1;
+				GeneListe();
+			};
+		}
+
+		protected override void OnHandleCreated(System.EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (ApresRestaureColonnes != null)
+				ApresRestaureColonnes(this, e);
+		}
+
+		/// <summary>
+		/// La référence de la ligne
+		/// </summary>
+		public object GetChampDeReference(ListViewItem Ligne)
+		{
+			return Ligne.Tag;
+		}
+
+		/// <summary>
+		/// Le tri de la requête
+		/// </summary>
+		private string Tri
+		{
+			get
+			{
+				var colonnes = Columns.Cast<BrowseColumnHeader>().ToList();
+				BrowseColumnHeader tri = colonnes.FirstOrDefault(c => c.ImageIndex == 0) ?? colonnes.First();
+				return string.IsNullOrEmpty(tri.ChampTri) ? (colonnes.IndexOf(tri) + 2).ToString() : tri.ChampTri;
+			}
+		}
 
 		/// <summary>
 		/// Bouton et requête d'un lien vers une autre liste
@@ -62,9 +121,10 @@ namespace Browse
 			get
 			{
 				return "SELECT " + SqlChampDeReference + ", " + string.Join(", ", Columns.Select(c => ((BrowseColumnHeader)c).ChampSQL)) +
+					   (string.IsNullOrEmpty(SqlAddColSelect) ? "" : ", " + SqlAddColSelect) +
 					   " FROM " + SqlAddTable +
 					   (string.IsNullOrEmpty(SqlAddWhere) ? "" : " WHERE " + SqlAddWhere) +
-					   " ORDER BY 2";
+					   " ORDER BY " + Tri;
 			}
 		}
 
@@ -78,7 +138,7 @@ namespace Browse
 			{
 				while (res.DataReader.Read())
 				{
-					var ligne = new ListViewItem { Tag = System.Convert.ToString(res.DataReader.GetValue(0)), UseItemStyleForSubItems = false };
+					var ligne = new BListViewItem(Columns.Count) { Tag = System.Convert.ToString(res.DataReader.GetValue(0)), UseItemStyleForSubItems = false };
 					for (int i = 0; i < Columns.Count; i++)
 					{
 						var colonne = (BrowseColumnHeader)Columns[i];

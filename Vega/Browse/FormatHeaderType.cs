@@ -14,10 +14,14 @@ namespace Browse
 		TelephoneFixe = 36,
 		TelephonePortable = 37,
 		TelephoneAutre = 38,
+		Telephone3 = 38,
 		/// <summary>Numéros de téléphone sans aucun séparateur</summary>
 		Tel1NoSpace = 40,
 		Tel2NoSpace = 41,
 		Tel3NoSpace = 42,
 		FaxNoSpace = 43,
+		/// <summary>Nom d'un magasin (alias.nom) : première lettre en majuscule, un seul espace entre les mots ;
+		/// la liste triée sur cette colonne suit l'ordre des magasins (alias.ordre)</summary>
+		FirstLetterUpperMonoEspace = 50,
 	}
 }

@@ -29,6 +29,15 @@ namespace DesignProgress
 		}
 
 		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
+		/// </summary>
+		/// <param name="Args">Arguments du traitement (aucun n'est lu ici)</param>
+		public void BeginExecute(IWin32Window Owner, params object[] Args)
+		{
+			Execute(Owner as Form);
+		}
+
+		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)

@@ -5,10 +5,16 @@ namespace IOLicence
 	/// </summary>
 	public enum CSTRights
 	{
+		/// <summary>Aucun droit nécessaire</summary>
+		None = 0,
 		READ = 1,
+		Consultation = READ,
 		CREATE = 2,
+		Creation = CREATE,
 		MODIFY = 4,
+		Modification = MODIFY,
 		DELETE = 8,
+		Suppression = DELETE,
 		/// <summary>Accès au dossier (répertoire) de l'application</summary>
 		DOS = 16,
 		/// <summary>Tâches automatiques d'export</summary>

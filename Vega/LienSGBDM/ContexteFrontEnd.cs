@@ -20,5 +20,23 @@ namespace LienSGBDM
 		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
 		{
 		}
+
+		/// <summary>
+		/// Retourne la première valeur de la requête, ou null
+		/// </summary>
+		public object SQLReader(string Sql)
+		{
+			return Scalaire(Sql);
+		}
+
+		/// <summary>
+		/// Numéro du nœud de réplication du poste
+		/// </summary>
+		public int NUR { get { return SGBDM.Replicateur.NUR; } }
+
+		/// <summary>
+		/// Numéro du magasin du poste
+		/// </summary>
+		public string RepNoMagasin { get { return SGBDM.Replicateur.CurrentService.NoMagasin; } }
 	}
 }

@@ -8,7 +8,7 @@ namespace LienSGBDM
 	/// <summary>
 	/// Lien du programme avec sa base de données
 	/// </summary>
-	public class SGBDM
+	public partial class SGBDM
 	{
 		/// <summary>
 		/// Base utilisée quand la variable d'environnement VEGA_DB n'est pas définie

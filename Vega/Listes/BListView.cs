@@ -76,6 +76,10 @@ namespace Listes
 	{
 		private readonly ListColumnHeader _Colonnes;
 
+		public delegate void PSelectedIndexChanged(object sender, System.EventArgs e);
+		public delegate void PHeaderClickColumn(object sender, int Index);
+		public delegate void PChangeColonneDePlace(object sender, EventArgsColonneChange e);
+
 		public BListView()
 		{
 			_Colonnes = new ListColumnHeader(this);
@@ -83,6 +87,30 @@ namespace Listes
 			FullRowSelect = true;
 			HideSelection = false;
 			MultiSelect = false;
+		}
+
+		/// <summary>
+		/// Clic sur l'en-tête de la colonne d'indice Index
+		/// </summary>
+		public event PHeaderClickColumn HeaderClickColumn;
+
+		/// <summary>
+		/// Une colonne a été déplacée par l'utilisateur (après son déplacement)
+		/// </summary>
+		public event PChangeColonneDePlace ChangeColonneDePlace;
+
+		protected override void OnColumnClick(ColumnClickEventArgs e)
+		{
+			base.OnColumnClick(e);
+			if (HeaderClickColumn != null)
+				HeaderClickColumn(this, e.Column);
+		}
+
+		protected override void OnColumnReordered(ColumnReorderedEventArgs e)
+		{
+			base.OnColumnReordered(e);
+			if (ChangeColonneDePlace != null && IsHandleCreated)
+				BeginInvoke(new System.Action(() => ChangeColonneDePlace(this, new EventArgsColonneChange())));
 		}
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }

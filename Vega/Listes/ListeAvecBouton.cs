@@ -16,7 +16,7 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
-		private Button _BCreer, _BModifier, _BSupprimer;
+		private Button _BCreer, _BModifier, _BSupprimer, _BClone;
 
 		/// <summary>
 		/// Boutons qui créent, modifient et suppriment par la liste
@@ -25,6 +25,16 @@ namespace Listes
 		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
 		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
 		public Button BSelect { get; set; }
+
+		/// <summary>
+		/// Bouton qui crée une copie de la ligne sélectionnée
+		/// </summary>
+		public Button BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
+
+		/// <summary>
+		/// La saisie d'une création va s'ouvrir : elle peut être annulée
+		/// </summary>
+		public event EventData EventCreation;
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
@@ -85,6 +95,13 @@ namespace Listes
 
 		public void Creer()
 		{
+			if (EventCreation != null)
+			{
+				var e = new BrowseEventDataArgs();
+				EventCreation(this, e);
+				if (e.Cancel)
+					return;
+			}
 			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
@@ -97,6 +114,19 @@ namespace Listes
 				return;
 			using (RecordMetier saisie = CreerSaisie(EventApresModification))
 				if (saisie.OuvrirModification(FindForm(), reference))
+					GeneListe();
+		}
+
+		/// <summary>
+		/// Ouvre en création une copie de la ligne sélectionnée
+		/// </summary>
+		public void Cloner()
+		{
+			object reference = ReferenceSelectionnee;
+			if (reference == null)
+				return;
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+				if (saisie.OuvrirClone(FindForm(), reference))
 					GeneListe();
 		}
 

@@ -8,7 +8,6 @@ namespace Parametre
 	/// </summary>
 	public static class CurrentUser
 	{
-		private static readonly MetierParametre _Params = new MetierParametre();
 		private static readonly ConfortParams _ConfortParams = new ConfortParams();
 
 		public static string Nom { get; private set; }
@@ -21,7 +20,7 @@ namespace Parametre
 		/// <summary>
 		/// Paramètres de l'utilisateur, de son profil et de son magasin
 		/// </summary>
-		public static MetierParametre Params { get { return _Params; } }
+		public static MetierParametre Params { get; set; } = new MetierParametre();
 
 		/// <summary>
 		/// Réglages de confort de l'utilisateur
@@ -35,6 +34,7 @@ namespace Parametre
 		{
 			CurrentUser.Nom = Nom;
 			Administrateur = true;
+			LienSGBDM.SGBDM.Replicateur.Connexion(Nom, "16384", TokenKind.BACKOFFICETOKEN);
 		}
 
 		/// <summary>

@@ -27,6 +27,11 @@ namespace PlugIns
 		public string Name { get { return GetName(); } }
 
 		/// <summary>
+		/// Le gestionnaire qui a chargé le plug-in
+		/// </summary>
+		public PluginManager Manager { get; internal set; }
+
+		/// <summary>
 		/// Ordre du plug-in dans le menu, le plus fort d'abord
 		/// </summary>
 		public int Priority { get { return GetPriority(); } }

@@ -11,6 +11,8 @@ namespace RepCommon
 		Normal = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		InitialeMAJ = 1,
+		FirstLetterUpper = 1,
 		FirstLetter = 1,
 		Premiere = 1,
 		Casse = 1,
@@ -19,6 +21,7 @@ namespace RepCommon
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
+		MiniMAJ = 2,
 		/// <summary>Code de culture ISO 639-1 (ex : fr-FR), affiché tel quel</summary>
 		COMMON_ISO_639_1 = 3,
 		/// <summary>Texte numérique affiché comme un entier</summary>

@@ -68,6 +68,19 @@ namespace RepMetier
 		}
 
 		/// <summary>
+		/// Copie de l'objet à créer : sans clé, tous ses champs à écrire
+		/// </summary>
+		protected CMetier Dupliquer()
+		{
+			CMetier res = Copier();
+			res._Valeurs.Remove(_ChampCle);
+			res._Cle = null;
+			foreach (string champ in res._Valeurs.Keys)
+				res._Modifies.Add(champ);
+			return res;
+		}
+
+		/// <summary>
 		/// Recopie les champs d'un objet dans un autre, où ils sont à écrire
 		/// </summary>
 		protected static void Recopier(CMetier Source, CMetier Destination, params string[] Champs)

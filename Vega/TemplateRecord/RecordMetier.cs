@@ -18,7 +18,7 @@ namespace TemplateRecord
 	/// dans le métier, CheckData le vérifie (rien n'est écrit en cas d'erreur), PrepareSaving peut annuler,
 	/// puis WritingData l'écrit. La suppression passe par DeletingData.
 	/// </summary>
-	public abstract class RecordMetier : UserControl
+	public abstract class RecordMetier : RecordObjectControl
 	{
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
@@ -80,6 +80,22 @@ namespace TemplateRecord
 		protected virtual CMetier ModificationMetier(SQLDirectReader LoadingTraitment)
 		{
 			return null;
+		}
+
+		/// <summary>
+		/// Le métier d'une copie de l'enregistrement _Reference, à créer
+		/// </summary>
+		protected virtual CMetier CloneMetier(SQLDirectReader LoadingTraitment)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// La fenêtre qui porte la saisie
+		/// </summary>
+		public Form GetWindow()
+		{
+			return FindForm();
 		}
 
 		protected virtual void OnOpeningCreation()
@@ -170,6 +186,20 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// Ouvre en création la copie de l'enregistrement de la référence
+		/// </summary>
+		/// <returns>true si la copie a été écrite</returns>
+		public bool OuvrirClone(IWin32Window Proprietaire, object Reference)
+		{
+			_Reference = Reference;
+			var trt = new Traitment();
+			trt.TraitmentProc += (Source, Stats) => _CMetier = CloneMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
+			trt.Execute(FindForm());
+			DataLoaded(_CMetier);
+			return Afficher(Proprietaire, GetTitleOnCreate());
+		}
+
+		/// <summary>
 		/// Supprime l'enregistrement de la référence
 		/// </summary>
 		public void Supprimer(Form Proprietaire, object Reference)
@@ -201,7 +231,7 @@ namespace TemplateRecord
 				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
 				ok.Click += (s, e) =>
 				{
-					if (Valider())
+					if (Valider() && OnDataWrited())
 						fenetre.DialogResult = DialogResult.OK;
 				};
 				fenetre.ShowDialog(Proprietaire);

@@ -27,6 +27,18 @@ namespace VegaControl
 		public bool ForceColor { get; set; }
 		public bool SupportTransparency { get; set; }
 		public string TextInterieur { get; set; }
+
+		/// <summary>
+		/// Le texte a changé
+		/// </summary>
+		public event System.EventHandler DataChanged;
+
+		protected override void OnTextChanged(System.EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
 	}
 
 	public class VCheckBox : CheckBox
@@ -59,6 +71,16 @@ namespace VegaControl
 	public class VPictureBox : PictureBox
 	{
 		public string ImageFromIconPack { get; set; }
+
+		public void BeginInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).BeginInit();
+		}
+
+		public void EndInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).EndInit();
+		}
 	}
 
 	/// <summary>
@@ -71,10 +93,16 @@ namespace VegaControl
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
 
+		/// <summary>Couleurs du trait, de gauche à droite</summary>
+		public Color ColorStart { get; set; } = SystemColors.ControlDark;
+		public Color ColorEnd { get; set; } = SystemColors.ControlDark;
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			int y = Height / 2;
-			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
+			if (Width > 0)
+				using (var trait = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, y, Width, 1), ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(trait, 0, y, Width, 1);
 			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
 		}
 	}

@@ -84,6 +84,11 @@ namespace logger
 			Ecrire("Avertissement", Texte + " : " + Ex.Message);
 		}
 
+		public void Error(Exception Ex)
+		{
+			Ecrire("Erreur", Ex.ToString());
+		}
+
 		/// <summary>
 		/// Écrit le message et l'erreur qui l'accompagne
 		/// </summary>

@@ -41,7 +41,11 @@ namespace VEGABoite
 				if (!File.Exists(fichier))
 					continue;
 				foreach (Type t in Assembly.LoadFrom(fichier).GetTypes().Where(t => t.IsSubclassOf(typeof(Plugin)) && !t.IsAbstract))
-					_Plugins.Add((Plugin)Activator.CreateInstance(t));
+				{
+					var plugin = (Plugin)Activator.CreateInstance(t);
+					_Plugins.Add(plugin);
+					PluginManager.DefaultManager.Ajouter(plugin);
+				}
 			}
 
 			foreach (Plugin plugin in _Plugins.OrderByDescending(p => p.Priority))

@@ -28,6 +28,7 @@ namespace BaseSetup
 		{
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
+			string magasins = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("Ma&gasins") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -36,6 +37,12 @@ namespace BaseSetup
 				new VFormPluginEntry("paramFournisseur", achats + LoadPack.Translate("&Fournisseurs"), "", typeof(ParamFournisseurs)),
 				new VFormPluginEntry("paramContactFournisseur", achats + LoadPack.Translate("Contacts f&ournisseurs"), "", typeof(ParamContactFourn)),
 				new VFormPluginEntry("paramContactMarque", achats + LoadPack.Translate("Contacts m&arques"), "", typeof(ParamContactMarque)),
+				new VFormPluginEntry("paramGroupesMagasins", magasins + LoadPack.Translate("&Groupes de magasins"), "", typeof(ParamGroupesMagasins)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("&Magasins"), "", typeof(ParamMagasins)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("Magasins crédités (&c)"), "", typeof(ParamMagasinsc)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("Magasins débités (&d)"), "", typeof(ParamMagasinsd)),
+				new VFormPluginEntry("paramMail", magasins + LoadPack.Translate("&Tickets par e-mail"), "", typeof(ParamMail)),
+				new VFormPluginEntry("paramVendeur", magasins + LoadPack.Translate("&Vendeurs"), "", typeof(ParamVendeurs)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),

@@ -8,8 +8,17 @@ namespace LienSGBDM.UIs
 	/// <summary>
 	/// Table dont les contrôles de saisie prennent la description des colonnes dans le schéma de la base
 	/// </summary>
-	public class FileSchema
+	public class FileSchema : System.ComponentModel.Component
 	{
+		public FileSchema()
+		{
+		}
+
+		public FileSchema(System.ComponentModel.IContainer Conteneur)
+		{
+			Conteneur.Add(this);
+		}
+
 		public string Table { get; set; }
 
 		/// <summary>
@@ -36,6 +45,7 @@ namespace LienSGBDM.UIs
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
 			Normal = 0,
+			ChaineNormale = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
@@ -46,8 +56,10 @@ namespace LienSGBDM.UIs
 			Minuscule = 2,
 			MINUSCULE = 2,
 			NomDeVariable = 2,
+			Email = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
+			MajusculeDebutMot = 3,
 		}
 
 		private string _Champs;
@@ -102,6 +114,15 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
+
+		/// <summary>
+		/// La valeur entière
+		/// </summary>
+		public int ValueInt
+		{
+			get { return (int)Value; }
+			set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+		}
 
 		/// <summary>
 		/// La valeur a changé

@@ -8,6 +8,21 @@ namespace TemplateObjet.API
 	/// </summary>
 	public static class FormatDate
 	{
+		/// <summary>
+		/// Jours de la semaine, combinables
+		/// </summary>
+		[Flags]
+		public enum JourBase
+		{
+			Dimanche = 1,
+			Lundi = 2,
+			Mardi = 4,
+			Mercredi = 8,
+			Jeudi = 16,
+			Vendredi = 32,
+			Samedi = 64,
+		}
+
 		private static readonly string[] _Formats = { "dd/MM/yyyy", "yyyyMMdd", "yyyy-MM-dd", "dd/MM/yyyy HH:mm:ss", "yyyyMMddHHmmss", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss" };
 
 		/// <summary>

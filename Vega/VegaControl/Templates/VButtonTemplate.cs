@@ -27,6 +27,15 @@ namespace VegaControl.Templates
 					case VButtonTemplateType.Supprimer:
 						Text = LoadPack.Translate("&Supprimer");
 						break;
+					case VButtonTemplateType.btClone:
+						Text = LoadPack.Translate("&Cloner");
+						break;
+					case VButtonTemplateType.Valider:
+						Text = LoadPack.Translate("&OK");
+						break;
+					case VButtonTemplateType.Annuler:
+						Text = LoadPack.Translate("&Annuler");
+						break;
 				}
 			}
 		}

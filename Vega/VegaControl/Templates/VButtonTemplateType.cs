@@ -8,5 +8,11 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
+		/// <summary>Crée une copie de l'enregistrement sélectionné</summary>
+		btClone,
+		Duplicate = btClone,
+		/// <summary>Valide ou annule la saisie d'une fenêtre</summary>
+		Valider,
+		Annuler,
 	}
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LienSGBDM.Browses;
 using LienSGBDM.UIs;
 using LienSGBDM;
 using Listes;

@@ -8,7 +8,6 @@ using TemplateObjet;
 using TemplateRecord;
 using RepGestionSQL;
 using RepGestionBase;
-using RepClient;
 using RepMetier;
 using LoadResources;
 using logger;

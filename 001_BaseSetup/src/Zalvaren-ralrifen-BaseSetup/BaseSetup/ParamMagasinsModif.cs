@@ -1,20 +1,22 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using LienSGBDM.SGBDM;
+using static LienSGBDM.SGBDM;
 using logger;
 using LoadResources;
 using RepMetier;
 using RepCommon.Constantes;
 using RepCommon;
 using RepGestionBase;
-using ralrifen_GestionStock;
-using ralrifen_GestionStock.Metier.BaseSetup;
+using piu_GestionStock;
+using piu_GestionStock.Metier.BaseSetup;
 using AvForm;
 using RepGestionSQL;
 using LienSGBDM;
 using Parametre;
 using TemplateObjet;
+using ParamsControl = TemplateObjet.ParamsControl;
+using ZalvarenControl = VegaControl;
 using TemplateObjet.API;
 using DesignProgress;
 using Parametrage;
@@ -143,11 +145,11 @@ namespace BaseSetup
                     if ((string) _Reference == Replicateur.CurrentService.NoMagasin)
                     {
                         Args.CloseWindow = false;
-                        ralrifen_Systeme.Parametre.MetierParametre metier = null;
+                        piu_Systeme.Parametre.MetierParametre metier = null;
                         Traitment trt = new Traitment();
                         trt.TraitmentProc += delegate(Traitment Source2, ProgressStats Stats)
                         {
-                            metier = ralrifen_Systeme.Parametre.MetierParametre.LoadFromAllMagasinProfil( (ContexteMetier)new ContexteFrontEnd((ProgressTraitment)Source2), Replicateur.CurrentLicence, Params.Set, Replicateur.CurrentService.NoMagasin, Replicateur.CurrentUser.No_Profil);
+                            metier = piu_Systeme.Parametre.MetierParametre.LoadFromAllMagasinProfil( (ContexteMetier)new ContexteFrontEnd((ProgressTraitment)Source2), Replicateur.CurrentLicence, Params.Set, Replicateur.CurrentService.NoMagasin, Replicateur.CurrentUser.No_Profil);
                         };
 
                         trt.TraitmentComplete += delegate(Traitment Source2, Exception Error, ref bool ExceptionHandled)

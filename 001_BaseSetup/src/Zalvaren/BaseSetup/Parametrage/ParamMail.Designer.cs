@@ -1,4 +1,5 @@
-using ZalvarenControl;
+using VegaControl;
+using ZalvarenControl = VegaControl;
 
 namespace BaseSetup
 {

@@ -5,7 +5,7 @@ using AvForm;
 using DesignProgress;
 using LoadResources;
 using LienSGBDM;
-using ZalvarenControl;
+using VegaControl;
 using RepGestionBase;
 
 namespace BaseSetup

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LienSGBDM.UIs;
-using ralrifen_GestionStock.Metier.BaseSetup;
+using piu_GestionStock.Metier.BaseSetup;
 
 namespace BaseSetup
 {
@@ -557,7 +557,7 @@ namespace BaseSetup
             Trt.BeginExecute(GetWindow());
         }
 
-        private ralrifen_GestionStock.Metier.BaseSetup.MetierVendeur _MetierVendeur;
+        private piu_GestionStock.Metier.BaseSetup.MetierVendeur _MetierVendeur;
 
 		protected override RepMetier.CMetier ModificationMetier(SQLDirectReader LoadingTraitment)
 		{

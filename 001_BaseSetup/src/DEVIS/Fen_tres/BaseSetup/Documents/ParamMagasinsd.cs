@@ -1,11 +1,9 @@
 using AvTextBox;
 using InfosReaders;
-using RepClient;
 using RepCommon;
 using RepGestionBase;
 using RepMetier;
 using Templates;
-using utilitaires;
 
 namespace BaseSetup
 {

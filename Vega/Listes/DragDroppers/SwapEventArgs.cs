@@ -1,0 +1,11 @@
+using System;
+
+namespace Listes.DragDroppers
+{
+	/// <summary>
+	/// Des lignes d'une liste ont changé de place
+	/// </summary>
+	public class SwapEventArgs : EventArgs
+	{
+	}
+}

@@ -1,0 +1,12 @@
+namespace RepCommon.Constantes
+{
+	/// <summary>
+	/// Priorité de réplication d'une donnée vers les autres sites
+	/// </summary>
+	public enum RepPriorities
+	{
+		Postgre = 0,
+		Warning = 1,
+		DocCommerciaux = 2,
+	}
+}
