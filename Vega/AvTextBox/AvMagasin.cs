@@ -20,6 +20,13 @@ namespace AvTextBox
 			Controls.Add(_Liste);
 		}
 
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (!DesignMode)
+				MagasinsDispo.ToList();
+		}
+
 		/// <summary>
 		/// Les magasins proposés, lus en base à la première demande
 		/// </summary>

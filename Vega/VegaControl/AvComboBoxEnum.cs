@@ -31,6 +31,9 @@ namespace VegaControl
 				if (_Enumeration != "")
 					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)))
 						Items.Add(v);
+				// Une énumération a toujours une valeur : la première est choisie d'emblée
+				if (Items.Count > 0)
+					SelectedIndex = 0;
 			}
 		}
 

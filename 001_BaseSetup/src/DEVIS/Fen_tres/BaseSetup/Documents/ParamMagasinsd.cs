@@ -12,7 +12,7 @@ namespace BaseSetup
 		public ParamMagasinsd()
 		{
 			this.NomDeSauveGarde = "transfertmagasind";
-			this.browse.SqlAddTable = "_view_magasind AS m LEFT JOIN pays AS p ON (p.no_pays = m.no_pays) LEFT JOIN monnaies AS s ON (s.no_monnaies = m.no_monnaies) LEFT JOIN societe AS o ON (o.no_societe = m.no_societe) LEFT JOIN magasin AS d ON(m.no_magasind = m.code_depot) ";
+			this.browse.SqlAddTable = "_view_magasind AS m LEFT JOIN pays AS p ON (p.no_pays = m.no_pays) LEFT JOIN monnaies AS s ON (s.no_monnaies = m.no_monnaies) LEFT JOIN societe AS o ON (o.no_societe = m.no_societe) LEFT JOIN magasin AS d ON(d.no_magasin = m.code_depot) ";
 			this.browse.SqlChampDeReference = "m.no_magasind";
 		}
 
