@@ -144,6 +144,7 @@ namespace BaseSetup
             {
                 System.Net.Mail.MailMessage message = new System.Net.Mail.MailMessage();
                 message.From = new System.Net.Mail.MailAddress(this.vEmailE.Text);
+                message.Body = ""; // sous Mono, un corps null fait échouer l'envoi
 
                 string[] dest = this.vEmailT.Text.Split(';');
                 for(int i = 0; i < dest.Length; i++)
