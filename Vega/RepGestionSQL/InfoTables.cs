@@ -19,7 +19,9 @@ namespace RepGestionSQL
 			var res = new InfoTables();
 			using (var cmd = SqlConnection.CreateCommand())
 			{
-				cmd.CommandText = "SELECT table_name, column_name, data_type, character_maximum_length, numeric_precision, numeric_scale, is_nullable = 'YES' " +
+				cmd.CommandText = "SELECT table_name, column_name, data_type, character_maximum_length, " +
+								  // Précision en chiffres décimaux : celle des entiers est donnée en bits
+								  "CASE numeric_precision_radix WHEN 2 THEN floor(numeric_precision * log(2))::int ELSE numeric_precision END, numeric_scale, is_nullable = 'YES' " +
 								  "FROM information_schema.columns WHERE table_schema = current_schema()";
 				using (var r = cmd.ExecuteReader())
 				{
