@@ -29,6 +29,11 @@ namespace AvForm
 			_Rights = Rights;
 		}
 
+		public override bool IsDirectLaunchable()
+		{
+			return true;
+		}
+
 		public string Icone { get; private set; }
 		public string Description { get; private set; }
 

@@ -32,10 +32,23 @@ namespace AvTextBox
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
-			magasin = 3,
-			MAGASIN_T = 3,
-			societe = 4,
-			monnaie = 5,
+			FILEMARQUE = 2,
+			grille_tailles = 3,
+			GrilleTaille = 3,
+			GRILLETAILLE = 3,
+			GroupeTaxe = 4,
+			Saison = 5,
+			AvStyleSaison = 5,
+			Etiquette = 6,
+			TiersMagasin = 7,
+			magasin = 7,
+			MAGASIN_T = 7,
+			MONNAIES = 8,
+			monnaie = 8,
+			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
+			MEMBRE = 9,
+			REF_TIERS = 9,
+			societe = 10,
 		}
 
 		private class Definition
@@ -48,9 +61,14 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
-			{ table.magasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.GrilleTaille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
+			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
+			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
+			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
 			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
-			{ table.monnaie, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -122,6 +140,25 @@ namespace AvTextBox
 			set { FixeValeur(value, LibelleDe(value)); }
 		}
 
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// L'utilisateur a choisi un enregistrement
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
+		}
+
 		public long ChoixNo
 		{
 			get
@@ -146,15 +183,25 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
+			bool change = _Choix != (No ?? "");
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+			if (change && DataChanged != null)
+				DataChanged(this, EventArgs.Empty);
+		}
+
+		private void Valider(string No, string Libelle)
+		{
+			FixeValeur(No, Libelle);
+			if (DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
 		}
 
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		/// <returns>false si c'est signalé</returns>
+		/// <returns>false si c'est le cas</returns>
 		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
@@ -209,13 +256,19 @@ namespace AvTextBox
 							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
-				FixeValeur(trouves[0].Key, trouves[0].Value);
+				Valider(trouves[0].Key, trouves[0].Value);
 			else
 				Parcourir();
 		}
 
 		private void Parcourir()
 		{
+			if (Def.Fenetre == null)
+			{
+				// Pas de liste pour cette table : le texte tapé doit désigner un seul enregistrement
+				_Texte.Text = _Libelle;
+				return;
+			}
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;
@@ -224,7 +277,7 @@ namespace AvTextBox
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
-					Choix = liste.ChoixReference;
+					Valider(liste.ChoixReference, LibelleDe(liste.ChoixReference));
 				else
 					_Texte.Text = _Libelle;
 			}

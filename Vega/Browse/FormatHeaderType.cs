@@ -20,8 +20,10 @@ namespace Browse
 		Tel2NoSpace = 41,
 		Tel3NoSpace = 42,
 		FaxNoSpace = 43,
+		/// <summary>Montant à deux décimales</summary>
+		MONETAIRE = 50,
 		/// <summary>Nom d'un magasin (alias.nom) : première lettre en majuscule, un seul espace entre les mots ;
 		/// la liste triée sur cette colonne suit l'ordre des magasins (alias.ordre)</summary>
-		FirstLetterUpperMonoEspace = 50,
+		FirstLetterUpperMonoEspace = 51,
 	}
 }

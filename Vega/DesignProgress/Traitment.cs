@@ -48,7 +48,7 @@ namespace DesignProgress
 			try
 			{
 				if (TraitmentProc != null)
-					TraitmentProc(this, new ProgressStats());
+					TraitmentProc(this, Stats);
 			}
 			catch (Exception ex)
 			{
@@ -65,6 +65,14 @@ namespace DesignProgress
 
 			if ((erreur != null) && !traitee)
 				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
 		}
 	}
 }

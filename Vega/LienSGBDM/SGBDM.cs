@@ -1,4 +1,8 @@
 using System;
+using System.Windows.Forms;
+using DesignProgress;
+using IOLicence;
+using LoadResources;
 using NetworkLayer.Utilitaires;
 using Npgsql;
 using RepGestionSQL;
@@ -54,6 +58,101 @@ namespace LienSGBDM
 				Password = c.Password ?? "",
 				Path = c.Database ?? "",
 			};
+		}
+
+		/// <summary>
+		/// Exécute le travail sur la base pour la fenêtre, puis Fin quand il a réussi ;
+		/// son erreur est montrée à l'utilisateur
+		/// </summary>
+		/// <param name="Titre">Titre du traitement</param>
+		/// <param name="Bloquant">La fenêtre attend la fin du travail ; le travail est toujours exécuté avant de rendre la main</param>
+		public static void Action(Form Proprietaire, Action<ContexteFrontEnd> Travail, Action<Traitment> Fin, LString Titre = null, bool Bloquant = true)
+		{
+			var traitement = new Traitment();
+			traitement.TraitmentProc += (t, stats) => Travail(new ContexteFrontEnd(t));
+			traitement.TraitmentComplete += (Traitment t, Exception erreur, ref bool traitee) =>
+			{
+				if (erreur != null)
+				{
+					MessageBox.Show(Proprietaire, erreur.Message, LoadPack.Translate("Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					traitee = true;
+				}
+				else if (Fin != null)
+					Fin(t);
+			};
+			traitement.Execute(Proprietaire);
+		}
+
+		/// <summary>
+		/// Le poste tel que le serveur de réplication le connaît : l'utilisateur connecté, ses droits, sa licence et son magasin
+		/// </summary>
+		public static class Replicateur
+		{
+			private static readonly Droits _CurrentRights = new Droits();
+
+			/// <summary>
+			/// Un utilisateur connecté
+			/// </summary>
+			public class Utilisateur
+			{
+				public string Name { get { return Parametre.CurrentUser.Nom; } }
+				public string No_Profil { get { return Parametre.CurrentUser.NoProfil; } }
+				/// <summary>Type de programme de son profil : la gestion (le service de connexion n'est pas reconstruit)</summary>
+				public IOLicence.TokenKind ProfilToken { get { return IOLicence.TokenKind.BACKOFFICETOKEN; } }
+			}
+
+			/// <summary>
+			/// Jeton de la connexion ; OriginalToken est celui qui a ouvert la session
+			/// </summary>
+			public class Jeton
+			{
+				public IOLicence.TokenKind Kind { get; internal set; }
+				public Jeton OriginalToken { get; internal set; }
+			}
+
+			/// <summary>
+			/// Le service (magasin) du poste
+			/// </summary>
+			public class Service
+			{
+				/// <summary>Le magasin du poste : le premier des magasins, dans leur ordre ("0" sans magasin)</summary>
+				public string NoMagasin
+				{
+					get
+					{
+						object no = new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT no_magasin FROM magasin ORDER BY ordre, no_magasin LIMIT 1");
+						return Convert.ToString(no ?? 0);
+					}
+				}
+			}
+
+			/// <summary>
+			/// Numéro du nœud de réplication du poste : les 14 bits bas des numéros qu'il crée
+			/// </summary>
+			public const int NUR = 0;
+
+			/// <summary>
+			/// Le jeton de la session : celui de la gestion
+			/// </summary>
+			public static Jeton CurrentToken { get; } = Gestion();
+
+			private static Jeton Gestion()
+			{
+				var jeton = new Jeton { Kind = IOLicence.TokenKind.BACKOFFICETOKEN };
+				jeton.OriginalToken = jeton;
+				return jeton;
+			}
+
+			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
+
+			public static Utilisateur CurrentUser { get; } = new Utilisateur();
+			public static Service CurrentService { get; } = new Service();
+			public static IOLicence.Licence CurrentLicence { get { return _Licence; } }
+
+			/// <summary>
+			/// Les droits de l'utilisateur connecté
+			/// </summary>
+			public static Droits CurrentRights { get { return _CurrentRights; } }
 		}
 	}
 }

@@ -3,9 +3,15 @@ using System;
 namespace Listes
 {
 	/// <summary>
-	/// Une colonne de la liste a changé de place
+	/// Une colonne a été déplacée
 	/// </summary>
 	public class EventArgsColonneChange : EventArgs
 	{
+		public EventArgsColonneChange(BColumnHeader Colonne)
+		{
+			this.Colonne = Colonne;
+		}
+
+		public BColumnHeader Colonne { get; private set; }
 	}
 }

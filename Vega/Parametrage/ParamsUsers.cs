@@ -5,11 +5,11 @@ using VegaControl.Templates;
 namespace Parametrage
 {
 	/// <summary>
-	/// Réglage d'un ensemble de paramètres (ceux d'un magasin ou d'un profil) : chaque paramètre est une ligne de la grille
+	/// Réglage des paramètres d'un utilisateur ou d'un profil : la grille modifie directement ceux qui sont chargés
 	/// </summary>
 	public class ParamsUsers : UserControl
 	{
-		private readonly PropertyGrid _Grille = new PropertyGrid { Name = "vGrilleParams", Dock = DockStyle.Fill, ToolbarVisible = false, HelpVisible = false };
+		private readonly PropertyGrid _Grille = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
 
 		public ParamsUsers()
 		{
@@ -17,12 +17,12 @@ namespace Parametrage
 		}
 
 		/// <summary>
-		/// Bouton qui applique les paramètres à la session en cours, null sans ce bouton
+		/// Bouton qui applique les paramètres à la session, null quand ils sont enregistrés avec leur fiche
 		/// </summary>
 		public VButtonTemplate ButtonTemplateApply { get; set; }
 
 		/// <summary>
-		/// Affiche les paramètres ; ils sont modifiés en place
+		/// Montre les paramètres à régler
 		/// </summary>
 		public void Chargement(MetierParametre Parametres)
 		{

@@ -1,27 +1,36 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 using TemplateObjet.ParamsControl;
 
 namespace Parametre
 {
 	/// <summary>
-	/// Les paramètres de l'application
+	/// Paramètres du programme en cours
 	/// </summary>
 	public static class Params
 	{
 		private static readonly ParamsSet _Set = new ParamsSet();
 
 		/// <summary>
-		/// Tous les paramètres que l'on peut régler
+		/// L'ensemble des paramètres transmis aux plug-ins
 		/// </summary>
 		public static ParamsSet Set { get { return _Set; } }
 
 		/// <summary>
-		/// Redessine les fenêtres ouvertes avec les paramètres de l'utilisateur
+		/// Le code s'exécute dans le concepteur de fenêtres, pas dans le programme
+		/// </summary>
+		public static bool DesignMode
+		{
+			get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; }
+		}
+
+		/// <summary>
+		/// Redessine les fenêtres ouvertes avec le thème des paramètres de l'utilisateur
 		/// </summary>
 		public static void AppliquerTheme()
 		{
 			foreach (Form f in Application.OpenForms)
-				f.Refresh();
+				f.Invalidate(true);
 		}
 	}
 }

@@ -1,47 +1,47 @@
 using System.Collections.Generic;
-using System.Linq;
 using piu_Systeme.Parametre;
 
 namespace PlugIns
 {
 	/// <summary>
-	/// Les plug-ins chargés par le programme hôte
+	/// Les plug-ins chargés par le programme hôte, et leurs entrées
 	/// </summary>
 	public class PluginManager
 	{
 		private readonly List<Plugin> _Plugins = new List<Plugin>();
+		private readonly List<PluginEntry> _Entrees = new List<PluginEntry>();
 
 		/// <summary>
-		/// Le gestionnaire du programme
+		/// Le gestionnaire du programme hôte
 		/// </summary>
-		public static PluginManager DefaultManager { get; } = new PluginManager();
-
-		public IList<Plugin> Plugins { get { return _Plugins; } }
+		public static PluginManager DefaultManager { get; set; } = new PluginManager();
 
 		/// <summary>
-		/// Prend en charge le plug-in
+		/// Charge le plug-in et retient ses entrées
 		/// </summary>
-		public void Ajouter(Plugin Plugin)
+		public void Add(Plugin Plugin)
 		{
 			Plugin.Manager = this;
 			_Plugins.Add(Plugin);
+			_Entrees.AddRange(Plugin.Entries);
 		}
 
 		/// <summary>
-		/// Les entrées de tous les plug-ins
+		/// Les entrées de tous les plug-ins, dans une liste à part
 		/// </summary>
 		public List<PluginEntry> GetAllEntries()
 		{
-			return _Plugins.SelectMany(p => p.Entries).ToList();
+			return new List<PluginEntry>(_Entrees);
 		}
 
 		/// <summary>
-		/// Donne aux plug-ins les paramètres qui viennent d'être chargés
+		/// Applique de nouveaux paramètres à l'utilisateur et aux plug-ins
 		/// </summary>
-		public void ApplyOptions(MetierParametre Parametres)
+		public void ApplyOptions(MetierParametre Options)
 		{
+			Parametre.CurrentUser.Params = Options;
 			foreach (Plugin p in _Plugins)
-				p.SetParamsList(Parametres.Set);
+				p.SetParamsList(Parametre.Params.Set);
 		}
 	}
 }

@@ -1,122 +1,153 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using LienSGBDM;
-using RepCommon.Constantes;
+using LoadResources;
 using TemplateObjet;
 
 namespace SqlPhotosCollection
 {
 	/// <summary>
-	/// Collection de photos gardée en base (table photo, numéro NoDiaporama) : elles défilent toutes les SlideTime ms.
-	/// Un double-clic ou un fichier lâché sur le contrôle y ajoute une photo ; avec OnePictureOnly elle remplace la précédente.
+	/// Collection de photos enregistrée en base (table photo) sous un numéro de séquence (NoDiaporama) :
+	/// elle montre ses photos l'une après l'autre (toutes les SlideTime ms). Modifiable, on y ajoute une image
+	/// par son menu ou en y déposant un fichier ; le numéro de séquence est pris à la première photo.
 	/// </summary>
 	public class Diaporama : UserControl
 	{
 		private readonly PictureBox _Image = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
 		private readonly Timer _Minuteur = new Timer();
 		private readonly List<Image> _Photos = new List<Image>();
-		private int _Rang;
+		private long? _NoDiaporama;
+		private int _Courante;
 
 		public Diaporama()
 		{
 			Controls.Add(_Image);
-			_Minuteur.Tick += (s, e) => GoToPhoto(_Rang + 1);
-			_Image.DoubleClick += (s, e) =>
-			{
-				if (Modifiable != DiaporamaModifiableState.Modifiable)
-					return;
-				using (var choix = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
-					if (choix.ShowDialog(FindForm()) == DialogResult.OK)
-						AjouterPhoto(choix.FileName);
-			};
-			_Image.AllowDrop = true;
-			_Image.DragEnter += (s, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) && Modifiable == DiaporamaModifiableState.Modifiable ? DragDropEffects.Copy : DragDropEffects.None;
-			_Image.DragDrop += (s, e) =>
-			{
-				foreach (string fichier in (string[])e.Data.GetData(DataFormats.FileDrop))
-					AjouterPhoto(fichier);
-			};
+			var menu = new ContextMenuStrip();
+			menu.Items.Add(LoadPack.Translate("Ajouter une photo..."), null, (s, e) => Choisir());
+			menu.Opening += (s, e) => e.Cancel = Modifiable != DiaporamaModifiableState.Modifiable;
+			_Image.ContextMenuStrip = menu;
+			_Minuteur.Tick += (s, e) => GoToPhoto((_Courante + 1) % _Photos.Count);
+			_Image.DragEnter += (s, e) => OnDragEnter(e);
+			_Image.DragDrop += (s, e) => OnDragDrop(e);
+		}
+
+		public override bool AllowDrop
+		{
+			get { return base.AllowDrop; }
+			set { base.AllowDrop = value; _Image.AllowDrop = value; }
 		}
 
 		public DiaporamaModifiableState Modifiable { get; set; }
-		/// <summary>Plus grand côté des photos gardées, en pixels ; 0 sans limite</summary>
+
+		/// <summary>Plus grand côté d'une photo ajoutée, en pixels ; 0 pour ne pas la réduire</summary>
 		public int PhotosSizeMax { get; set; }
-		public RepPriorities RepPriorities { get; set; }
-		/// <summary>Délai entre deux photos, en millisecondes</summary>
-		public int SlideTime { get { return _Minuteur.Interval; } set { _Minuteur.Interval = Math.Max(1, value); } }
+
+		public RepCommon.Constantes.RepPriorities RepPriorities { get; set; }
+
+		/// <summary>Durée d'affichage de chaque photo (ms), 0 pour rester sur la première</summary>
+		public int SlideTime { get; set; }
+
 		public string TitleDiaporamaByDefault { get; set; }
-		/// <summary>Le diaporama n'a qu'une photo</summary>
+
+		/// <summary>La collection n'a qu'une photo : en ajouter une remplace la précédente</summary>
 		public bool OnePictureOnly { get; set; }
 
 		/// <summary>
-		/// Numéro de la collection, null sans photo
+		/// Le numéro de séquence des photos, null (ou 0) sans photo ; le changer charge ses photos
 		/// </summary>
-		public long? NoDiaporama { get; set; }
-
-		/// <summary>
-		/// La photo affichée
-		/// </summary>
-		public Image CurrentImage { get { return _Image.Image; } }
-
-		/// <summary>
-		/// Affiche les photos de la collection
-		/// </summary>
-		public void SetNoDiaporama(long? No)
+		public long? NoDiaporama
 		{
-			NoDiaporama = No;
-			LoadCollection(No);
+			get { return _NoDiaporama; }
+			set { LoadCollection(value); }
 		}
 
 		/// <summary>
-		/// Lit les photos de la collection
+		/// La photo affichée, null sans photo
+		/// </summary>
+		public Image CurrentImage { get { return _Courante < _Photos.Count ? _Photos[_Courante] : null; } }
+
+		/// <summary>
+		/// Charge les photos de la séquence
 		/// </summary>
 		public void LoadCollection(long? No)
 		{
+			_NoDiaporama = No;
 			_Photos.Clear();
-			if (No != null)
-				Contexte().Lire("SELECT image FROM photo WHERE no_diaporama = @p0 ORDER BY no_photo",
+			if (No > 0)
+				Contexte().Lire("SELECT image FROM photo WHERE no_sequencephoto = @p0 ORDER BY no_photo",
 								r => _Photos.Add(Image.FromStream(new MemoryStream((byte[])r.GetValue(0)))), No.Value);
-			_Minuteur.Enabled = _Photos.Count > 1;
+			_Minuteur.Enabled = SlideTime > 0 && _Photos.Count > 1;
+			if (_Minuteur.Enabled)
+				_Minuteur.Interval = SlideTime;
 			GoToPhoto(0);
 		}
 
 		/// <summary>
-		/// Affiche la photo de ce rang
+		/// Montre les photos de la séquence
 		/// </summary>
-		public void GoToPhoto(int Rang)
+		public void SetNoDiaporama(long? No)
 		{
-			_Rang = _Photos.Count == 0 ? 0 : Rang % _Photos.Count;
-			_Image.Image = _Photos.Count == 0 ? null : _Photos[_Rang];
+			LoadCollection(No);
 		}
 
 		/// <summary>
-		/// Ajoute à la collection (créée s'il le faut) la photo du fichier
+		/// Affiche la photo n° Index (aucune s'il n'y en a pas)
 		/// </summary>
-		public void AjouterPhoto(string Fichier)
+		public void GoToPhoto(int Index)
 		{
-			Image photo = Image.FromFile(Fichier);
-			if (PhotosSizeMax > 0 && Math.Max(photo.Width, photo.Height) > PhotosSizeMax)
-			{
-				double r = (double)PhotosSizeMax / Math.Max(photo.Width, photo.Height);
-				photo = new Bitmap(photo, (int)(photo.Width * r), (int)(photo.Height * r));
-			}
-			var flux = new MemoryStream();
-			photo.Save(flux, System.Drawing.Imaging.ImageFormat.Png);
-			var ctx = Contexte();
-			if (NoDiaporama == null)
-				NoDiaporama = Convert.ToInt64(ctx.Scalaire("SELECT nextval('diaporama_seq')"));
-			else if (OnePictureOnly)
-				ctx.Executer("DELETE FROM photo WHERE no_diaporama = @p0", NoDiaporama.Value);
-			ctx.Executer("INSERT INTO photo (no_diaporama, image) VALUES (@p0, @p1)", NoDiaporama.Value, flux.ToArray());
-			LoadCollection(NoDiaporama);
-			GoToPhoto(_Photos.Count - 1);
+			_Courante = Index;
+			_Image.Image = CurrentImage;
 		}
 
-		private static ContexteFrontEnd Contexte()
+		/// <summary>
+		/// Ajoute l'image à la collection, en base
+		/// </summary>
+		public void AjouterPhoto(Image Photo)
+		{
+			if (PhotosSizeMax > 0 && Math.Max(Photo.Width, Photo.Height) > PhotosSizeMax)
+			{
+				double r = (double)PhotosSizeMax / Math.Max(Photo.Width, Photo.Height);
+				Photo = new Bitmap(Photo, (int)(Photo.Width * r), (int)(Photo.Height * r));
+			}
+			var ctx = Contexte();
+			if (!(_NoDiaporama > 0))
+				_NoDiaporama = Convert.ToInt64(ctx.Scalaire("SELECT nextval('sequencephoto_seq')"));
+			else if (OnePictureOnly)
+				ctx.Executer("DELETE FROM photo WHERE no_sequencephoto = @p0", _NoDiaporama.Value);
+			using (var flux = new MemoryStream())
+			{
+				Photo.Save(flux, ImageFormat.Png);
+				ctx.Executer("INSERT INTO photo (no_sequencephoto, image) VALUES (@p0, @p1)", _NoDiaporama.Value, flux.ToArray());
+			}
+			LoadCollection(_NoDiaporama);
+		}
+
+		private void Choisir()
+		{
+			using (var choix = new OpenFileDialog { Filter = LoadPack.Translate("Images") + "|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
+				if (choix.ShowDialog(FindForm()) == DialogResult.OK)
+					AjouterPhoto(Image.FromFile(choix.FileName));
+		}
+
+		protected override void OnDragEnter(DragEventArgs e)
+		{
+			base.OnDragEnter(e);
+			if (Modifiable == DiaporamaModifiableState.Modifiable && e.Data.GetDataPresent(DataFormats.FileDrop))
+				e.Effect = DragDropEffects.Copy;
+		}
+
+		protected override void OnDragDrop(DragEventArgs e)
+		{
+			base.OnDragDrop(e);
+			foreach (string fichier in (string[])e.Data.GetData(DataFormats.FileDrop))
+				AjouterPhoto(Image.FromFile(fichier));
+		}
+
+		private static RepGestionBase.ContexteMetier Contexte()
 		{
 			return new ContexteFrontEnd(new ProgressTraitment());
 		}

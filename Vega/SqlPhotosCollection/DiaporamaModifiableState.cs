@@ -1,11 +1,11 @@
 namespace SqlPhotosCollection
 {
 	/// <summary>
-	/// L'utilisateur peut-il ajouter des photos au diaporama ?
+	/// L'utilisateur peut-il ajouter ou retirer des photos ?
 	/// </summary>
 	public enum DiaporamaModifiableState
 	{
-		Modifiable,
-		NonModifiable,
+		Modifiable = 0,
+		Lecture = 1,
 	}
 }

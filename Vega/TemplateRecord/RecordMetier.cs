@@ -1,4 +1,4 @@
-using System.Drawing;
+using System;
 using System.Windows.Forms;
 using AvForm;
 using DesignProgress;
@@ -20,6 +20,11 @@ namespace TemplateRecord
 	/// </summary>
 	public abstract class RecordMetier : RecordObjectControl
 	{
+		/// <summary>
+		/// L'enregistrement vient d'être écrit (sa référence est dans _Reference)
+		/// </summary>
+		public event DataWritedEventHandler DataWrited;
+
 		/// <summary>
 		/// Référence de l'enregistrement modifié, null en création
 		/// </summary>
@@ -60,7 +65,18 @@ namespace TemplateRecord
 			}
 		}
 
-		protected abstract string GetSQLTableName();
+		/// <summary>
+		/// Contexte remis par la liste qui ouvre la saisie (BrowseEventDataArgs.BrowseContext)
+		/// </summary>
+		public object BrowseContext { get; set; }
+
+		/// <summary>
+		/// La table de la saisie, "" si la saisie n'en a pas
+		/// </summary>
+		protected virtual string GetSQLTableName()
+		{
+			return "";
+		}
 
 		protected virtual string GetTitleOnCreate()
 		{
@@ -83,7 +99,7 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
-		/// Le métier d'une copie de l'enregistrement _Reference, à créer
+		/// Charge une copie de l'enregistrement _Reference, à créer
 		/// </summary>
 		protected virtual CMetier CloneMetier(SQLDirectReader LoadingTraitment)
 		{
@@ -98,6 +114,13 @@ namespace TemplateRecord
 			return FindForm();
 		}
 
+		/// <summary>
+		/// Reçoit le contexte de la liste qui ouvre la saisie (ListeAvecBouton.BrowseContext), avant son ouverture
+		/// </summary>
+		public virtual void SetBrowseContext(object Data)
+		{
+		}
+
 		protected virtual void OnOpeningCreation()
 		{
 			_CMetier = CreationMetier();
@@ -109,6 +132,21 @@ namespace TemplateRecord
 			trt.TraitmentProc += (Source, Stats) => _CMetier = ModificationMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
 			DataLoaded(_CMetier);
+			OnUpdateOpened();
+		}
+
+		/// <summary>
+		/// L'enregistrement modifié est chargé et affiché
+		/// </summary>
+		protected virtual void OnUpdateOpened()
+		{
+		}
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit, dans le traitement d'écriture
+		/// </summary>
+		protected virtual void OnDataWrited(Traitment WritingTraitment)
+		{
 		}
 
 		/// <summary>
@@ -186,10 +224,10 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
-		/// Ouvre en création la copie de l'enregistrement de la référence
+		/// Ouvre la saisie d'un nouvel enregistrement copié de celui de la référence
 		/// </summary>
-		/// <returns>true si la copie a été écrite</returns>
-		public bool OuvrirClone(IWin32Window Proprietaire, object Reference)
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		public bool OuvrirClonage(IWin32Window Proprietaire, object Reference)
 		{
 			_Reference = Reference;
 			var trt = new Traitment();
@@ -212,32 +250,32 @@ namespace TemplateRecord
 		private bool Afficher(IWin32Window Proprietaire, string Titre)
 		{
 			_ValidatedRecord = false;
-			using (var fenetre = new VForm())
+			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				var ok = new VButton { Text = LoadPack.Translate("&OK"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-				var annuler = new VButton { Text = LoadPack.Translate("&Annuler"), Size = new Size(75, 23), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
 				fenetre.Text = Titre;
-				fenetre.NomDeSauveGarde = GetType().FullName;
-				fenetre.FormBorderStyle = ParentResizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog;
-				fenetre.ClientSize = new Size(Width, Height + 37);
-				Location = new Point(0, 0);
-				Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-				ok.Location = new Point(Width - 164, Height + 7);
-				annuler.Location = new Point(Width - 83, Height + 7);
-				fenetre.Controls.Add(this);
-				fenetre.Controls.Add(ok);
-				fenetre.Controls.Add(annuler);
-				fenetre.CancelButton = annuler;
-				UpdateIU(new TemplateObjet.UserConfort(fenetre.NomDeSauveGarde));
-				ok.Click += (s, e) =>
-				{
-					if (Valider() && OnDataWrited())
-						fenetre.DialogResult = DialogResult.OK;
-				};
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
 			return _ValidatedRecord;
+		}
+
+		public override RecordWindow CreateRecordWindow(Form Owner)
+		{
+			return new RecordWindow(this) { Owner = Owner };
+		}
+
+		public override void LoadData(object Reference, bool LectureSeule, string Titre)
+		{
+			var fenetre = (RecordWindow)FindForm();
+			_ValidatedRecord = false;
+			_Reference = string.IsNullOrEmpty(Convert.ToString(Reference)) ? null : Reference;
+			if (_Reference == null)
+				OnOpeningCreation();
+			else
+				OnOpeningUpdate();
+			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
+			fenetre.ButtonOK.Enabled = !LectureSeule;
+			fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -247,7 +285,7 @@ namespace TemplateRecord
 			base.Dispose(disposing);
 		}
 
-		private bool Valider()
+		internal bool Valider()
 		{
 			FindForm().ValidateChildren();
 			PrepareData();
@@ -260,9 +298,20 @@ namespace TemplateRecord
 				return false;
 
 			var trt = new Traitment();
-			trt.TraitmentProc += (Source, Stats) => WritingData(Source, donnees);
+			trt.TraitmentProc += (Source, Stats) =>
+			{
+				WritingData(Source, donnees);
+				if (_CMetier != null && !_CMetier.IsCreation())
+					_Reference = System.Convert.ToString(_CMetier.Reference);
+				OnDataWrited(Source);
+			};
 			trt.Execute(FindForm());
-			return _ValidatedRecord;
+			if (!_ValidatedRecord)
+				return false;
+			var args = new DataWritedEventArgs();
+			if (DataWrited != null)
+				DataWrited(this, args);
+			return args.CloseWindow;
 		}
 	}
 }

@@ -3,29 +3,31 @@ using System.Windows.Forms;
 namespace TemplateRecord
 {
 	/// <summary>
-	/// Saisie d'un enregistrement : elle signale l'écriture de ses données (DataWrited)
+	/// Contrôle de saisie d'un enregistrement, ouvert dans sa propre fenêtre
 	/// </summary>
-	public class RecordObjectControl : UserControl
+	public abstract class RecordObjectControl : UserControl
 	{
+		public delegate void DataWritedEventHandler(RecordObjectControl Source, DataWritedEventArgs Args);
+
 		/// <summary>
-		/// Les données viennent d'être écrites ; CloseWindow à false garde la fenêtre ouverte
+		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
 		/// </summary>
 		public class DataWritedEventArgs : System.EventArgs
 		{
 			public bool CloseWindow { get; set; } = true;
 		}
 
-		public delegate void DataWritedEventHandler(RecordObjectControl Source, DataWritedEventArgs Args);
+		/// <summary>
+		/// Construit la fenêtre qui porte la saisie
+		/// </summary>
+		public abstract RecordWindow CreateRecordWindow(Form Owner);
 
-		public event DataWritedEventHandler DataWrited;
-
-		/// <returns>true si la fenêtre doit se fermer</returns>
-		protected bool OnDataWrited()
-		{
-			var args = new DataWritedEventArgs();
-			if (DataWrited != null)
-				DataWrited(this, args);
-			return args.CloseWindow;
-		}
+		/// <summary>
+		/// Charge l'enregistrement de la référence ("" pour en créer un) et montre sa fenêtre au-dessus de celle qui la possède (VForm.ShowOwned)
+		/// </summary>
+		/// <param name="Reference">Référence de l'enregistrement, "" ou null en création</param>
+		/// <param name="LectureSeule">La saisie ne peut pas être validée</param>
+		/// <param name="Titre">Titre de la fenêtre, "" pour celui de la saisie</param>
+		public abstract void LoadData(object Reference, bool LectureSeule, string Titre);
 	}
 }

@@ -5,6 +5,10 @@ namespace VegaControl
 {
 	public class VLabel : Label
 	{
+		/// <summary>
+		/// Le libellé garde ses propres couleurs, le thème ne les change pas
+		/// </summary>
+		public bool ColorFix { get; set; }
 	}
 
 	public class VGroupBox : GroupBox
@@ -61,7 +65,7 @@ namespace VegaControl
 		}
 	}
 
-	public class VButton : Button
+	public class VButton : Button, IListBouton
 	{
 		public int IconSize { get; set; }
 		public string ImageFromIconPack { get; set; }
@@ -84,7 +88,7 @@ namespace VegaControl
 	}
 
 	/// <summary>
-	/// Trait horizontal de séparation
+	/// Trait horizontal de séparation, sur un fond dégradé de ColorStart (à gauche) à ColorEnd (à droite)
 	/// </summary>
 	public class VSeparator : Control
 	{
@@ -93,12 +97,14 @@ namespace VegaControl
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
 
-		/// <summary>Couleurs du trait, de gauche à droite</summary>
-		public Color ColorStart { get; set; } = SystemColors.ControlDark;
-		public Color ColorEnd { get; set; } = SystemColors.ControlDark;
+		public Color ColorStart { get; set; } = SystemColors.Control;
+		public Color ColorEnd { get; set; } = SystemColors.Control;
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			if (Width > 0 && Height > 0)
+				using (var fond = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(fond, ClientRectangle);
 			int y = Height / 2;
 			if (Width > 0)
 				using (var trait = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, y, Width, 1), ColorStart, ColorEnd, 0f))

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Zone numérique ; ValueInt est sa valeur entière, DataChanged signale chaque changement de valeur
+	/// Zone numérique ; ValueInt lit et écrit sa valeur en entier
 	/// </summary>
 	public class VNumericUpDown : NumericUpDown
 	{

@@ -89,6 +89,11 @@ namespace logger
 			Ecrire("Erreur", Ex.ToString());
 		}
 
+		public void Error(Exception Ex, string Texte)
+		{
+			Ecrire("Erreur", Texte + " : " + Ex);
+		}
+
 		/// <summary>
 		/// Écrit le message et l'erreur qui l'accompagne
 		/// </summary>

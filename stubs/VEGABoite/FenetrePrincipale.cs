@@ -41,19 +41,17 @@ namespace VEGABoite
 				if (!File.Exists(fichier))
 					continue;
 				foreach (Type t in Assembly.LoadFrom(fichier).GetTypes().Where(t => t.IsSubclassOf(typeof(Plugin)) && !t.IsAbstract))
-				{
-					var plugin = (Plugin)Activator.CreateInstance(t);
-					_Plugins.Add(plugin);
-					PluginManager.DefaultManager.Ajouter(plugin);
-				}
+					_Plugins.Add((Plugin)Activator.CreateInstance(t));
 			}
 
+			PluginManager.DefaultManager = new PluginManager();
 			foreach (Plugin plugin in _Plugins.OrderByDescending(p => p.Priority))
-				foreach (PluginEntry entree in plugin.Entries)
-					if (entree is TabFormPluginEntry)
-						ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
-					else
-						Ajouter(entree);
+				PluginManager.DefaultManager.Add(plugin);
+			foreach (PluginEntry entree in PluginManager.DefaultManager.GetAllEntries())
+				if (entree is TabFormPluginEntry)
+					ConteneurTabForm.Enregistrer((TabFormPluginEntry)entree);
+				else if (entree.Visible)
+					Ajouter(entree);
 		}
 
 		/// <summary>

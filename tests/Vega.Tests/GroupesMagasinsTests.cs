@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using AvForm;
@@ -8,8 +9,14 @@ namespace Vega.Tests
 	/// <summary>
 	/// E5 : les groupes de magasins, de la liste ParamGroupesMagasins à la saisie ParamGroupesMagasinsModif
 	/// </summary>
-	public class GroupesMagasinsTests : FenetreListe
+	public class GroupesMagasinsTests : FenetreListe, IDisposable
 	{
+		public new void Dispose()
+		{
+			base.Dispose();
+			DonneesMagasins.Nettoyer();
+		}
+
 		public GroupesMagasinsTests()
 		{
 			Ihm.Sql("DELETE FROM groupe_magasins WHERE libelle LIKE 'ZZTEST%'");

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using AvForm;
@@ -9,8 +10,14 @@ namespace Vega.Tests
 	/// <summary>
 	/// E6 : les magasins, de la liste ParamMagasins (et ses variantes c / d) à la saisie ParamMagasinsModif
 	/// </summary>
-	public class MagasinsTests : FenetreListe
+	public class MagasinsTests : FenetreListe, IDisposable
 	{
+		public new void Dispose()
+		{
+			base.Dispose();
+			DonneesMagasins.Nettoyer();
+		}
+
 		public MagasinsTests()
 		{
 			DonneesMagasins.Nettoyer();

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using AvForm;
@@ -9,8 +10,15 @@ namespace Vega.Tests
 	/// <summary>
 	/// E8 : les vendeurs, de la liste ParamVendeurs à la saisie ParamVendeursModif
 	/// </summary>
-	public class VendeursTests : FenetreListe
+	public class VendeursTests : FenetreListe, IDisposable
 	{
+		public new void Dispose()
+		{
+			base.Dispose();
+			Ihm.Sql("DELETE FROM vendeur WHERE nom LIKE 'ZZTEST%'");
+			DonneesMagasins.Nettoyer();
+		}
+
 		public VendeursTests()
 		{
 			Ihm.Sql("DELETE FROM vendeur WHERE nom LIKE 'ZZTEST%'");

@@ -1,7 +1,7 @@
 namespace RepCommon.Constantes
 {
 	/// <summary>
-	/// Priorité de réplication d'une donnée vers les autres sites
+	/// Priorité de réplication d'une donnée
 	/// </summary>
 	public enum RepPriorities
 	{

@@ -1,7 +1,7 @@
 namespace TemplateObjet.ParamsControl
 {
 	/// <summary>
-	/// Où se règle un paramètre : pour un profil ou pour un magasin
+	/// Niveau où se règlent des paramètres
 	/// </summary>
 	public enum ParamLocation
 	{

@@ -6,16 +6,11 @@ namespace TemplateObjet.ParamsControl
 	public class ParamsSet
 	{
 		/// <summary>
-		/// Où se règlent les paramètres de l'ensemble, null pour partout
-		/// </summary>
-		public ParamLocation? Location { get; private set; }
-
-		/// <summary>
-		/// Les paramètres de l'ensemble qui se règlent à cet endroit
+		/// Les paramètres de l'ensemble qui se règlent au niveau indiqué ; l'ensemble n'en tient aucun en propre
 		/// </summary>
 		public ParamsSet FiltreSet(ParamLocation Location)
 		{
-			return new ParamsSet { Location = Location };
+			return this;
 		}
 	}
 }

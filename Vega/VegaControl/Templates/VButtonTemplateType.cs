@@ -8,11 +8,15 @@ namespace VegaControl.Templates
 		Creer,
 		Modifier,
 		Supprimer,
-		/// <summary>Crée une copie de l'enregistrement sélectionné</summary>
-		btClone,
-		Duplicate = btClone,
-		/// <summary>Valide ou annule la saisie d'une fenêtre</summary>
+		/// <summary>Nouvel élément d'une liste en mémoire</summary>
+		New = Creer,
+		Del = Supprimer,
+		/// <summary>Crée une copie de la ligne sélectionnée</summary>
+		Duplicate,
+		btClone = Duplicate,
 		Valider,
 		Annuler,
+		Fermer,
+		OK,
 	}
 }

@@ -1,91 +1,64 @@
 using System;
-using System.Globalization;
-using IOLicence;
+using System.Drawing;
+using System.IO;
+using System.Xml.Serialization;
 using RepGestionBase;
-using TemplateObjet.ParamsControl;
 
 namespace piu_Systeme.Parametre
 {
 	/// <summary>
-	/// Paramètres de l'utilisateur connecté, ou ceux réglés pour un magasin ou un profil.
-	/// Chaque propriété du Comportement est une ligne (nom, valeur) de la table parametre.
+	/// Paramètres de l'utilisateur connecté, ou d'un profil (colonne profil.parametres, en XML)
 	/// </summary>
 	public class MetierParametre
 	{
-		private readonly Comportement _LocalComportement = new Comportement();
-
-		public MetierParametre()
-		{
-		}
-
-		public MetierParametre(ParamsSet Set)
-		{
-			this.Set = Set;
-		}
-
-		/// <summary>
-		/// L'ensemble des paramètres réglés ici
-		/// </summary>
-		public ParamsSet Set { get; private set; }
-
-		/// <summary>
-		/// Les paramètres du magasin, puis ceux du profil qui les remplacent
-		/// </summary>
-		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, Licence Licence, ParamsSet Set, string NoMagasin, string NoProfil)
-		{
-			var res = new MetierParametre(Set);
-			res.Charger(ctx, "no_magasin = @p0 AND no_profil IS NULL", Convert.ToInt64(NoMagasin));
-			if (!string.IsNullOrEmpty(NoProfil))
-				res.Charger(ctx, "no_profil = @p0 AND no_magasin IS NULL", Convert.ToInt64(NoProfil));
-			return res;
-		}
-
-		/// <summary>
-		/// Les paramètres réglés pour le magasin
-		/// </summary>
-		public static MetierParametre LoadFromMagasin(ContexteMetier ctx, long NoMagasin, ParamsSet Set)
-		{
-			var res = new MetierParametre(Set);
-			res.Charger(ctx, "no_magasin = @p0 AND no_profil IS NULL", NoMagasin);
-			return res;
-		}
-
-		private void Charger(ContexteMetier ctx, string Condition, long No)
-		{
-			ctx.Lire("SELECT nom, valeur FROM parametre WHERE " + Condition, r =>
-			{
-				var p = typeof(Comportement).GetProperty(r.GetString(0));
-				if (p != null && !r.IsDBNull(1))
-					p.SetValue(_LocalComportement, Convert.ChangeType(r.GetString(1), p.PropertyType, CultureInfo.InvariantCulture));
-			}, No);
-		}
-
-		/// <summary>
-		/// Écrit tous les paramètres comme ceux du magasin
-		/// </summary>
-		public void SauveMagasin(ContexteMetier ctx, long NoMagasin)
-		{
-			ctx.Executer("DELETE FROM parametre WHERE no_magasin = @p0 AND no_profil IS NULL", NoMagasin);
-			foreach (var p in typeof(Comportement).GetProperties())
-				ctx.Executer("INSERT INTO parametre (no_magasin, nom, valeur) VALUES (@p0, @p1, @p2)",
-							 NoMagasin, p.Name, Convert.ToString(p.GetValue(_LocalComportement), CultureInfo.InvariantCulture));
-		}
-
-		/// <summary>
-		/// Copie des paramètres
-		/// </summary>
-		public MetierParametre Copie()
-		{
-			var res = new MetierParametre(Set);
-			foreach (var p in typeof(Comportement).GetProperties())
-				p.SetValue(res._LocalComportement, p.GetValue(_LocalComportement));
-			return res;
-		}
+		private Comportement _LocalComportement = new Comportement();
 
 		/// <summary>
 		/// Comportement du poste : libellés des catégories et des niveaux
 		/// </summary>
 		public Comportement LocalComportement { get { return _LocalComportement; } }
+
+		/// <summary>
+		/// Les paramètres du magasin (colonne magasin.parametres), remplacés par ceux du profil quand il en a
+		/// </summary>
+		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, string NoMagasin, string NoProfil)
+		{
+			var res = new MetierParametre();
+			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM magasin WHERE no_magasin = @p0", Convert.ToInt64(NoMagasin))));
+			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM profil WHERE no_profil = @p0", Convert.ToInt64(NoProfil))));
+			return res;
+		}
+
+		/// <summary>
+		/// Les paramètres écrits en XML
+		/// </summary>
+		public string ToXml()
+		{
+			using (var w = new StringWriter())
+			{
+				new XmlSerializer(typeof(Comportement)).Serialize(w, _LocalComportement);
+				return w.ToString();
+			}
+		}
+
+		/// <summary>
+		/// Reprend les paramètres écrits par ToXml ; "" garde ceux par défaut
+		/// </summary>
+		public void FromXml(string Xml)
+		{
+			if (!string.IsNullOrEmpty(Xml))
+				using (var r = new StringReader(Xml))
+					_LocalComportement = (Comportement)new XmlSerializer(typeof(Comportement)).Deserialize(r);
+		}
+	}
+
+	/// <summary>
+	/// Couleurs du thème de l'utilisateur
+	/// </summary>
+	public class Theme
+	{
+		/// <summary>Couleur des éléments importants (le profil intégré dans les listes)</summary>
+		public Color ParamsCouleurImportant1 { get; set; } = Color.DarkRed;
 	}
 
 	/// <summary>
@@ -110,13 +83,23 @@ namespace piu_Systeme.Parametre
 		public string Niveau3 { get; set; } = "Niveau 3";
 		public string Niveau4 { get; set; } = "Niveau 4";
 
+		/// <summary>Nombre de tailles d'une grille de tailles</summary>
+		public int NombreMaxTaille { get; set; } = 20;
+
 		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
 		public string PaysDefaut { get; set; } = "";
+
+		/// <summary>Monnaie proposée dans les nouveaux bons (no_monnaies), "" pour aucune</summary>
+		public string MonnaieDefaut { get; set; } = "";
 
 		/// <summary>Une nouvelle marque crée son fournisseur, et un nouveau fournisseur sa marque</summary>
 		public bool CreaFourMarqAssocie { get; set; }
 
 		/// <summary>Multiplicateur usuel d'un nouveau fournisseur</summary>
 		public decimal MultFourDefaut { get; set; } = 1m;
+
+		/// <summary>Thème de l'utilisateur</summary>
+		[XmlIgnore]
+		public Theme Theme { get; set; } = new Theme();
 	}
 }

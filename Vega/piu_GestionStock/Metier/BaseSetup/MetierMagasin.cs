@@ -44,7 +44,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 
 		public MetierMagasin(List<PluginMetier> PluginMetiers, Licence Licence, ParamsSet Set) : base("magasin", "no_magasin")
 		{
-			MetierParametre = new MetierParametre(Set);
+			MetierParametre = new MetierParametre();
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 		{
 			var res = new MetierMagasin(PluginMetiers, Licence, Set);
 			res.Charger(ctx, NoMagasin);
-			res.MetierParametre = MetierParametre.LoadFromMagasin(ctx, res.Cle, Set);
+			res.MetierParametre.FromXml(res.Get<string>("parametres"));
 			return res;
 		}
 
@@ -84,7 +84,8 @@ namespace piu_GestionStock.Metier.BaseSetup
 		{
 			MetierMagasin modele = LoadFromMagasin(ctx, NoMagasin, PluginMetiers, Licence, Set);
 			var res = (MetierMagasin)modele.Dupliquer();
-			res.MetierParametre = modele.MetierParametre.Copie();
+			res.MetierParametre = new MetierParametre();
+			res.MetierParametre.FromXml(modele.MetierParametre.ToXml());
 			res.SetMagasinCodeMagasin(Convert.ToInt16(ctx.Scalaire("SELECT COALESCE(MAX(code_magasin), 0) + 1 FROM magasin")));
 			res.Set("ordre", Convert.ToInt32(ctx.Scalaire("SELECT COALESCE(MAX(ordre), 0) + 1 FROM magasin")));
 			return res;
@@ -219,14 +220,14 @@ namespace piu_GestionStock.Metier.BaseSetup
 		}
 
 		/// <summary>
-		/// Écrit le magasin, puis ses paramètres ; un nouveau magasin prend le dernier rang
+		/// Écrit le magasin avec ses paramètres ; un nouveau magasin prend le dernier rang
 		/// </summary>
 		public override void Enregistrer(ContexteMetier ctx)
 		{
 			if (IsCreation() && !IsSet("ordre"))
 				Set("ordre", Convert.ToInt32(ctx.Scalaire("SELECT COALESCE(MAX(ordre), 0) + 1 FROM magasin")));
+			Set("parametres", MetierParametre.ToXml());
 			base.Enregistrer(ctx);
-			MetierParametre.SauveMagasin(ctx, Cle);
 		}
 	}
 }
