@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace RepCommon
 {
 	/// <summary>
@@ -5,9 +7,13 @@ namespace RepCommon
 	/// </summary>
 	public enum MagasinSituationsGeo
 	{
+		[Description("Non définie")]
 		NonDefinie = 0,
+		[Description("Centre-ville")]
 		CentreVille = 1,
+		[Description("Périphérie")]
 		Peripherie = 2,
+		[Description("Centre commercial")]
 		CentreCommercial = 3,
 	}
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace RepCommon
 {
 	/// <summary>
@@ -5,9 +7,13 @@ namespace RepCommon
 	/// </summary>
 	public enum MagasinTailles
 	{
+		[Description("Non définie")]
 		NonDefinie = 0,
+		[Description("Petite surface")]
 		Petit = 1,
+		[Description("Moyenne surface")]
 		Moyen = 2,
+		[Description("Grande surface")]
 		Grand = 3,
 	}
 }
