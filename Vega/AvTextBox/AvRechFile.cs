@@ -26,6 +26,7 @@ namespace AvTextBox
 			pays = 0,
 			PAYS = 0,
 			Pays = 0,
+			PAYS_T = 0,
 			fournisseur = 1,
 			FOURNISSEURS = 1,
 			Fournisseur = 1,
@@ -40,13 +41,16 @@ namespace AvTextBox
 			AvStyleSaison = 5,
 			Etiquette = 6,
 			TiersMagasin = 7,
+			magasin = 7,
+			MAGASIN_T = 7,
 			MONNAIES = 8,
+			monnaie = 8,
 			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
 			MEMBRE = 9,
 			REF_TIERS = 9,
-			magasin = 7,
 			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
 			type_carte = 10,
+			societe = 11,
 		}
 
 		private class Definition
@@ -65,6 +69,7 @@ namespace AvTextBox
 			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
 			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
 			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
 			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
 			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 		};
@@ -213,6 +218,19 @@ namespace AvTextBox
 				return false;
 			}
 			return true;
+		}
+
+		public bool CheckMustExist()
+		{
+			return CheckMustExist(true);
+		}
+
+		/// <summary>
+		/// Efface le choix
+		/// </summary>
+		public void ResetObject()
+		{
+			FixeValeur("", "");
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }

@@ -31,7 +31,8 @@ namespace DesignProgress
 		/// <summary>
 		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
 		/// </summary>
-		public void BeginExecute(IWin32Window Owner)
+		/// <param name="Args">Arguments du traitement (aucun n'est lu ici)</param>
+		public void BeginExecute(IWin32Window Owner, params object[] Args)
 		{
 			Execute(Owner as Form);
 		}

@@ -10,9 +10,13 @@ namespace IOLicence
 		READ = 1,
 		Read = 1,
 		Lecture = 1,
+		Consultation = READ,
 		CREATE = 2,
+		Creation = CREATE,
 		MODIFY = 4,
+		Modification = MODIFY,
 		DELETE = 8,
+		Suppression = DELETE,
 		/// <summary>Accès au dossier (répertoire) de l'application</summary>
 		DOS = 16,
 		/// <summary>Tâches automatiques d'export</summary>

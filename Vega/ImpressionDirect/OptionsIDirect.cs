@@ -9,5 +9,10 @@ namespace ImpressionDirect
 		/// La carte de fidélité d'un nouveau client s'imprime sur l'imprimante de cartes (Eltron) dès sa création
 		/// </summary>
 		public bool EltronAutoCli { get; set; }
+
+		/// <summary>
+		/// Le port des tickets
+		/// </summary>
+		public PortTicket PortTicket { get; } = new PortTicket();
 	}
 }

@@ -32,5 +32,23 @@ namespace LienSGBDM
 		/// Les paramètres de l'utilisateur connecté
 		/// </summary>
 		public MetierParametre UserParams { get { return CurrentUser.Params; } }
+
+		/// <summary>
+		/// Retourne la première valeur de la requête, ou null
+		/// </summary>
+		public object SQLReader(string Sql)
+		{
+			return Scalaire(Sql);
+		}
+
+		/// <summary>
+		/// Numéro du nœud de réplication du poste
+		/// </summary>
+		public int NUR { get { return SGBDM.Replicateur.NUR; } }
+
+		/// <summary>
+		/// Numéro du magasin du poste
+		/// </summary>
+		public string RepNoMagasin { get { return SGBDM.Replicateur.CurrentService.NoMagasin; } }
 	}
 }

@@ -12,7 +12,7 @@ namespace LienSGBDM
 	/// <summary>
 	/// Lien du programme avec sa base de données
 	/// </summary>
-	public class SGBDM
+	public partial class SGBDM
 	{
 		/// <summary>
 		/// Base utilisée quand la variable d'environnement VEGA_DB n'est pas définie
@@ -106,8 +106,32 @@ namespace LienSGBDM
 			/// </summary>
 			public class Service
 			{
-				/// <summary>Le magasin du poste, 0 pour aucun</summary>
-				public long NoMagasin { get; set; }
+				/// <summary>Le magasin du poste : le premier des magasins, dans leur ordre ("0" sans magasin)</summary>
+				public string NoMagasin
+				{
+					get
+					{
+						object no = new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT no_magasin FROM magasin ORDER BY ordre, no_magasin LIMIT 1");
+						return Convert.ToString(no ?? 0);
+					}
+				}
+			}
+
+			/// <summary>
+			/// Numéro du nœud de réplication du poste : les 14 bits bas des numéros qu'il crée
+			/// </summary>
+			public const int NUR = 0;
+
+			/// <summary>
+			/// Le jeton de la session : celui de la gestion
+			/// </summary>
+			public static Jeton CurrentToken { get; } = Gestion();
+
+			private static Jeton Gestion()
+			{
+				var jeton = new Jeton { Kind = IOLicence.TokenKind.BACKOFFICETOKEN };
+				jeton.OriginalToken = jeton;
+				return jeton;
 			}
 
 			private static readonly IOLicence.Licence _Licence = new IOLicence.Licence();
@@ -122,21 +146,22 @@ namespace LienSGBDM
 			public static Droits CurrentRights { get { return _CurrentRights; } }
 
 			/// <summary>
-			/// Jeton de la connexion : son magasin est celui du poste, ou le premier des magasins ("" sans magasin)
+			/// Jeton de la connexion ; OriginalToken est celui qui a ouvert la session. Son magasin est celui du poste ("" sans magasin)
 			/// </summary>
 			public class Jeton
 			{
+				public IOLicence.TokenKind Kind { get; internal set; }
+				public Jeton OriginalToken { get; internal set; }
+
 				public string NoMagasin
 				{
 					get
 					{
-						return CurrentService.NoMagasin > 0 ? CurrentService.NoMagasin.ToString()
-							: Convert.ToString(new ContexteFrontEnd(new TemplateObjet.ProgressTraitment()).Scalaire("SELECT min(no_magasin) FROM magasin"));
+						string no = CurrentService.NoMagasin;
+						return no == "0" ? "" : no;
 					}
 				}
 			}
-
-			public static Jeton CurrentToken { get; } = new Jeton();
 		}
 	}
 }

@@ -19,6 +19,8 @@ namespace RepCommon
 		Saisie = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		InitialeMAJ = 1,
+		FirstLetterUpper = 1,
 		WordFirstWord = 1,
 		EnumFirstUpper = 1,
 		FirstLetter = 1,
@@ -31,6 +33,7 @@ namespace RepCommon
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
+		MiniMAJ = 2,
 		/// <summary>Code de culture ISO 639-1 (ex : fr-FR), affiché tel quel</summary>
 		COMMON_ISO_639_1 = 3,
 		/// <summary>Texte numérique affiché comme un entier</summary>

@@ -53,6 +53,9 @@ namespace SqlPhotosCollection
 
 		public string TitleDiaporamaByDefault { get; set; }
 
+		/// <summary>La collection n'a qu'une photo : en ajouter une remplace la précédente</summary>
+		public bool OnePictureOnly { get; set; }
+
 		/// <summary>
 		/// Le numéro de séquence des photos, null (ou 0) sans photo ; le changer charge ses photos
 		/// </summary>
@@ -84,6 +87,14 @@ namespace SqlPhotosCollection
 		}
 
 		/// <summary>
+		/// Montre les photos de la séquence
+		/// </summary>
+		public void SetNoDiaporama(long? No)
+		{
+			LoadCollection(No);
+		}
+
+		/// <summary>
 		/// Affiche la photo n° Index (aucune s'il n'y en a pas)
 		/// </summary>
 		public void GoToPhoto(int Index)
@@ -105,6 +116,8 @@ namespace SqlPhotosCollection
 			var ctx = Contexte();
 			if (!(_NoDiaporama > 0))
 				_NoDiaporama = Convert.ToInt64(ctx.Scalaire("SELECT nextval('sequencephoto_seq')"));
+			else if (OnePictureOnly)
+				ctx.Executer("DELETE FROM photo WHERE no_sequencephoto = @p0", _NoDiaporama.Value);
 			using (var flux = new MemoryStream())
 			{
 				Photo.Save(flux, ImageFormat.Png);

@@ -551,3 +551,113 @@ CREATE TABLE IF NOT EXISTS message (
     date_envoi  timestamp NOT NULL DEFAULT now()
 );
 
+-- Magasins (ParamMagasins, ParamMagasinsc, ParamMagasinsd, ParamMagasinsModif, MetierMagasin) : leurs colonnes après
+-- celles des profils et des bons ; ordre est leur ordre dans les saisies, parametres leurs paramètres (MetierParametre, en XML)
+ALTER TABLE societe ADD COLUMN IF NOT EXISTS siret varchar(20);
+ALTER TABLE magasin
+    ADD COLUMN IF NOT EXISTS code_magasin      smallint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS adresse1          varchar(60),
+    ADD COLUMN IF NOT EXISTS adresse2          varchar(60),
+    ADD COLUMN IF NOT EXISTS adresse3          varchar(60),
+    ADD COLUMN IF NOT EXISTS code_postal       varchar(10),
+    ADD COLUMN IF NOT EXISTS ville             varchar(60),
+    ADD COLUMN IF NOT EXISTS no_pays           bigint REFERENCES pays (no_pays),
+    ADD COLUMN IF NOT EXISTS no_monnaies_sd    bigint REFERENCES monnaies (no_monnaies),
+    ADD COLUMN IF NOT EXISTS code_depot        bigint REFERENCES magasin (no_magasin),
+    ADD COLUMN IF NOT EXISTS tel1              varchar(20),
+    ADD COLUMN IF NOT EXISTS tel2              varchar(20),
+    ADD COLUMN IF NOT EXISTS tel3              varchar(20),
+    ADD COLUMN IF NOT EXISTS fax               varchar(20),
+    ADD COLUMN IF NOT EXISTS mail1             varchar(100),
+    ADD COLUMN IF NOT EXISTS web1              varchar(100),
+    ADD COLUMN IF NOT EXISTS siret             varchar(20),
+    ADD COLUMN IF NOT EXISTS codefederal       varchar(20),
+    ADD COLUMN IF NOT EXISTS codeprovinciale   varchar(20),
+    ADD COLUMN IF NOT EXISTS fact_lib          varchar(60),
+    ADD COLUMN IF NOT EXISTS latitude          varchar(20),
+    ADD COLUMN IF NOT EXISTS longitude         varchar(20),
+    ADD COLUMN IF NOT EXISTS no_logo           bigint,
+    ADD COLUMN IF NOT EXISTS no_logo_ticket    bigint,
+    ADD COLUMN IF NOT EXISTS no_logo_etiquette bigint,
+    ADD COLUMN IF NOT EXISTS situation_geo     integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS taille            integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS attributs         integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS jours_ouverture   integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS exterieur         boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS en_pvht           boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS ordre             integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS parametres        text,
+    ADD COLUMN IF NOT EXISTS dimanche_hd varchar(5), ADD COLUMN IF NOT EXISTS dimanche_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS lundi_hd varchar(5), ADD COLUMN IF NOT EXISTS lundi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS mardi_hd varchar(5), ADD COLUMN IF NOT EXISTS mardi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS mercredi_hd varchar(5), ADD COLUMN IF NOT EXISTS mercredi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS jeudi_hd varchar(5), ADD COLUMN IF NOT EXISTS jeudi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS vendredi_hd varchar(5), ADD COLUMN IF NOT EXISTS vendredi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS samedi_hd varchar(5), ADD COLUMN IF NOT EXISTS samedi_hf varchar(5);
+
+-- Les magasins vus comme magasin crédité (c) et débité (d) d'un transfert (ParamMagasinsc, ParamMagasinsd)
+DROP VIEW IF EXISTS _view_magasinc, _view_magasind;
+CREATE VIEW _view_magasinc AS SELECT m.no_magasin AS no_magasinc, m.* FROM magasin AS m;
+CREATE VIEW _view_magasind AS SELECT m.no_magasin AS no_magasind, m.* FROM magasin AS m;
+
+-- Groupes de magasins (ParamGroupesMagasins, ParamGroupesMagasinsModif, MetierGroupeMagasins)
+CREATE TABLE IF NOT EXISTS groupe_magasins (
+    no_groupe_magasins bigserial PRIMARY KEY,
+    libelle            varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS groupe_magasins_magasin (
+    no_groupe_magasins bigint NOT NULL REFERENCES groupe_magasins (no_groupe_magasins) ON DELETE CASCADE,
+    no_magasin         bigint NOT NULL REFERENCES magasin (no_magasin) ON DELETE CASCADE,
+    PRIMARY KEY (no_groupe_magasins, no_magasin)
+);
+
+-- Vendeurs (ParamVendeurs, ParamVendeursModif, MetierVendeur)
+CREATE TABLE IF NOT EXISTS vendeur (
+    no_vendeur   bigserial PRIMARY KEY,
+    code_vendeur integer NOT NULL,
+    nom          varchar(60) NOT NULL,
+    prenom       varchar(60),
+    adresse1     varchar(60),
+    adresse2     varchar(60),
+    adresse3     varchar(60),
+    code_postal  varchar(10),
+    ville        varchar(60),
+    no_pays      bigint REFERENCES pays (no_pays),
+    tel1         varchar(20),
+    tel2         varchar(20),
+    mail1        varchar(100),
+    info         text,
+    no_magasin   bigint REFERENCES magasin (no_magasin) ON DELETE SET NULL,
+    desactiver   boolean NOT NULL DEFAULT false
+);
+
+-- Réglages des tickets par e-mail (ParamMail, piu_Systeme.IMail.MetierParamMail) : une seule ligne
+CREATE TABLE IF NOT EXISTS param_mail (
+    no_param_mail integer PRIMARY KEY DEFAULT 1 CHECK (no_param_mail = 1),
+    email_e       varchar(100),
+    url_serveur   varchar(100),
+    port          integer NOT NULL DEFAULT 25,
+    utilisateur   varchar(100),
+    pw            varchar(100),
+    ssl           boolean NOT NULL DEFAULT false,
+    email_t       varchar(255)
+);
+
+-- Ventes : en-têtes et lignes (piu_Ventes.MetierDebit, "Sauvegarder et Test" de ParamMail).
+-- Les 14 bits bas d'un numéro sont le nœud de réplication qui l'a créé (0 ici : no * 16384 + 0).
+CREATE SEQUENCE IF NOT EXISTS entvte_seq;
+CREATE SEQUENCE IF NOT EXISTS ligvte_seq;
+CREATE TABLE IF NOT EXISTS entvte (
+    no_entvte  bigint PRIMARY KEY DEFAULT nextval('entvte_seq') * 16384,
+    no_magasin bigint NOT NULL REFERENCES magasin (no_magasin),
+    date_vte   timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE IF NOT EXISTS ligvte (
+    no_ligvte bigint PRIMARY KEY DEFAULT nextval('ligvte_seq') * 16384,
+    no_entvte bigint NOT NULL REFERENCES entvte (no_entvte) ON DELETE CASCADE,
+    libelle   varchar(60) NOT NULL,
+    quantite  numeric(10, 3) NOT NULL DEFAULT 1,
+    prix      numeric(12, 2) NOT NULL DEFAULT 0
+);

@@ -49,6 +49,7 @@ namespace LienSGBDM.UIs
 			None = 0,
 			Editable = 0,
 			Normal = 0,
+			ChaineNormale = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
@@ -63,9 +64,11 @@ namespace LienSGBDM.UIs
 			Lower = 2,
 			MINUSCULE = 2,
 			NomDeVariable = 2,
+			Email = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
 			Text_Capitalize = 3,
+			MajusculeDebutMot = 3,
 		}
 
 		private string _Champs;

@@ -7,5 +7,6 @@ namespace RepCommon.Constantes
 	{
 		Postgre = 0,
 		Warning = 1,
+		DocCommerciaux = 2,
 	}
 }

@@ -6,5 +6,6 @@ namespace TemplateObjet.ParamsControl
 	public enum ParamLocation
 	{
 		Profil = 0,
+		Magasin = 1,
 	}
 }

@@ -13,6 +13,7 @@ namespace VegaControl.Templates
 		Del = Supprimer,
 		/// <summary>Crée une copie de la ligne sélectionnée</summary>
 		Duplicate,
+		btClone = Duplicate,
 		Valider,
 		Annuler,
 		Fermer,

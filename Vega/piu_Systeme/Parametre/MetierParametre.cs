@@ -51,11 +51,12 @@ namespace piu_Systeme.Parametre
 		}
 
 		/// <summary>
-		/// Les paramètres d'un magasin et d'un profil ; seul le profil en porte
+		/// Les paramètres du magasin (colonne magasin.parametres), remplacés par ceux du profil quand il en a
 		/// </summary>
-		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, long NoMagasin, string NoProfil)
+		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, string NoMagasin, string NoProfil)
 		{
 			var res = new MetierParametre();
+			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM magasin WHERE no_magasin = @p0", Convert.ToInt64(NoMagasin))));
 			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM profil WHERE no_profil = @p0", Convert.ToInt64(NoProfil))));
 			return res;
 		}
