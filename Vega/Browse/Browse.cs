@@ -24,6 +24,11 @@ namespace Browse
 		public bool ReturnLigne { get; set; }
 
 		/// <summary>
+		/// Expression du tri de la liste sur cette colonne ; vide pour la colonne elle-même
+		/// </summary>
+		public string ChampTri { get; set; }
+
+		/// <summary>
 		/// Impose une mise en forme à la colonne (AutoFormat.ForceFormat)
 		/// </summary>
 		public void ForceFormat(FormatHeaderType Type, params string[] Alias)
@@ -195,7 +200,7 @@ namespace Browse
 					   (ModeGT ? ", " + SqlChampDonneeGT + ", " + SqlPosGT : "") +
 					   " FROM " + SqlAddTable +
 					   " WHERE " + (string.IsNullOrEmpty(SqlAddWhere) ? "TRUE" : "(" + SqlAddWhere + ")") + _Filtre.Condition(SqlAddTable) +
-					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
+					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? Tri : SqlAddOrder);
 			}
 		}
 
@@ -372,6 +377,44 @@ namespace Browse
 		public object GetCustomData(BListViewItemCollection Lignes, int Ligne, int Colonne)
 		{
 			return Lignes[Ligne].CustomData[Colonne];
+		}
+
+		/// <summary>
+		/// Les colonnes de la liste sont en place à l'écran
+		/// </summary>
+		public event EventHandler ApresRestaureColonnes;
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (ApresRestaureColonnes != null)
+				ApresRestaureColonnes(this, e);
+		}
+
+		/// <summary>
+		/// Un clic sur un en-tête y pose le tri de la liste (ImageIndex 0), qui est relue
+		/// </summary>
+		protected override void OnColumnClick(ColumnClickEventArgs e)
+		{
+			foreach (BColumnHeader c in Columns)
+				c.ImageIndex = c.Index == e.Column ? 0 : -1;
+			base.OnColumnClick(e);
+			GeneListe();
+		}
+
+		/// <summary>
+		/// Le tri de la colonne triée (ImageIndex 0, la première sinon) : son ChampTri, ou la colonne elle-même
+		/// </summary>
+		private string Tri
+		{
+			get
+			{
+				var colonnes = Columns.Cast<BrowseColumnHeader>().ToList();
+				BrowseColumnHeader tri = colonnes.FirstOrDefault(c => c.ImageIndex == 0) ?? colonnes.First();
+				if (!string.IsNullOrEmpty(tri.ChampTri))
+					return tri.ChampTri;
+				return tri == colonnes.First() ? "2" : tri.ChampSQL;
+			}
 		}
 
 		/// <summary>

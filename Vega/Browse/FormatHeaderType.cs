@@ -14,6 +14,7 @@ namespace Browse
 		TelephoneFixe = 36,
 		TelephonePortable = 37,
 		TelephoneAutre = 38,
+		Telephone3 = 38,
 		/// <summary>Numéros de téléphone sans aucun séparateur</summary>
 		Tel1NoSpace = 40,
 		Tel2NoSpace = 41,
@@ -21,5 +22,8 @@ namespace Browse
 		FaxNoSpace = 43,
 		/// <summary>Montant à deux décimales</summary>
 		MONETAIRE = 50,
+		/// <summary>Nom d'un magasin (alias.nom) : première lettre en majuscule, un seul espace entre les mots ;
+		/// la liste triée sur cette colonne suit l'ordre des magasins (alias.ordre)</summary>
+		FirstLetterUpperMonoEspace = 51,
 	}
 }

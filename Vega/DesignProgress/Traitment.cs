@@ -75,7 +75,8 @@ namespace DesignProgress
 		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt, sur le fil de la fenêtre.
 		/// Une erreur que TraitmentComplete ne traite pas est montrée à l'utilisateur.
 		/// </summary>
-		public void BeginExecute(IWin32Window Owner)
+		/// <param name="Args">Arguments du traitement (aucun n'est lu ici)</param>
+		public void BeginExecute(IWin32Window Owner, params object[] Args)
 		{
 			bool traitee = false;
 			Exception erreur = Executer(ref traitee);

@@ -144,6 +144,9 @@ namespace Listes
 		private readonly ListColumnHeader _Colonnes;
 		private readonly BListViewItemCollection _Lignes;
 
+		public delegate void PHeaderClickColumn(object sender, int Index);
+		public delegate void PChangeColonneDePlace(object sender, EventArgsColonneChange e);
+
 		public BListView()
 		{
 			_Colonnes = new ListColumnHeader(this);
@@ -152,6 +155,30 @@ namespace Listes
 			FullRowSelect = true;
 			HideSelection = false;
 			MultiSelect = false;
+		}
+
+		/// <summary>
+		/// Clic sur l'en-tête de la colonne d'indice Index
+		/// </summary>
+		public event PHeaderClickColumn HeaderClickColumn;
+
+		/// <summary>
+		/// Une colonne a été déplacée par l'utilisateur (après son déplacement)
+		/// </summary>
+		public event PChangeColonneDePlace ChangeColonneDePlace;
+
+		protected override void OnColumnClick(ColumnClickEventArgs e)
+		{
+			base.OnColumnClick(e);
+			if (HeaderClickColumn != null)
+				HeaderClickColumn(this, e.Column);
+		}
+
+		protected override void OnColumnReordered(ColumnReorderedEventArgs e)
+		{
+			base.OnColumnReordered(e);
+			if (ChangeColonneDePlace != null && IsHandleCreated)
+				BeginInvoke(new System.Action(() => ChangeColonneDePlace(this, new EventArgsColonneChange(e.Header as BColumnHeader))));
 		}
 
 		public new ListColumnHeader Columns { get { return _Colonnes; } }

@@ -20,16 +20,6 @@ namespace TemplateRecord
 	/// </summary>
 	public abstract class RecordMetier : RecordObjectControl
 	{
-		public delegate void DataWritedEventHandler(RecordMetier Source, DataWritedEventArgs Args);
-
-		/// <summary>
-		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
-		/// </summary>
-		public class DataWritedEventArgs : System.EventArgs
-		{
-			public bool CloseWindow { get; set; } = true;
-		}
-
 		/// <summary>
 		/// L'enregistrement vient d'être écrit (sa référence est dans _Reference)
 		/// </summary>
@@ -117,6 +107,14 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// La fenêtre qui porte la saisie
+		/// </summary>
+		public Form GetWindow()
+		{
+			return FindForm();
+		}
+
+		/// <summary>
 		/// Reçoit le contexte de la liste qui ouvre la saisie (ListeAvecBouton.BrowseContext), avant son ouverture
 		/// </summary>
 		public virtual void SetBrowseContext(object Data)
@@ -149,14 +147,6 @@ namespace TemplateRecord
 		/// </summary>
 		protected virtual void OnDataWrited(Traitment WritingTraitment)
 		{
-		}
-
-		/// <summary>
-		/// La fenêtre qui porte la saisie
-		/// </summary>
-		public Form GetWindow()
-		{
-			return FindForm();
 		}
 
 		/// <summary>
@@ -319,7 +309,7 @@ namespace TemplateRecord
 			{
 				WritingData(Source, donnees);
 				if (_CMetier != null && !_CMetier.IsCreation())
-					_Reference = _CMetier.Reference;
+					_Reference = System.Convert.ToString(_CMetier.Reference);
 				OnDataWrited(Source);
 			};
 			trt.Execute(FindForm());

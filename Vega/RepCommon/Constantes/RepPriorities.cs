@@ -7,9 +7,10 @@ namespace RepCommon.Constantes
 	{
 		Postgre = 0,
 		Warning = 1,
+		DocCommerciaux = 2,
 		/// <summary>Priorité ordinaire</summary>
-		Standard = 2,
+		Standard = 3,
 		/// <summary>Exécutée tout de suite, avant la réponse</summary>
-		PR_IMMEDIATE = 3,
+		PR_IMMEDIATE = 4,
 	}
 }
