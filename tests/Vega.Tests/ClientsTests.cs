@@ -17,6 +17,7 @@ namespace Vega.Tests
 	{
 		public ClientsTests()
 		{
+			Ihm.Sql("DELETE FROM bon WHERE no_membre IN (SELECT no_membre FROM membre WHERE nom LIKE 'ZZ%')");
 			Ihm.Sql("DELETE FROM membre WHERE nom LIKE 'ZZ%'; DELETE FROM clidiffusion WHERE libelle LIKE 'ZZ%'");
 			Ihm.Sql("INSERT INTO clidiffusion (libelle, canal) VALUES ('ZZLISTE NOUVEAUTES', 1), ('ZZLISTE SOLDES', 2)");
 			Ouvrir("Clients|Fiches clients");

@@ -261,6 +261,8 @@ namespace Vega.Tests
 		public new void Dispose()
 		{
 			base.Dispose();
+			Ihm.Sql("DELETE FROM rep_replicateur WHERE no_magasin IN (SELECT no_magasin FROM magasin WHERE nom LIKE 'ZZETQ%')");
+			Ihm.Sql("DELETE FROM magasin WHERE nom LIKE 'ZZETQ%'");
 			if (Directory.Exists(_Editions))
 				Directory.Delete(_Editions, true);
 		}
