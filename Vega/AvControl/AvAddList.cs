@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AvTextBox;
@@ -14,8 +15,8 @@ namespace AvControl
 	{
 		private readonly AvRechFile _Recherche = new AvRechFile { Location = new Point(0, 0), Size = new Size(220, 21) };
 		private readonly Browse.Browse _Browse = new Browse.Browse { Location = new Point(0, 27), Size = new Size(496, 120) };
-		private readonly VButton _Ajouter = new VButton { Name = "vButtonAjouter", Text = LoadPack.Translate("&Ajouter"), Location = new Point(226, 0), Size = new Size(75, 21) };
-		private readonly VButton _Retirer = new VButton { Name = "vButtonRetirer", Text = LoadPack.Translate("&Retirer"), Location = new Point(306, 0), Size = new Size(75, 21) };
+		private readonly VButton _Ajouter = new VButton { Name = "vButtonAjouter", Text = LoadPack.Translate("&Ajouter"), Location = new Point(226, 0), Size = new Size(75, 23) };
+		private readonly VButton _Retirer = new VButton { Name = "vButtonRetirer", Text = LoadPack.Translate("&Retirer"), Location = new Point(306, 0), Size = new Size(75, 23) };
 
 		public AvAddList()
 		{
@@ -35,6 +36,18 @@ namespace AvControl
 		public Browse.Browse Browse { get { return _Browse; } }
 
 		public IUpdateClassMetier IUpdateClassMetier { get; set; }
+
+		/// <summary>
+		/// Les boutons se rangent au bout de la ligne de la recherche, qui prend le reste de la largeur
+		/// </summary>
+		protected override void OnResize(EventArgs e)
+		{
+			base.OnResize(e);
+			_Retirer.Left = ClientSize.Width - _Retirer.Width;
+			_Ajouter.Left = _Retirer.Left - _Ajouter.Width - 4;
+			_Ajouter.Top = _Retirer.Top = _Recherche.Top;
+			_Recherche.Width = Math.Max(0, _Ajouter.Left - 6 - _Recherche.Left);
+		}
 
 		private void Ajouter()
 		{
