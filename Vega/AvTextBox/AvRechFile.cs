@@ -26,11 +26,31 @@ namespace AvTextBox
 			pays = 0,
 			PAYS = 0,
 			Pays = 0,
+			PAYS_T = 0,
 			fournisseur = 1,
 			FOURNISSEURS = 1,
 			Fournisseur = 1,
 			marque = 2,
 			Marque = 2,
+			FILEMARQUE = 2,
+			grille_tailles = 3,
+			GrilleTaille = 3,
+			GRILLETAILLE = 3,
+			GroupeTaxe = 4,
+			Saison = 5,
+			AvStyleSaison = 5,
+			Etiquette = 6,
+			TiersMagasin = 7,
+			magasin = 7,
+			MAGASIN_T = 7,
+			MONNAIES = 8,
+			monnaie = 8,
+			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
+			MEMBRE = 9,
+			REF_TIERS = 9,
+			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
+			type_carte = 10,
+			societe = 11,
 		}
 
 		private class Definition
@@ -43,6 +63,15 @@ namespace AvTextBox
 			{ table.pays, new Definition { Table = "pays", Cle = "no_pays", Libelle = "pays", Fenetre = "BaseSetup.ParamPays, BaseSetup" } },
 			{ table.fournisseur, new Definition { Table = "fournisseur", Cle = "no_fournisseur", Libelle = "nom", Fenetre = "BaseSetup.ParamFournisseurs, BaseSetup" } },
 			{ table.marque, new Definition { Table = "marque", Cle = "no_marque", Libelle = "nom", Fenetre = "BaseSetup.ParamMarques, BaseSetup" } },
+			{ table.GrilleTaille, new Definition { Table = "grille_taille", Cle = "no_grille_taille", Libelle = "libelle", Fenetre = "BaseSetup.ParamGT, BaseSetup" } },
+			{ table.GroupeTaxe, new Definition { Table = "groupe_taxe", Cle = "no_groupe_taxe", Libelle = "libelle", Fenetre = "BaseSetup.ParamTaxes, BaseSetup" } },
+			{ table.Saison, new Definition { Table = "saison", Cle = "no_saison", Libelle = "libelle", Fenetre = "BaseSetup.ParamSaisons, BaseSetup" } },
+			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
+			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
+			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
+			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
+			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 		};
 
 		private readonly VTextBox _Texte = new VTextBox();
@@ -106,12 +135,36 @@ namespace AvTextBox
 		public string IgnoreRef { get; set; }
 
 		/// <summary>
+		/// La condition ajoutée (SetSQLAddCondition) ne restreint pas la recherche
+		/// </summary>
+		public bool AucunFiltre { get; set; }
+
+		/// <summary>
 		/// Référence choisie, "" sans choix
 		/// </summary>
 		public string Choix
 		{
 			get { return _Choix; }
 			set { FixeValeur(value, LibelleDe(value)); }
+		}
+
+		/// <summary>
+		/// Le choix a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
+		/// <summary>
+		/// L'utilisateur a choisi un enregistrement
+		/// </summary>
+		public event EventHandler DataValidated;
+
+		/// <summary>
+		/// Référence choisie, null sans choix
+		/// </summary>
+		public long? NextGenChoix
+		{
+			get { return ChoixNo > 0 ? ChoixNo : (long?)null; }
+			set { ChoixNo = value ?? 0; }
 		}
 
 		public long ChoixNo
@@ -138,18 +191,46 @@ namespace AvTextBox
 		/// </summary>
 		public void FixeValeur(string No, string Libelle)
 		{
+			bool change = _Choix != (No ?? "");
 			_Choix = No ?? "";
 			_Libelle = Libelle ?? "";
 			_Texte.Text = _Libelle;
+			if (change && DataChanged != null)
+				DataChanged(this, EventArgs.Empty);
+		}
+
+		private void Valider(string No, string Libelle)
+		{
+			FixeValeur(No, Libelle);
+			if (DataValidated != null)
+				DataValidated(this, EventArgs.Empty);
 		}
 
 		/// <summary>
 		/// Signale, s'il le faut, qu'aucun enregistrement existant n'est choisi
 		/// </summary>
-		public void CheckMustExist(bool MustExist)
+		/// <returns>false si c'est le cas</returns>
+		public bool CheckMustExist(bool MustExist)
 		{
 			if (MustExist && (ChoixNo <= 0 || LibelleDe(_Choix) == ""))
+			{
 				new VCtrlHotSpot(_Texte, 150999044);
+				return false;
+			}
+			return true;
+		}
+
+		public bool CheckMustExist()
+		{
+			return CheckMustExist(true);
+		}
+
+		/// <summary>
+		/// Efface le choix
+		/// </summary>
+		public void ResetObject()
+		{
+			FixeValeur("", "");
 		}
 
 		private Definition Def { get { return _Tables[TableToUse]; } }
@@ -177,19 +258,25 @@ namespace AvTextBox
 			var trouves = new List<KeyValuePair<string, string>>();
 			string cle = Def.Table + "." + Def.Cle, libelle = Def.Table + "." + Def.Libelle;
 			Contexte().Lire("SELECT " + cle + ", " + libelle + " FROM " + Def.Table + " " + _Jointure +
-							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + _Condition +
+							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + (AucunFiltre ? "" : _Condition) +
 							" ORDER BY upper(" + libelle + ") = upper(@p0) DESC, " + libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
 							texte, IgnoreRef);
 
 			if (trouves.Count == 1 || (trouves.Count > 1 && string.Equals(trouves[0].Value, texte, StringComparison.OrdinalIgnoreCase)))
-				FixeValeur(trouves[0].Key, trouves[0].Value);
+				Valider(trouves[0].Key, trouves[0].Value);
 			else
 				Parcourir();
 		}
 
 		private void Parcourir()
 		{
+			if (Def.Fenetre == null)
+			{
+				// Pas de liste pour cette table : le texte tapé doit désigner un seul enregistrement
+				_Texte.Text = _Libelle;
+				return;
+			}
 			using (var liste = (ManagingWindow)Activator.CreateInstance(TypeLoader.Resoudre(Def.Fenetre)))
 			{
 				liste.ModeSelection = true;
@@ -198,7 +285,7 @@ namespace AvTextBox
 				if (!FormSize.IsEmpty)
 					liste.Size = FormSize;
 				if (liste.ShowDialog(FindForm()) == DialogResult.OK)
-					Choix = liste.ChoixReference;
+					Valider(liste.ChoixReference, LibelleDe(liste.ChoixReference));
 				else
 					_Texte.Text = _Libelle;
 			}

@@ -19,6 +19,23 @@ namespace Browse
 		{
 			switch (Type)
 			{
+				case FormatHeaderType.MONETAIRE:
+					Colonne.FormatAuto = Montant;
+					break;
+				case FormatHeaderType.FirstLetterUpperMonoEspace:
+					var colonne = Colonne as BrowseColumnHeader;
+					if (colonne != null && Alias.Length > 0)
+					{
+						if (string.IsNullOrEmpty(colonne.ChampSQL))
+							colonne.ChampSQL = Alias[0] + ".nom";
+						colonne.ChampTri = Alias[0] + ".ordre, " + Alias[0] + ".nom";
+					}
+					Colonne.FormatAuto = v =>
+					{
+						string s = string.Join(" ", Texte(v).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+						return s.Length == 0 ? s : char.ToUpper(s[0]) + s.Substring(1);
+					};
+					break;
 				case FormatHeaderType.NomPays:
 					Colonne.FormatAuto = NomPays;
 					break;
@@ -53,6 +70,15 @@ namespace Browse
 			for (int i = s.Length % 2; i < s.Length; i += 2)
 				paires.Add(s.Substring(i, 2));
 			return string.Join(" ", paires);
+		}
+
+		/// <summary>
+		/// "1 234,50" : un nombre à deux décimales ; une valeur qui n'est pas un nombre reste telle quelle
+		/// </summary>
+		private static string Montant(object Valeur)
+		{
+			return Valeur is decimal || Valeur is double || Valeur is float || Valeur is int || Valeur is long || Valeur is short
+				? Convert.ToDecimal(Valeur).ToString("N2") : Texte(Valeur);
 		}
 
 		private static string NomPays(object Valeur)

@@ -29,6 +29,15 @@ namespace DesignProgress
 		}
 
 		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
+		/// </summary>
+		/// <param name="Args">Arguments du traitement (aucun n'est lu ici)</param>
+		public void BeginExecute(IWin32Window Owner, params object[] Args)
+		{
+			Execute(Owner as Form);
+		}
+
+		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)
@@ -39,7 +48,7 @@ namespace DesignProgress
 			try
 			{
 				if (TraitmentProc != null)
-					TraitmentProc(this, new ProgressStats());
+					TraitmentProc(this, Stats);
 			}
 			catch (Exception ex)
 			{
@@ -56,6 +65,14 @@ namespace DesignProgress
 
 			if ((erreur != null) && !traitee)
 				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
+		/// </summary>
+		public void BeginExecute(Form Owner)
+		{
+			Execute(Owner);
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using Parametre;
+using piu_Systeme.Parametre;
 using RepGestionBase;
 using RepGestionSQL;
 using TemplateObjet;
@@ -20,5 +22,33 @@ namespace LienSGBDM
 		public ContexteFrontEnd(ProgressTraitment Traitment) : base(Traitment, SGBDM.ListeConnexions)
 		{
 		}
+
+		/// <summary>
+		/// Le traitement du contexte
+		/// </summary>
+		public ProgressTraitment ProgressTraitment { get { return Traitment; } }
+
+		/// <summary>
+		/// Les paramètres de l'utilisateur connecté
+		/// </summary>
+		public MetierParametre UserParams { get { return CurrentUser.Params; } }
+
+		/// <summary>
+		/// Retourne la première valeur de la requête, ou null
+		/// </summary>
+		public object SQLReader(string Sql)
+		{
+			return Scalaire(Sql);
+		}
+
+		/// <summary>
+		/// Numéro du nœud de réplication du poste
+		/// </summary>
+		public int NUR { get { return SGBDM.Replicateur.NUR; } }
+
+		/// <summary>
+		/// Numéro du magasin du poste
+		/// </summary>
+		public string RepNoMagasin { get { return SGBDM.Replicateur.CurrentService.NoMagasin; } }
 	}
 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using LoadResources;
 using TemplateObjet;
 using TemplateRecord;
+using VegaControl;
 
 namespace Listes
 {
@@ -16,20 +17,44 @@ namespace Listes
 		/// </summary>
 		public string TypeFormSaisie { get; set; }
 
-		private Button _BCreer, _BModifier, _BSupprimer;
+		/// <summary>
+		/// Nom du type de la fenêtre de création, quand ce n'est pas TypeFormSaisie
+		/// </summary>
+		public string TypeFormCreation { get; set; }
+
+		private IListBouton _BCreer, _BModifier, _BSupprimer, _BClone;
 
 		/// <summary>
-		/// Boutons qui créent, modifient et suppriment par la liste
+		/// Boutons qui créent, modifient, suppriment et clonent par la liste
 		/// </summary>
-		public Button BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
-		public Button BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
-		public Button BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
-		public Button BSelect { get; set; }
+		public IListBouton BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
+		public IListBouton BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
+		public IListBouton BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
+		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
+		public IListBouton BSelect { get; set; }
+
+		/// <summary>Réglages de présentation et de sauvegarde de la liste</summary>
+		public bool FenetrePop { get; set; }
+		public bool isRGPD { get; set; }
+		public bool MenuSauve { get; set; }
+		public bool MonoLecture { get; set; }
+		public bool Quarantaine { get; set; }
+		public bool SaisieBox { get; set; }
+		public bool SauveBrowseList { get; set; }
+
+		/// <summary>
+		/// Les en-têtes de colonnes réagissent au clic
+		/// </summary>
+		public bool HeaderCliquable
+		{
+			get { return HeaderStyle == ColumnHeaderStyle.Clickable; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Clickable : ColumnHeaderStyle.Nonclickable; }
+		}
 
 		/// <summary>
 		/// La liste se remplit d'elle-même quand elle est créée à l'écran
 		/// </summary>
-		public bool ActiveLecture { get; set; }
+		public bool ActiveLecture { get; set; } = true;
 
 		/// <summary>
 		/// Niveau de l'arbre dont les lignes se sélectionnent
@@ -40,6 +65,19 @@ namespace Listes
 		/// La fenêtre de saisie est construite, avant son ouverture
 		/// </summary>
 		public event PEventArpreConstructeur EventApresCreation;
+
+		/// <summary>
+		/// Avant la construction de la fenêtre de saisie : le moment de choisir TypeFormSaisie et le contexte remis à la saisie,
+		/// ou de faire l'action soi-même et de l'annuler (Cancel)
+		/// </summary>
+		public event EventData EventCreation;
+		public event EventData EventModification;
+		public event EventData EventSuppression;
+
+		/// <summary>
+		/// Une ligne est sélectionnée
+		/// </summary>
+		public event EventData EventSelection;
 		public event PEventArpreConstructeur EventApresModification;
 		public event PEventArpreConstructeur EventApresSuppression;
 
@@ -48,7 +86,7 @@ namespace Listes
 		/// </summary>
 		public event EventHandler ApresGenerationList;
 
-		private Button Lier(Button Bouton, Action Action)
+		private IListBouton Lier(IListBouton Bouton, Action Action)
 		{
 			if (Bouton != null)
 				Bouton.Click += (s, e) => Action();
@@ -83,9 +121,37 @@ namespace Listes
 			get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
 		}
 
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			foreach (IListBouton b in new[] { _BModifier, _BSupprimer, _BClone })
+				if (b != null)
+					b.Enabled = true;
+			base.OnSelectedIndexChanged(e);
+			if (SelectedItems.Count > 0)
+				Contexte(EventSelection);
+		}
+
+		private BrowseEventDataArgs Contexte(EventData Evenement)
+		{
+			var args = new BrowseEventDataArgs();
+			if (Evenement != null)
+				Evenement(this, args);
+			return args;
+		}
+
 		public void Creer()
 		{
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation))
+			BrowseEventDataArgs contexte = Contexte(EventCreation);
+			if (contexte.Cancel)
+				return;
+			string type = string.IsNullOrEmpty(TypeFormCreation) ? TypeFormSaisie : TypeFormCreation;
+			if (typeof(IBrowseRecordFormTemplateContainer).IsAssignableFrom(TypeLoader.Resoudre(type)))
+			{
+				if (Ouvrir(type, contexte.BrowseContext, null))
+					GeneListe();
+				return;
+			}
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte.BrowseContext))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
@@ -95,8 +161,47 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresModification))
+			BrowseEventDataArgs contexte = Contexte(EventModification);
+			if (contexte.Cancel)
+				return;
+			if (typeof(IBrowseRecordFormTemplateContainer).IsAssignableFrom(TypeLoader.Resoudre(TypeFormSaisie)))
+			{
+				if (Ouvrir(TypeFormSaisie, contexte.BrowseContext, reference))
+					GeneListe();
+				return;
+			}
+			using (RecordMetier saisie = CreerSaisie(EventApresModification, contexte.BrowseContext))
 				if (saisie.OuvrirModification(FindForm(), reference))
+					GeneListe();
+		}
+
+		/// <summary>
+		/// Ouvre la fenêtre de saisie qui n'est pas une fiche (IBrowseRecordFormTemplateContainer) sur la référence, null en création
+		/// </summary>
+		/// <returns>true si l'enregistrement a été écrit</returns>
+		private bool Ouvrir(string Type, object Contexte, object Reference)
+		{
+			using (var fenetre = (Control)Activator.CreateInstance(TypeLoader.Resoudre(Type)))
+			{
+				IBrowseRecordFormTemplate saisie = ((IBrowseRecordFormTemplateContainer)fenetre).GetContain();
+				saisie.CreateRecordWindow(FindForm());
+				saisie.SetBrowseContext(Contexte);
+				saisie.LoadData(Reference);
+				return saisie.GetIfRecordValidated();
+			}
+		}
+
+		/// <summary>
+		/// Crée un enregistrement à partir d'une copie de celui qui est sélectionné
+		/// </summary>
+		public void Cloner()
+		{
+			object reference = ReferenceSelectionnee;
+			if (reference == null)
+				return;
+			object contexte = Contexte(EventCreation).BrowseContext;
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
+				if (saisie.OuvrirClonage(FindForm(), reference))
 					GeneListe();
 		}
 
@@ -108,14 +213,20 @@ namespace Listes
 			if (MessageBox.Show(FindForm(), LoadPack.Translate("Supprimer l'enregistrement sélectionné ?"), LoadPack.Translate("Suppression"),
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			using (RecordMetier saisie = CreerSaisie(EventApresSuppression))
+			BrowseEventDataArgs suppression = Contexte(EventSuppression);
+			if (suppression.Cancel)
+				return;
+			using (RecordMetier saisie = CreerSaisie(EventApresSuppression, suppression.BrowseContext))
 				saisie.Supprimer(FindForm(), reference);
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres)
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte)
 		{
 			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			saisie.BrowseContext = Contexte;
+			if (Contexte != null)
+				saisie.SetBrowseContext(Contexte);
 			if (Apres != null)
 				Apres(this, new EventRecord(saisie));
 			return saisie;

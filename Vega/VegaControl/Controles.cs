@@ -5,6 +5,10 @@ namespace VegaControl
 {
 	public class VLabel : Label
 	{
+		/// <summary>
+		/// Le libellé garde ses propres couleurs, le thème ne les change pas
+		/// </summary>
+		public bool ColorFix { get; set; }
 	}
 
 	public class VGroupBox : GroupBox
@@ -27,6 +31,18 @@ namespace VegaControl
 		public bool ForceColor { get; set; }
 		public bool SupportTransparency { get; set; }
 		public string TextInterieur { get; set; }
+
+		/// <summary>
+		/// Le texte a changé
+		/// </summary>
+		public event System.EventHandler DataChanged;
+
+		protected override void OnTextChanged(System.EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
 	}
 
 	public class VCheckBox : CheckBox
@@ -49,7 +65,7 @@ namespace VegaControl
 		}
 	}
 
-	public class VButton : Button
+	public class VButton : Button, IListBouton
 	{
 		public int IconSize { get; set; }
 		public string ImageFromIconPack { get; set; }
@@ -59,10 +75,20 @@ namespace VegaControl
 	public class VPictureBox : PictureBox
 	{
 		public string ImageFromIconPack { get; set; }
+
+		public void BeginInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).BeginInit();
+		}
+
+		public void EndInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).EndInit();
+		}
 	}
 
 	/// <summary>
-	/// Trait horizontal de séparation
+	/// Trait horizontal de séparation, sur un fond dégradé de ColorStart (à gauche) à ColorEnd (à droite)
 	/// </summary>
 	public class VSeparator : Control
 	{
@@ -71,10 +97,18 @@ namespace VegaControl
 			SetStyle(ControlStyles.ResizeRedraw, true);
 		}
 
+		public Color ColorStart { get; set; } = SystemColors.Control;
+		public Color ColorEnd { get; set; } = SystemColors.Control;
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			if (Width > 0 && Height > 0)
+				using (var fond = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(fond, ClientRectangle);
 			int y = Height / 2;
-			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
+			if (Width > 0)
+				using (var trait = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, y, Width, 1), ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(trait, 0, y, Width, 1);
 			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
 		}
 	}
