@@ -58,6 +58,24 @@ namespace AvControl
 		}
 		private UMsgLogCSTRights _Msg;
 
+		/// <summary>
+		/// Demande le droit pour une opération : l'utilisateur qui le détient la fait (Accorde), et son usage est tracé
+		/// dans Trace. Sans le droit, l'opération est refusée (Refuse) : l'autorisation d'un responsable (Solution)
+		/// passe par le service de connexion, qui n'est pas reconstruit.
+		/// </summary>
+		public static void Autorisation(RepGestionBase.ContexteMetier ctx, CSTRights Droit, CSTRights Solution, IWin32Window Proprietaire, UMsgLogCSTRights Trace, Action Accorde, Action Refuse)
+		{
+			if (CurrentUser.HasRight(Droit))
+			{
+				Trace.Tracer(Droit, string.Format(LoadPack.Translate("Droit {0} utilisé par {1}"), Droit, CurrentUser.Nom));
+				Accorde();
+				return;
+			}
+			MessageBox.Show(Proprietaire, string.Format(LoadPack.Translate("Vous n'avez pas le droit {0} : un responsable doit autoriser l'opération ({1})."), Droit, Solution),
+							LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			Refuse();
+		}
+
 		protected override void OnClick(EventArgs e)
 		{
 			if (!Checked && Verification)

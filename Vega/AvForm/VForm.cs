@@ -47,6 +47,18 @@ namespace AvForm
 			ShowOwned(Owner);
 		}
 
+		/// <summary>
+		/// Ferme la fenêtre sans rien lui demander, dès que possible (même pendant son chargement)
+		/// </summary>
+		public void Kill()
+		{
+			ForceClose = true;
+			if (IsHandleCreated)
+				BeginInvoke((Action)Close);
+			else
+				Close();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -26,6 +26,7 @@ namespace AvTextBox
 			pays = 0,
 			PAYS = 0,
 			Pays = 0,
+			PAYS_T = 0,
 			fournisseur = 1,
 			FOURNISSEURS = 1,
 			Fournisseur = 1,
@@ -40,10 +41,18 @@ namespace AvTextBox
 			AvStyleSaison = 5,
 			Etiquette = 6,
 			TiersMagasin = 7,
+			magasin = 7,
+			MAGASIN_T = 7,
 			MONNAIES = 8,
+			monnaie = 8,
 			/// <summary>Les clients ; REF_TIERS, le référentiel des tiers, désigne les mêmes</summary>
 			MEMBRE = 9,
 			REF_TIERS = 9,
+			etiquette = 6,
+			et_typetypeetiquettes = 6,
+			/// <summary>Types de cartes de fidélité, sans liste : le texte tapé désigne le type</summary>
+			type_carte = 10,
+			societe = 11,
 			Monnaies = 8,
 			Monnaie = 8,
 			aPays = 0,
@@ -51,17 +60,15 @@ namespace AvTextBox
 			nomencla = 4,
 			saison = 5,
 			etiquetage = 6,
-			magasin = 7,
 			MAGASIN = 7,
 			grille_taille = 3,
 			Membre = 9,
-			banque = 10,
-			societe = 11,
+			banque = 12,
 			SOCIETE = 11,
-			Mode_reglement = 12,
-			famille_client = 13,
-			classification = 14,
-			informations_site_internet = 15,
+			Mode_reglement = 13,
+			famille_client = 14,
+			classification = 15,
+			informations_site_internet = 16,
 		}
 
 		private class Definition
@@ -80,9 +87,10 @@ namespace AvTextBox
 			{ table.Etiquette, new Definition { Table = "etiquette", Cle = "no_etiquette", Libelle = "libelle", Fenetre = "BaseSetup.ParamEtiquettes, BaseSetup" } },
 			{ table.TiersMagasin, new Definition { Table = "magasin", Cle = "no_magasin", Libelle = "nom", Fenetre = "BaseSetup.ParamMagasins, BaseSetup" } },
 			{ table.MONNAIES, new Definition { Table = "monnaies", Cle = "no_monnaies", Libelle = "nom", Fenetre = "BaseSetup.ParamMonnaies, BaseSetup" } },
-			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
-			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
 			{ table.societe, new Definition { Table = "societe", Cle = "no_societe", Libelle = "nom", Fenetre = "BaseSetup.ParamSocietes, BaseSetup" } },
+			{ table.MEMBRE, new Definition { Table = "membre", Cle = "no_membre", Libelle = "nom" } },
+			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
+			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
 			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
 			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
 			{ table.informations_site_internet, new Definition { Table = "informations_site_internet", Cle = "no_informations_site_internet", Libelle = "nom" } },
@@ -174,6 +182,11 @@ namespace AvTextBox
 		public string IgnoreRef { get; set; }
 
 		/// <summary>
+		/// La condition ajoutée (SetSQLAddCondition) ne restreint pas la recherche
+		/// </summary>
+		public bool AucunFiltre { get; set; }
+
+		/// <summary>
 		/// Référence choisie, "" sans choix
 		/// </summary>
 		public string Choix
@@ -262,6 +275,11 @@ namespace AvTextBox
 			return true;
 		}
 
+		public bool CheckMustExist()
+		{
+			return CheckMustExist(true);
+		}
+
 		private Definition Def { get { return _Tables[TableToUse]; } }
 
 		private string LibelleDe(string No)
@@ -287,7 +305,7 @@ namespace AvTextBox
 			var trouves = new List<KeyValuePair<string, string>>();
 			string cle = Def.Table + "." + Def.Cle, libelle = Def.Table + "." + Def.Libelle;
 			Contexte().Lire("SELECT " + cle + ", " + libelle + " FROM " + Def.Table + " " + _Jointure +
-							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + _Condition +
+							" WHERE " + libelle + " ILIKE @p0 || '%' " + (string.IsNullOrEmpty(IgnoreRef) ? "" : "AND " + cle + "::text <> @p1 ") + (AucunFiltre ? "" : _Condition) +
 							" ORDER BY upper(" + libelle + ") = upper(@p0) DESC, " + libelle + " LIMIT 2",
 							r => trouves.Add(new KeyValuePair<string, string>(Convert.ToString(r.GetValue(0)), r.GetString(1))),
 							texte, IgnoreRef);

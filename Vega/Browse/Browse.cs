@@ -24,11 +24,24 @@ namespace Browse
 		public bool ReturnLigne { get; set; }
 
 		/// <summary>
+		/// Expression du tri de la liste sur cette colonne ; vide pour la colonne elle-même
+		/// </summary>
+		public string ChampTri { get; set; }
+
+		/// <summary>
 		/// Impose une mise en forme à la colonne (AutoFormat.ForceFormat)
 		/// </summary>
 		public void ForceFormat(FormatHeaderType Type, params string[] Alias)
 		{
 			AutoFormat.ForceFormat(this, Type, Alias);
+		}
+
+		/// <summary>
+		/// La colonne est lue mais pas montrée
+		/// </summary>
+		public void Cacher()
+		{
+			Width = 0;
 		}
 	}
 
@@ -52,6 +65,28 @@ namespace Browse
 		public string SqlAddWhere { get; set; }
 		public string SqlChampDeReference { get; set; }
 		public string SqlAddOrder { get; set; }
+
+		/// <summary>
+		/// Plusieurs lignes peuvent être sélectionnées (sans les cocher), SqlLimite au plus
+		/// </summary>
+		public bool ActiveLimite { get { return ((ListView)this).MultiSelect; } set { ((ListView)this).MultiSelect = value; } }
+		public int SqlLimite { get; set; } = 1;
+
+		protected override void OnItemSelectionChanged(ListViewItemSelectionChangedEventArgs e)
+		{
+			if (e.IsSelected && ActiveLimite && SelectedIndices.Count > SqlLimite)
+				e.Item.Selected = false;
+			else
+				base.OnItemSelectionChanged(e);
+		}
+
+		/// <summary>
+		/// Les références des lignes sélectionnées
+		/// </summary>
+		public List<string> GetSelectedNoInterne()
+		{
+			return GetSelectedNoInterne(false).ToList();
+		}
 
 		/// <summary>
 		/// Valeurs lues en plus des colonnes, sans être affichées (GetCustomData)
@@ -100,11 +135,6 @@ namespace Browse
 		/// Les enregistrements de la liste peuvent être modifiés
 		/// </summary>
 		public bool AutorisationDeModification { get; set; }
-
-		/// <summary>
-		/// Le nombre de lignes lues est limité
-		/// </summary>
-		public bool ActiveLimite { get; set; }
 
 		/// <summary>
 		/// L'utilisateur a coché ou décoché la case d'une cellule d'une colonne à cocher (BColumnHeader.CheckBox)
@@ -190,7 +220,7 @@ namespace Browse
 					   (ModeGT ? ", " + SqlChampDonneeGT + ", " + SqlPosGT : "") +
 					   " FROM " + SqlAddTable +
 					   " WHERE " + (string.IsNullOrEmpty(SqlAddWhere) ? "TRUE" : "(" + SqlAddWhere + ")") + _Filtre.Condition(SqlAddTable) +
-					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? "2" : SqlAddOrder);
+					   " ORDER BY " + (string.IsNullOrEmpty(SqlAddOrder) ? Tri : SqlAddOrder);
 			}
 		}
 
@@ -437,14 +467,6 @@ namespace Browse
 				EvCheckBoxChange(this, new EventArgsCheckBox(new[] { ligne }));
 		}
 
-		/// <summary>
-		/// La référence de la ligne sélectionnée, en tête du tableau ; vide sans sélection
-		/// </summary>
-		public object[] GetSelectedNoInterne()
-		{
-			return SelectedItem == null ? new object[0] : new[] { SelectedItem.Tag };
-		}
-
 		protected override void OnItemChecked(ItemCheckedEventArgs e)
 		{
 			base.OnItemChecked(e);
@@ -466,6 +488,44 @@ namespace Browse
 		public object GetCustomData(BListViewItemCollection Lignes, int Ligne, int Colonne)
 		{
 			return Lignes[Ligne].CustomData[Colonne];
+		}
+
+		/// <summary>
+		/// Les colonnes de la liste sont en place à l'écran
+		/// </summary>
+		public event EventHandler ApresRestaureColonnes;
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			if (ApresRestaureColonnes != null)
+				ApresRestaureColonnes(this, e);
+		}
+
+		/// <summary>
+		/// Un clic sur un en-tête y pose le tri de la liste (ImageIndex 0), qui est relue
+		/// </summary>
+		protected override void OnColumnClick(ColumnClickEventArgs e)
+		{
+			foreach (BColumnHeader c in Columns)
+				c.ImageIndex = c.Index == e.Column ? 0 : -1;
+			base.OnColumnClick(e);
+			GeneListe();
+		}
+
+		/// <summary>
+		/// Le tri de la colonne triée (ImageIndex 0, la première sinon) : son ChampTri, ou la colonne elle-même
+		/// </summary>
+		private string Tri
+		{
+			get
+			{
+				var colonnes = Columns.Cast<BrowseColumnHeader>().ToList();
+				BrowseColumnHeader tri = colonnes.FirstOrDefault(c => c.ImageIndex == 0) ?? colonnes.First();
+				if (!string.IsNullOrEmpty(tri.ChampTri))
+					return tri.ChampTri;
+				return tri == colonnes.First() ? "2" : tri.ChampSQL;
+			}
 		}
 
 		/// <summary>

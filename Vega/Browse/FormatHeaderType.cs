@@ -16,6 +16,7 @@ namespace Browse
 		TelephoneFixe = 36,
 		TelephonePortable = 37,
 		TelephoneAutre = 38,
+		Telephone3 = 38,
 		/// <summary>Numéros de téléphone sans aucun séparateur</summary>
 		Tel1NoSpace = 40,
 		Tel2NoSpace = 41,
@@ -23,13 +24,16 @@ namespace Browse
 		FaxNoSpace = 43,
 		/// <summary>Montant à deux décimales</summary>
 		MONETAIRE = 50,
+		/// <summary>Nom d'un magasin (alias.nom) : première lettre en majuscule, un seul espace entre les mots ;
+		/// la liste triée sur cette colonne suit l'ordre des magasins (alias.ordre)</summary>
+		FirstLetterUpperMonoEspace = 51,
 		/// <summary>Colonne de pointage (cases à cocher), texte tel quel</summary>
-		fhtPointage = 51,
+		fhtPointage = 52,
 		/// <summary>Texte libre, tel quel</summary>
-		fhtlibre = 52,
+		fhtlibre = 53,
 		/// <summary>Date (jour/mois/année)</summary>
-		date = 53,
+		date = 54,
 		/// <summary>Magasin d'une ligne : la colonne lit les champs de l'alias donné que ProcedureFormatage.PMagasin présente</summary>
-		FIRST = 54,
+		FIRST = 55,
 	}
 }

@@ -29,18 +29,78 @@ namespace DesignProgress
 		{
 		}
 
-		/// <summary>
-		/// Lance le traitement pour la fenêtre indiquée ; il s'exécute aussitôt, sur le fil de la fenêtre
-		/// </summary>
-		public void BeginExecute(IWin32Window Owner)
+		public Traitment(string Title) : this()
 		{
-			Execute(Owner as Form);
+			this.Title = Title;
+		}
+
+		/// <summary>
+		/// Titre montré pendant le traitement et sur ses erreurs
+		/// </summary>
+		public string Title { get; set; }
+
+		/// <summary>
+		/// Délai (en secondes) avant de montrer l'avancement
+		/// </summary>
+		public int QuietTime { get; set; }
+
+		/// <summary>
+		/// Donnée confiée au traitement par son lanceur
+		/// </summary>
+		public object ContextData { get; set; }
+
+		/// <summary>
+		/// Les étapes annoncées du traitement
+		/// </summary>
+		public ProgressStats Stats { get; } = new ProgressStats();
+
+		/// <summary>
+		/// Ajoute la procédure du traitement
+		/// </summary>
+		public Traitment OnDo(Action<Traitment, ProgressStats> Procedure)
+		{
+			TraitmentProc += (Source, Stats) => Procedure(Source, Stats);
+			return this;
+		}
+
+		/// <summary>
+		/// Ajoute le traitement de la fin
+		/// </summary>
+		public Traitment OnEnd(TraitmentCompleteEventHandler Fin)
+		{
+			TraitmentComplete += Fin;
+			return this;
+		}
+
+		/// <summary>
+		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt, sur le fil de la fenêtre.
+		/// Une erreur que TraitmentComplete ne traite pas est montrée à l'utilisateur.
+		/// </summary>
+		/// <param name="Args">Arguments du traitement (aucun n'est lu ici)</param>
+		public void BeginExecute(IWin32Window Owner, params object[] Args)
+		{
+			bool traitee = false;
+			Exception erreur = Executer(ref traitee);
+			if (erreur != null && !traitee)
+			{
+				if (erreur is CancelException && ((CancelException)erreur).Silencieuse)
+					return;
+				MessageBox.Show(Owner, erreur.Message, Title ?? LoadResources.LoadPack.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 		}
 
 		/// <summary>
 		/// Exécute le traitement pour la fenêtre indiquée
 		/// </summary>
 		public void Execute(Form Owner)
+		{
+			bool traitee = false;
+			Exception erreur = Executer(ref traitee);
+			if ((erreur != null) && !traitee)
+				ExceptionDispatchInfo.Capture(erreur).Throw();
+		}
+
+		private Exception Executer(ref bool traitee)
 		{
 			Exception erreur = null;
 			Cursor curseur = Cursor.Current;
@@ -59,20 +119,9 @@ namespace DesignProgress
 				Cursor.Current = curseur;
 			}
 
-			bool traitee = false;
 			if (TraitmentComplete != null)
 				TraitmentComplete(this, erreur, ref traitee);
-
-			if ((erreur != null) && !traitee)
-				ExceptionDispatchInfo.Capture(erreur).Throw();
-		}
-
-		/// <summary>
-		/// Lance le traitement pour la fenêtre indiquée ; cette version l'exécute aussitôt
-		/// </summary>
-		public void BeginExecute(Form Owner)
-		{
-			Execute(Owner);
+			return erreur;
 		}
 	}
 }

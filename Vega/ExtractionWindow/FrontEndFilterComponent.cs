@@ -21,6 +21,10 @@ namespace ExtractionWindow
 		private List<string> _Categories = new List<string>();
 		private string _Requete = "";
 
+		public FrontEndFilterComponent() : this(null)
+		{
+		}
+
 		public FrontEndFilterComponent(IContainer Container)
 		{
 			if (Container != null)
@@ -86,6 +90,18 @@ namespace ExtractionWindow
 				liste = liste.Substring(5);
 			_Categories = liste.Split(',').Select(c => c.Trim()).Where(DataFilters.ContainsKey).ToList();
 			OnChanged();
+		}
+
+		/// <summary>
+		/// La condition SQL du filtre sur les tables de la requête SELECT (FilterQuery), "" sans restriction
+		/// </summary>
+		public string SQLFilter
+		{
+			get
+			{
+				string c = Condition(_Requete);
+				return c.StartsWith(" AND ") ? c.Substring(5) : c;
+			}
 		}
 
 		/// <summary>

@@ -39,6 +39,11 @@ namespace Filters
 			{ "Fournisseur", new DataFilter("fournisseur", "no_fournisseur", "nom") },
 			{ "CliDiffusion", new DataFilter("clidiffusion", "no_clidiffusion", "libelle") },
 			{ "Modele", new DataFilter("modele", "no_modele", "code || ' ' || nom") },
+			// Les lignes des vues des planches d'étiquettes
+			{ "_view_codezone", new DataFilter("_view_codezone", "no_codezone", "code") },
+			{ "_view_ticketqrcode", new DataFilter("_view_ticketqrcode", "no_ticketqrcode", "code") },
+			{ "_view_magasinqrcode", new DataFilter("_view_magasinqrcode", "no_magasinqrcode", "code") },
+			{ "_view_code_guid", new DataFilter("_view_code_guid", "no_code_guid", "code") },
 		};
 
 		/// <summary>

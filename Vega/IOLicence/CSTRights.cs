@@ -10,9 +10,13 @@ namespace IOLicence
 		READ = 1,
 		Read = 1,
 		Lecture = 1,
+		Consultation = READ,
 		CREATE = 2,
+		Creation = CREATE,
 		MODIFY = 4,
+		Modification = MODIFY,
 		DELETE = 8,
+		Suppression = DELETE,
 		/// <summary>Accès au dossier (répertoire) de l'application</summary>
 		DOS = 16,
 		/// <summary>Tâches automatiques d'export</summary>
@@ -48,28 +52,41 @@ namespace IOLicence
 		All = -1,
 		/// <summary>Modification du mot de passe des profils</summary>
 		ModificationMotDePasse = 131072,
-		/// <summary>Les mêmes droits sous les noms des fenêtres de paramètres</summary>
+		/// <summary>Les mêmes droits sous les noms des fenêtres de paramètres : consulter, chercher une ligne, filtrer
+		/// ou ouvrir la fenêtre se font avec le droit de lecture, dupliquer avec celui de création</summary>
 		Consulter = READ,
+		ChercherLigne = READ,
+		Filtrer = READ,
+		AccesForm = READ,
 		Créer = CREATE,
+		Dupliquer = CREATE,
 		Modifier = MODIFY,
 		Supprimer = DELETE,
-		/// <summary>Recherche d'une ligne dans une liste</summary>
-		ChercherLigne = 262144,
-		/// <summary>Duplication d'un enregistrement</summary>
-		Dupliquer = 524288,
-		/// <summary>Filtre d'une liste</summary>
-		Filtrer = 1048576,
 		/// <summary>Consultation et modification de la classification des articles</summary>
-		V = 2097152,
-		W = 4194304,
-		/// <summary>Paramètres gérés par l'application (taxes)</summary>
-		ApplicationGere = 8388608,
-		/// <summary>Accès à la fenêtre</summary>
-		AccesForm = 16777216,
-		/// <summary>Accès complet aux sociétés</summary>
-		cr_Acces_complet = 33554432,
-		/// <summary>Modification de l'ordre des chèques d'une société, et la question posée avant</summary>
-		ModifOrdreCheque = 67108864,
-		QuestionModifOrdreCheque = 134217728,
+		V = 262144,
+		W = 524288,
+		/// <summary>Paramètres gérés par l'application (taxes) et accès complet aux sociétés : réservés aux administrateurs</summary>
+		ApplicationGere = Administrateur,
+		cr_Acces_complet = Administrateur,
+		/// <summary>Modification de l'ordre des chèques d'une société</summary>
+		ModifOrdreCheque = 1048576,
+		/// <summary>La question posée avant de modifier l'ordre des chèques</summary>
+		QuestionModifOrdreCheque = 2097152,
+		/// <summary>Modification du compte de départ d'un client</summary>
+		Clients_ChangerClientDepart = 4194304,
+		/// <summary>Choix du type de carte d'un client</summary>
+		Clients_ChangerCarteClient = 8388608,
+		/// <summary>Création d'un client qui existe déjà (doublon), et la question posée avant</summary>
+		Clients_CreerDoublon = 16777216,
+		Clients_CreerDoublon_Solution = 33554432,
+		/// <summary>Modification de la date d'anniversaire d'un client déjà saisie, et la question posée avant</summary>
+		Anniversaire_Creer_Modifer_Valeur = 67108864,
+		Anniversaire_Creer_Modifer_Valeur_Solution = 134217728,
+		/// <summary>Modification des dessins d'éditions (étiquettes)</summary>
+		EditionModification = 268435456,
+		/// <summary>Modification des paramètres généraux</summary>
+		RIGHT_UIMODIFPARAMETREGENERAUX = 536870912,
+		/// <summary>Saisie des prix majorés</summary>
+		RIGHT_UISAISIEPRIXMAJORES = 1073741824,
 	}
 }

@@ -45,6 +45,17 @@ namespace Listes
 				data[i] = new Donnee();
 		}
 
+		/// <summary>
+		/// Ligne de ces valeurs ; la première est le texte affiché
+		/// </summary>
+		public BListViewItem(params BListViewModule[] Modules)
+		{
+			data = new Donnee[Modules.Length];
+			Modules.CopyTo(data, 0);
+			if (Modules.Length > 0)
+				Text = System.Convert.ToString(Modules[0].donnee);
+		}
+
 		public readonly Donnee[] data;
 
 		/// <summary>

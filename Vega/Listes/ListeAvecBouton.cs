@@ -27,10 +27,15 @@ namespace Listes
 		/// <summary>
 		/// Boutons qui créent, modifient, suppriment et clonent par la liste
 		/// </summary>
-		public IListBouton BCreer { get { return _BCreer; } set { _BCreer = Lier(value, Creer); } }
-		public IListBouton BModifier { get { return _BModifier; } set { _BModifier = Lier(value, Modifier); } }
-		public IListBouton BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(value, Supprimer); } }
-		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(value, Cloner); } }
+		public IListBouton BCreer { get { return _BCreer; } set { _BCreer = Lier(_BCreer, value, BCreer_Click); } }
+		public IListBouton BModifier { get { return _BModifier; } set { _BModifier = Lier(_BModifier, value, BModifier_Click); } }
+		public IListBouton BSupprimer { get { return _BSupprimer; } set { _BSupprimer = Lier(_BSupprimer, value, BSupprimer_Click); } }
+		public IListBouton BClone { get { return _BClone; } set { _BClone = Lier(_BClone, value, BClone_Click); } }
+
+		/// <summary>
+		/// Présentation plate (style Metro) des lignes
+		/// </summary>
+		public bool Metro { get; set; }
 		public IListBouton BSelect { get; set; }
 
 		/// <summary>Réglages de présentation et de sauvegarde de la liste</summary>
@@ -85,12 +90,29 @@ namespace Listes
 		/// </summary>
 		public event EventHandler ApresGenerationList;
 
-		private IListBouton Lier(IListBouton Bouton, Action Action)
+		/// <summary>
+		/// Procédure qui remplit la liste : elle ajoute ses lignes et peut désigner celle à sélectionner
+		/// </summary>
+		public delegate void PThreadStart(ref BListViewItem Selected, BListViewItemCollection Collect);
+
+		public PThreadStart ThreadStart { get; set; }
+
+		/// <summary>
+		/// Le bouton remplace l'ancien, qui n'agit plus sur la liste ; null pour aucun
+		/// </summary>
+		private static IListBouton Lier(IListBouton Ancien, IListBouton Bouton, EventHandler Action)
 		{
+			if (Ancien != null)
+				Ancien.Click -= Action;
 			if (Bouton != null)
-				Bouton.Click += (s, e) => Action();
+				Bouton.Click += Action;
 			return Bouton;
 		}
+
+		private void BCreer_Click(object sender, EventArgs e) { Creer(); }
+		private void BModifier_Click(object sender, EventArgs e) { Modifier(); }
+		private void BSupprimer_Click(object sender, EventArgs e) { Supprimer(); }
+		private void BClone_Click(object sender, EventArgs e) { Cloner(); }
 
 		protected override void OnHandleCreated(EventArgs e)
 		{
@@ -104,6 +126,16 @@ namespace Listes
 		/// </summary>
 		public virtual void GeneListe()
 		{
+			if (ThreadStart == null)
+				return;
+			int selection = Selected;
+			BListViewItem choisie = null;
+			BeginUpdate();
+			Items.Clear();
+			ThreadStart(ref choisie, Items);
+			EndUpdate();
+			Selected = choisie != null ? choisie.Index : selection;
+			OnApresGenerationList();
 		}
 
 		protected void OnApresGenerationList()

@@ -23,6 +23,11 @@ namespace LoadResources
 		public static Version ProductVersion { get { return typeof(LoadPack).Assembly.GetName().Version; } }
 
 		/// <summary>
+		/// Culture des textes et des nombres de l'application
+		/// </summary>
+		public static CultureInfo CurrentCulture { get { return CultureInfo.CurrentCulture; } }
+
+		/// <summary>
 		/// Retourne la traduction du texte, c'est-à-dire le texte français lui-même
 		/// </summary>
 		public static string Translate(string Texte)
@@ -37,11 +42,6 @@ namespace LoadResources
 		{
 			return string.Format(Translate(Format), Args);
 		}
-
-		/// <summary>
-		/// Culture de l'utilisateur, modifiable (ses formats de nombres et de monnaie)
-		/// </summary>
-		public static CultureInfo CurrentCulture { get; } = (CultureInfo)CultureInfo.GetCultureInfo("fr-FR").Clone();
 
 		/// <summary>
 		/// Traduit le format puis le remplit avec les arguments, dans la culture donnée

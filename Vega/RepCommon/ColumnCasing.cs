@@ -23,6 +23,8 @@ namespace RepCommon
 		AvecMajuscules = 0,
 		/// <summary>Première lettre en majuscule, le reste en minuscules</summary>
 		MajFirstLetter = 1,
+		InitialeMAJ = 1,
+		FirstLetterUpper = 1,
 		WordFirstWord = 1,
 		EnumFirstUpper = 1,
 		FirstLetter = 1,
@@ -38,6 +40,7 @@ namespace RepCommon
 		/// <summary>Tout en minuscules</summary>
 		Lower = 2,
 		Minuscule = 2,
+		MiniMAJ = 2,
 		TOUTES_EN_MINUSCULES = 2,
 		/// <summary>Code de culture ISO 639-1 (ex : fr-FR), affiché tel quel</summary>
 		COMMON_ISO_639_1 = 3,
@@ -64,15 +67,17 @@ namespace RepCommon
 		DollardAvecNumerique = 7,
 		CasePrix = 7,
 		MontantNumerique = 7,
+		/// <summary>Type d'étiquette (RepCommon.TypeEtiquette) affiché par sa description</summary>
+		TYPEETIQUETTE_DESCRIPTION = 8,
 		/// <summary>Date (jour/mois/année)</summary>
-		Date = 8,
+		Date = 9,
 		/// <summary>Date et heure</summary>
-		DateTime = 9,
+		DateTime = 10,
 		/// <summary>Vrai ou faux, affiché Oui / Non</summary>
-		Boolean = 10,
-		YESNO = 10,
+		Boolean = 11,
+		YESNO = 11,
 		/// <summary>Fraction affichée en pourcentage (0.2 : 20,00 %)</summary>
-		Pourcentage = 11,
-		TauxTaxeFormated = 11,
+		Pourcentage = 12,
+		TauxTaxeFormated = 12,
 	}
 }

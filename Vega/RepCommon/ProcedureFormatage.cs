@@ -16,7 +16,7 @@ namespace RepCommon
 		/// <summary>
 		/// Les champs d'un magasin que PMagasin présente, dans l'ordre de ses paramètres
 		/// </summary>
-		public static readonly string[] ChampsMagasin = { "no_magasin", "code_depot", "nom", "code_postal", "ville" };
+		public static readonly string[] ChampsMagasin = { "no_magasin", "code_magasin", "nom", "code_postal", "ville" };
 
 		/// <summary>
 		/// Présente un magasin : "code - nom (code postal ville)" ; vide sans magasin

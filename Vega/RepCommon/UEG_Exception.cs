@@ -37,7 +37,21 @@ namespace RepCommon
 			UError = new logger.UEG_Error(IdMessage, Message);
 		}
 
+		/// <summary>
+		/// Erreur connue par son numéro de message, complété des valeurs
+		/// </summary>
+		public UEG_Exception(int IdMessage, params object[] Valeurs) : base(string.Format(LoadPack.Message(IdMessage), Valeurs))
+		{
+			UError = new logger.UEG_Error(IdMessage, Message);
+		}
+
 		public logger.UEG_Error UError { get; private set; }
+		/// Erreur d'un échange avec le réplicateur
+		/// </summary>
+		public UEG_Exception(CST_ERROR Id) : base(LoadPack.Message(Id.ToString()))
+		{
+			UError = new logger.UEG_Error((int)Id, Message);
+		}
 
 		/// <summary>
 		/// Retourne la première erreur de base de données de la chaîne des exceptions, ou null

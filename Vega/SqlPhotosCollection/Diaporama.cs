@@ -44,11 +44,6 @@ namespace SqlPhotosCollection
 		public DiaporamaModifiableState Modifiable { get; set; }
 
 		/// <summary>
-		/// Une seule photo : une photo ajoutée remplace la précédente
-		/// </summary>
-		public bool OnePictureOnly { get; set; }
-
-		/// <summary>
 		/// La collection vient de prendre son numéro de séquence, à sa première photo
 		/// </summary>
 		public event StdDiaporamaEvent DiaporamaBinded;
@@ -62,6 +57,9 @@ namespace SqlPhotosCollection
 		public int SlideTime { get; set; }
 
 		public string TitleDiaporamaByDefault { get; set; }
+
+		/// <summary>La collection n'a qu'une photo : en ajouter une remplace la précédente</summary>
+		public bool OnePictureOnly { get; set; }
 
 		/// <summary>
 		/// Le numéro de séquence des photos, null (ou 0) sans photo ; le changer charge ses photos
@@ -91,6 +89,14 @@ namespace SqlPhotosCollection
 			if (_Minuteur.Enabled)
 				_Minuteur.Interval = SlideTime;
 			GoToPhoto(0);
+		}
+
+		/// <summary>
+		/// Montre les photos de la séquence
+		/// </summary>
+		public void SetNoDiaporama(long? No)
+		{
+			LoadCollection(No);
 		}
 
 		/// <summary>

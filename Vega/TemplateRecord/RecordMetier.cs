@@ -20,16 +20,6 @@ namespace TemplateRecord
 	/// </summary>
 	public abstract class RecordMetier : RecordObjectControl
 	{
-		public delegate void DataWritedEventHandler(RecordMetier Source, DataWritedEventArgs Args);
-
-		/// <summary>
-		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
-		/// </summary>
-		public class DataWritedEventArgs : System.EventArgs
-		{
-			public bool CloseWindow { get; set; } = true;
-		}
-
 		/// <summary>
 		/// L'enregistrement vient d'être écrit (sa référence est dans _Reference)
 		/// </summary>
@@ -57,10 +47,6 @@ namespace TemplateRecord
 		/// </summary>
 		protected ToolTip vToolTip = new ToolTip();
 
-		/// <summary>
-		/// La saisie crée un nouvel enregistrement
-		/// </summary>
-		protected bool IsInCreation { get; private set; }
 
 		/// <summary>
 		/// La fenêtre qui porte la saisie peut être redimensionnée
@@ -136,6 +122,14 @@ namespace TemplateRecord
 		}
 
 		/// <summary>
+		/// La fenêtre qui porte la saisie
+		/// </summary>
+		public Form GetWindow()
+		{
+			return FindForm();
+		}
+
+		/// <summary>
 		/// Reçoit le contexte de la liste qui ouvre la saisie (ListeAvecBouton.BrowseContext), avant son ouverture
 		/// </summary>
 		public virtual void SetBrowseContext(object Data)
@@ -186,6 +180,11 @@ namespace TemplateRecord
 				RemplirSchema(c.Controls);
 			}
 		}
+
+		/// <summary>
+		/// La saisie crée un nouvel enregistrement
+		/// </summary>
+		protected bool IsInCreation { get { return _Reference == null; } }
 
 		/// <summary>
 		/// Le métier est chargé : remplir les contrôles
@@ -254,9 +253,8 @@ namespace TemplateRecord
 		public bool OuvrirCreation(IWin32Window Proprietaire)
 		{
 			_Reference = null;
-			IsInCreation = true;
 			OnOpeningCreation();
-			if (!Afficher(Proprietaire, GetTitleOnCreate()))
+			if (!Afficher(Proprietaire, GetTitleOnCreate))
 				return false;
 			_CreationsValidees.Add(GetType());
 			return true;
@@ -269,9 +267,8 @@ namespace TemplateRecord
 		public bool OuvrirModification(IWin32Window Proprietaire, object Reference)
 		{
 			_Reference = Reference;
-			IsInCreation = false;
 			OnOpeningUpdate();
-			return Afficher(Proprietaire, GetTitleOnUpdate());
+			return Afficher(Proprietaire, GetTitleOnUpdate);
 		}
 
 		/// <summary>
@@ -285,7 +282,7 @@ namespace TemplateRecord
 			trt.TraitmentProc += (Source, Stats) => _CMetier = CloneMetier(new SQLDirectReader(SGBDM.ListeConnexions, Source));
 			trt.Execute(FindForm());
 			DataLoaded(_CMetier);
-			return Afficher(Proprietaire, GetTitleOnCreate());
+			return Afficher(Proprietaire, GetTitleOnCreate);
 		}
 
 		/// <summary>
@@ -298,12 +295,13 @@ namespace TemplateRecord
 			trt.Execute(Proprietaire);
 		}
 
-		private bool Afficher(IWin32Window Proprietaire, string Titre)
+		private bool Afficher(IWin32Window Proprietaire, Func<string> Titre)
 		{
 			_ValidatedRecord = false;
 			using (RecordWindow fenetre = CreateRecordWindow(null))
 			{
-				fenetre.Text = Titre;
+				// Le titre se donne la saisie placée dans sa fenêtre, qu'elle peut régler (ParentForm)
+				fenetre.Text = Titre();
 				fenetre.ShowDialog(Proprietaire);
 				fenetre.Controls.Remove(this);
 			}
@@ -326,7 +324,8 @@ namespace TemplateRecord
 				OnOpeningUpdate();
 			fenetre.Text = string.IsNullOrEmpty(Titre) ? (_Reference == null ? GetTitleOnCreate() : GetTitleOnUpdate()) : Titre;
 			fenetre.ButtonOK.Enabled = !LectureSeule;
-			fenetre.ShowOwned(fenetre.Owner);
+			if (!fenetre.Visible)
+				fenetre.ShowOwned(fenetre.Owner);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -353,7 +352,7 @@ namespace TemplateRecord
 			{
 				WritingData(Source, donnees);
 				if (_CMetier != null && !_CMetier.IsCreation())
-					_Reference = _CMetier.Reference;
+					_Reference = System.Convert.ToString(_CMetier.Reference);
 				OnDataWrited(Source);
 			};
 			trt.Execute(FindForm());

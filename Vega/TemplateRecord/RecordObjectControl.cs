@@ -7,6 +7,16 @@ namespace TemplateRecord
 	/// </summary>
 	public abstract class RecordObjectControl : UserControl
 	{
+		public delegate void DataWritedEventHandler(RecordObjectControl Source, DataWritedEventArgs Args);
+
+		/// <summary>
+		/// L'enregistrement vient d'être écrit ; CloseWindow à false garde la fenêtre ouverte
+		/// </summary>
+		public class DataWritedEventArgs : System.EventArgs
+		{
+			public bool CloseWindow { get; set; } = true;
+		}
+
 		/// <summary>
 		/// Construit la fenêtre qui porte la saisie
 		/// </summary>

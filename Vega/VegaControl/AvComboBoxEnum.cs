@@ -37,6 +37,11 @@ namespace VegaControl
 			}
 		}
 
+		/// <summary>
+		/// La valeur choisie a changé
+		/// </summary>
+		public event EventHandler DataChanged;
+
 		private EventHandler _Abonnes;
 		private bool _Annoncee;
 
@@ -57,6 +62,25 @@ namespace VegaControl
 				_Annoncee = true;
 				_Abonnes(this, e);
 			}
+			if (DataChanged != null)
+				DataChanged(this, e);
+		}
+
+		/// <summary>
+		/// Ne propose plus que ces valeurs de l'énumération
+		/// </summary>
+		public void Filter(System.Collections.IEnumerable Valeurs)
+		{
+			object choisie = SelectedItem;
+			Enumeration = _Enumeration;
+			var gardees = new System.Collections.Generic.List<object>();
+			foreach (object v in Valeurs)
+				gardees.Add(v);
+			for (int i = Items.Count - 1; i >= 0; i--)
+				if (!gardees.Contains(Items[i]))
+					Items.RemoveAt(i);
+			if (choisie != null && Items.Contains(choisie))
+				SelectedItem = choisie;
 		}
 
 		/// <summary>

@@ -75,6 +75,16 @@ namespace VegaControl
 	public class VPictureBox : PictureBox
 	{
 		public string ImageFromIconPack { get; set; }
+
+		public void BeginInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).BeginInit();
+		}
+
+		public void EndInit()
+		{
+			((System.ComponentModel.ISupportInitialize)this).EndInit();
+		}
 	}
 
 	/// <summary>
@@ -96,7 +106,9 @@ namespace VegaControl
 				using (var fond = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, ColorStart, ColorEnd, 0f))
 					e.Graphics.FillRectangle(fond, ClientRectangle);
 			int y = Height / 2;
-			e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, Width, y);
+			if (Width > 0)
+				using (var trait = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, y, Width, 1), ColorStart, ColorEnd, 0f))
+					e.Graphics.FillRectangle(trait, 0, y, Width, 1);
 			e.Graphics.DrawLine(SystemPens.ControlLightLight, 0, y + 1, Width, y + 1);
 		}
 	}

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VegaControl
 {
 	/// <summary>
-	/// Zone numérique ; ValueInt est sa valeur entière
+	/// Zone numérique ; ValueInt et ValueDouble sont sa valeur entière et en double
 	/// </summary>
 	public class VNumericUpDown : NumericUpDown
 	{
@@ -21,5 +21,12 @@ namespace VegaControl
 			if (DataChanged != null)
 				DataChanged(this, e);
 		}
+
+		public double ValueDouble
+		{
+			get { return (double)Value; }
+			set { Value = Math.Max(Minimum, Math.Min(Maximum, (decimal)value)); }
+		}
+
 	}
 }

@@ -16,6 +16,9 @@ CREATE TABLE IF NOT EXISTS pays (
     nom_taxe1         varchar(30),
     nom_taxe2         varchar(30)
 );
+-- Le pays 1 est celui des nouvelles fiches (LocalComportement.PaysDefaut)
+INSERT INTO pays (no_pays, pays, codeiso, iso_3166n1, iso_3166a2, iso_3166a3, prefixe_tel) VALUES (1, 'FRANCE', 'fr-FR', 250, 'FR', 'FRA', '+33') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('pays', 'no_pays'), (SELECT max(no_pays) FROM pays)); END $$;
 
 -- Codes postaux (ParamCP, ParamCPModif, MetierCodePostal)
 CREATE TABLE IF NOT EXISTS code_postal (
@@ -196,9 +199,18 @@ CREATE TABLE IF NOT EXISTS saison (
     libelle   varchar(60) NOT NULL
 );
 
+-- Formats d'étiquettes (ParamEtiquettes, ParamEtiquettesModif, EtiquetteDesigner, planches d'étiquettes)
 CREATE TABLE IF NOT EXISTS etiquette (
-    no_etiquette bigserial PRIMARY KEY,
-    libelle      varchar(60) NOT NULL
+    no_etiquette          bigserial PRIMARY KEY,
+    libelle               varchar(60) NOT NULL,
+    typeetiquette         integer NOT NULL DEFAULT 0,
+    reduction             numeric(12,4) NOT NULL DEFAULT 0,
+    debut_edition         numeric(12,4) NOT NULL DEFAULT 0,
+    decalage              numeric(4,0) NOT NULL DEFAULT 0,
+    xml_def               text,
+    defaultprinter        varchar(128),
+    defaultpaper          varchar(64),
+    quarantaine           smallint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE IF NOT EXISTS categorie1 (
@@ -258,10 +270,9 @@ CREATE TABLE IF NOT EXISTS collection (
     analyse_date_fin   date
 );
 
--- Clients (membre) : les colonnes que lisent les campagnes de publipostage ; tel1 est le téléphone portable
-
--- Sociétés et magasins, tels que les joignent les listes de profils (ParamProfils, ParamGroupeProfilsModif)
--- et le choix du magasin d'un profil (AvRechFile TiersMagasin) ; la monnaie du magasin est celle des bons de ses clients
+-- Sociétés et magasins, tels que les joignent les listes de profils (ParamProfils, ParamGroupeProfilsModif),
+-- le choix du magasin d'un profil (AvRechFile TiersMagasin) et le magasin d'un client ; la monnaie du magasin est celle
+-- des bons de ses clients ; le magasin 1 est celui du poste
 CREATE TABLE IF NOT EXISTS societe (
     no_societe bigserial PRIMARY KEY,
     nom        varchar(60) NOT NULL
@@ -281,20 +292,95 @@ CREATE TABLE IF NOT EXISTS magasin (
     no_societe  bigint REFERENCES societe (no_societe),
     no_monnaies bigint REFERENCES monnaies (no_monnaies)
 );
+INSERT INTO magasin (no_magasin, nom) VALUES (1, 'MAGASIN PRINCIPAL') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('magasin', 'no_magasin'), (SELECT max(no_magasin) FROM magasin)); END $$;
 
+-- Familles de clients (ClientsModif, piu_Clients.MetierClient, les bons) : leur magasin, leur type (RepCommon.TypeClient)
+-- et leur compte (RepCommon.TypeCompte : 1 un seul pour la famille, 0 un par membre)
 CREATE TABLE IF NOT EXISTS familleclient (
     no_familleclient bigserial PRIMARY KEY,
-    nom              varchar(60) NOT NULL,
-    no_magasin       bigint REFERENCES magasin (no_magasin)
+    nom              varchar(60) NOT NULL DEFAULT '',
+    no_magasin       bigint REFERENCES magasin (no_magasin),
+    date_create      date NOT NULL DEFAULT current_date,
+    type_client      smallint NOT NULL DEFAULT 0,
+    type_compte      smallint NOT NULL DEFAULT 0
 );
 
--- tel1 est le téléphone portable, que lisent aussi les campagnes de publipostage (Mailing)
+-- Clients (membre) : les campagnes de publipostage les lisent, ClientsModif les saisit (piu_Clients.MetierClient) ;
+-- tel1 est le téléphone portable, tel2 le fixe ; jj/mm/aa 1 la date de naissance, 2 et 3 les événements ;
+-- sex : RepCommon.Sexe ; password : empreinte MD5 du code de la carte
 CREATE TABLE IF NOT EXISTS membre (
     no_membre        bigserial PRIMARY KEY,
     nom              text NOT NULL DEFAULT '',
     prenom           text NOT NULL DEFAULT '',
     tel1             text NOT NULL DEFAULT '',
-    no_familleclient bigint REFERENCES familleclient (no_familleclient)
+    no_familleclient bigint REFERENCES familleclient (no_familleclient),
+    ident            varchar(20) NOT NULL DEFAULT '',
+    tel2             varchar(20) NOT NULL DEFAULT '',
+    mail             varchar(100) NOT NULL DEFAULT '',
+    jj1 smallint NOT NULL DEFAULT 0, mm1 smallint NOT NULL DEFAULT 0, aa1 smallint NOT NULL DEFAULT 0,
+    jj2 smallint NOT NULL DEFAULT 0, mm2 smallint NOT NULL DEFAULT 0, aa2 smallint NOT NULL DEFAULT 0,
+    jj3 smallint NOT NULL DEFAULT 0, mm3 smallint NOT NULL DEFAULT 0, aa3 smallint NOT NULL DEFAULT 0,
+    crit1 smallint NOT NULL DEFAULT 0, crit2 smallint NOT NULL DEFAULT 0, crit3 smallint NOT NULL DEFAULT 0,
+    comptedepart     numeric(10, 2),
+    raisonsociale    varchar(60) NOT NULL DEFAULT '',
+    code_naf         varchar(10) NOT NULL DEFAULT '',
+    siret            varchar(20) NOT NULL DEFAULT '',
+    tva_intra        varchar(20) NOT NULL DEFAULT '',
+    rcs              varchar(60) NOT NULL DEFAULT '',
+    sex              smallint NOT NULL DEFAULT 0,
+    password         varchar(32)
+);
+
+-- Adresse d'un client (ClientsModif) : tel1 est son autre téléphone
+CREATE TABLE IF NOT EXISTS adresses (
+    no_adresses bigserial PRIMARY KEY,
+    no_membre   bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    adresse1    varchar(60) NOT NULL DEFAULT '',
+    adresse2    varchar(60) NOT NULL DEFAULT '',
+    adresse3    varchar(60) NOT NULL DEFAULT '',
+    code_postal varchar(10) NOT NULL DEFAULT '',
+    ville       varchar(60) NOT NULL DEFAULT '',
+    tel1        varchar(20) NOT NULL DEFAULT '',
+    fax         varchar(20) NOT NULL DEFAULT '',
+    no_pays     bigint REFERENCES pays (no_pays)
+);
+
+-- Types de cartes de fidélité ; le type 1 est celui des nouveaux clients (OptionClient.CarteDefaut)
+CREATE TABLE IF NOT EXISTS type_carte (
+    no_type_carte bigserial PRIMARY KEY,
+    libelle       varchar(60) NOT NULL
+);
+INSERT INTO type_carte (no_type_carte, libelle) VALUES (1, 'CARTE DE FIDÉLITÉ') ON CONFLICT DO NOTHING;
+DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('type_carte', 'no_type_carte'), (SELECT max(no_type_carte) FROM type_carte)); END $$;
+
+-- Cartes de fidélité des clients (ClientsModif, ListeCartes.PrintCarte) : solde est le compte de la carte
+CREATE TABLE IF NOT EXISTS carte (
+    no_carte      bigserial PRIMARY KEY,
+    no_membre     bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    no_type_carte bigint NOT NULL REFERENCES type_carte (no_type_carte),
+    solde         numeric(10, 2) NOT NULL DEFAULT 0,
+    date_create   date NOT NULL DEFAULT current_date
+);
+
+-- Code client : le code barre de la carte
+CREATE TABLE IF NOT EXISTS code (
+    no_code  bigserial PRIMARY KEY,
+    code     varchar(20) NOT NULL UNIQUE,
+    no_carte bigint NOT NULL REFERENCES carte (no_carte) ON DELETE CASCADE
+);
+
+-- Listes de diffusion des clients (ParamCliDiffusion, ParamCliDiffusionModif, MetierCliDiffusion)
+CREATE TABLE IF NOT EXISTS clidiffusion (
+    no_clidiffusion bigserial PRIMARY KEY,
+    libelle         varchar(60) NOT NULL,
+    canal           integer NOT NULL DEFAULT 0
+);
+-- Listes de diffusion auxquelles chaque client est inscrit (ClientsModif, BrowseCliDiffusion)
+CREATE TABLE IF NOT EXISTS membre_clidiffusion (
+    no_membre       bigint NOT NULL REFERENCES membre (no_membre) ON DELETE CASCADE,
+    no_clidiffusion bigint NOT NULL REFERENCES clidiffusion (no_clidiffusion) ON DELETE CASCADE,
+    PRIMARY KEY (no_membre, no_clidiffusion)
 );
 
 -- Bons d'achat et de réduction (ListeBons, CreationBons, ModifBons, MetierBon)
@@ -474,11 +560,156 @@ CREATE TABLE IF NOT EXISTS message (
     date_envoi  timestamp NOT NULL DEFAULT now()
 );
 
--- Listes de diffusion des clients (ParamCliDiffusion, ParamCliDiffusionModif, MetierCliDiffusion)
-CREATE TABLE IF NOT EXISTS clidiffusion (
-    no_clidiffusion bigserial PRIMARY KEY,
-    libelle         varchar(60) NOT NULL,
-    canal           integer NOT NULL DEFAULT 0
+-- Étiquettes : colonnes des formats ajoutées à une base déjà créée, et données des planches
+-- (EtiquettesZone, EtiquettesTicket, EtiquettesMagasin, EtiquettesCodeGuid)
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS typeetiquette integer NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS reduction numeric(12,4) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS debut_edition numeric(12,4) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS decalage numeric(4,0) NOT NULL DEFAULT 0;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS xml_def text;
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS defaultprinter varchar(128);
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS defaultpaper varchar(64);
+ALTER TABLE etiquette ADD COLUMN IF NOT EXISTS quarantaine smallint NOT NULL DEFAULT 0;
+
+-- Paramètres (UserParams.GetString, ParamsCodeZoneCodeBarre) et leur lecture en SQL (getparam('autoport'))
+CREATE TABLE IF NOT EXISTS parametre (
+    cle                   varchar(64) PRIMARY KEY,
+    valeur                text
+);
+CREATE OR REPLACE FUNCTION getparam(text) RETURNS text LANGUAGE sql STABLE AS $$ SELECT valeur FROM parametre WHERE cle = $1 $$;
+
+-- Données des étiquettes : articles, serveurs de réplication et leurs magasins (vues _view_ticketqrcode et
+-- _view_magasinqrcode, créées par leurs fenêtres), références (vue _view_code_guid) ; les clients sont dans membre
+CREATE TABLE IF NOT EXISTS article (
+    no_article            bigserial PRIMARY KEY,
+    code                  varchar(20) NOT NULL,
+    designation           varchar(80),
+    prix                  numeric(12,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS rep_replicateur (
+    no_replicateur        bigserial PRIMARY KEY,
+    bddnur                integer NOT NULL,
+    port                  integer NOT NULL DEFAULT 0,
+    no_replicateur_maitre bigint REFERENCES rep_replicateur (no_replicateur),
+    no_magasin            bigint REFERENCES magasin (no_magasin)
+);
+
+CREATE TABLE IF NOT EXISTS code_guid (
+    no_code_guid          bigserial PRIMARY KEY,
+    code                  varchar(20) NOT NULL,
+    guid                  uuid NOT NULL DEFAULT gen_random_uuid()
+);
+CREATE OR REPLACE VIEW _view_code_guid AS SELECT no_code_guid, code, guid FROM code_guid;
+-- Magasins (ParamMagasins, ParamMagasinsc, ParamMagasinsd, ParamMagasinsModif, MetierMagasin) : leurs colonnes après
+-- celles des profils et des bons ; ordre est leur ordre dans les saisies, parametres leurs paramètres (MetierParametre, en XML)
+ALTER TABLE societe ADD COLUMN IF NOT EXISTS siret varchar(20);
+ALTER TABLE magasin
+    ADD COLUMN IF NOT EXISTS code_magasin      smallint NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS adresse1          varchar(60),
+    ADD COLUMN IF NOT EXISTS adresse2          varchar(60),
+    ADD COLUMN IF NOT EXISTS adresse3          varchar(60),
+    ADD COLUMN IF NOT EXISTS code_postal       varchar(10),
+    ADD COLUMN IF NOT EXISTS ville             varchar(60),
+    ADD COLUMN IF NOT EXISTS no_pays           bigint REFERENCES pays (no_pays),
+    ADD COLUMN IF NOT EXISTS no_monnaies_sd    bigint REFERENCES monnaies (no_monnaies),
+    ADD COLUMN IF NOT EXISTS code_depot        bigint REFERENCES magasin (no_magasin),
+    ADD COLUMN IF NOT EXISTS tel1              varchar(20),
+    ADD COLUMN IF NOT EXISTS tel2              varchar(20),
+    ADD COLUMN IF NOT EXISTS tel3              varchar(20),
+    ADD COLUMN IF NOT EXISTS fax               varchar(20),
+    ADD COLUMN IF NOT EXISTS mail1             varchar(100),
+    ADD COLUMN IF NOT EXISTS web1              varchar(100),
+    ADD COLUMN IF NOT EXISTS siret             varchar(20),
+    ADD COLUMN IF NOT EXISTS codefederal       varchar(20),
+    ADD COLUMN IF NOT EXISTS codeprovinciale   varchar(20),
+    ADD COLUMN IF NOT EXISTS fact_lib          varchar(60),
+    ADD COLUMN IF NOT EXISTS latitude          varchar(20),
+    ADD COLUMN IF NOT EXISTS longitude         varchar(20),
+    ADD COLUMN IF NOT EXISTS no_logo           bigint,
+    ADD COLUMN IF NOT EXISTS no_logo_ticket    bigint,
+    ADD COLUMN IF NOT EXISTS no_logo_etiquette bigint,
+    ADD COLUMN IF NOT EXISTS situation_geo     integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS taille            integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS attributs         integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS jours_ouverture   integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS exterieur         boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS en_pvht           boolean NOT NULL DEFAULT false,
+    ADD COLUMN IF NOT EXISTS ordre             integer NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS parametres        text,
+    ADD COLUMN IF NOT EXISTS dimanche_hd varchar(5), ADD COLUMN IF NOT EXISTS dimanche_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS lundi_hd varchar(5), ADD COLUMN IF NOT EXISTS lundi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS mardi_hd varchar(5), ADD COLUMN IF NOT EXISTS mardi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS mercredi_hd varchar(5), ADD COLUMN IF NOT EXISTS mercredi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS jeudi_hd varchar(5), ADD COLUMN IF NOT EXISTS jeudi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS vendredi_hd varchar(5), ADD COLUMN IF NOT EXISTS vendredi_hf varchar(5),
+    ADD COLUMN IF NOT EXISTS samedi_hd varchar(5), ADD COLUMN IF NOT EXISTS samedi_hf varchar(5);
+
+-- Les magasins vus comme magasin crédité (c) et débité (d) d'un transfert (ParamMagasinsc, ParamMagasinsd)
+DROP VIEW IF EXISTS _view_magasinc, _view_magasind;
+CREATE VIEW _view_magasinc AS SELECT m.no_magasin AS no_magasinc, m.* FROM magasin AS m;
+CREATE VIEW _view_magasind AS SELECT m.no_magasin AS no_magasind, m.* FROM magasin AS m;
+
+-- Groupes de magasins (ParamGroupesMagasins, ParamGroupesMagasinsModif, MetierGroupeMagasins)
+CREATE TABLE IF NOT EXISTS groupe_magasins (
+    no_groupe_magasins bigserial PRIMARY KEY,
+    libelle            varchar(60) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS groupe_magasins_magasin (
+    no_groupe_magasins bigint NOT NULL REFERENCES groupe_magasins (no_groupe_magasins) ON DELETE CASCADE,
+    no_magasin         bigint NOT NULL REFERENCES magasin (no_magasin) ON DELETE CASCADE,
+    PRIMARY KEY (no_groupe_magasins, no_magasin)
+);
+
+-- Vendeurs (ParamVendeurs, ParamVendeursModif, MetierVendeur)
+CREATE TABLE IF NOT EXISTS vendeur (
+    no_vendeur   bigserial PRIMARY KEY,
+    code_vendeur integer NOT NULL,
+    nom          varchar(60) NOT NULL,
+    prenom       varchar(60),
+    adresse1     varchar(60),
+    adresse2     varchar(60),
+    adresse3     varchar(60),
+    code_postal  varchar(10),
+    ville        varchar(60),
+    no_pays      bigint REFERENCES pays (no_pays),
+    tel1         varchar(20),
+    tel2         varchar(20),
+    mail1        varchar(100),
+    info         text,
+    no_magasin   bigint REFERENCES magasin (no_magasin) ON DELETE SET NULL,
+    desactiver   boolean NOT NULL DEFAULT false
+);
+
+-- Réglages des tickets par e-mail (ParamMail, piu_Systeme.IMail.MetierParamMail) : une seule ligne
+CREATE TABLE IF NOT EXISTS param_mail (
+    no_param_mail integer PRIMARY KEY DEFAULT 1 CHECK (no_param_mail = 1),
+    email_e       varchar(100),
+    url_serveur   varchar(100),
+    port          integer NOT NULL DEFAULT 25,
+    utilisateur   varchar(100),
+    pw            varchar(100),
+    ssl           boolean NOT NULL DEFAULT false,
+    email_t       varchar(255)
+);
+
+-- Ventes : en-têtes et lignes (piu_Ventes.MetierDebit, "Sauvegarder et Test" de ParamMail).
+-- Les 14 bits bas d'un numéro sont le nœud de réplication qui l'a créé (0 ici : no * 16384 + 0).
+CREATE SEQUENCE IF NOT EXISTS entvte_seq;
+CREATE SEQUENCE IF NOT EXISTS ligvte_seq;
+CREATE TABLE IF NOT EXISTS entvte (
+    no_entvte  bigint PRIMARY KEY DEFAULT nextval('entvte_seq') * 16384,
+    no_magasin bigint NOT NULL REFERENCES magasin (no_magasin),
+    date_vte   timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE IF NOT EXISTS ligvte (
+    no_ligvte bigint PRIMARY KEY DEFAULT nextval('ligvte_seq') * 16384,
+    no_entvte bigint NOT NULL REFERENCES entvte (no_entvte) ON DELETE CASCADE,
+    libelle   varchar(60) NOT NULL,
+    quantite  numeric(10, 3) NOT NULL DEFAULT 1,
+    prix      numeric(12, 2) NOT NULL DEFAULT 0
 );
 
 -- Parités des monnaies (ParamMonnaies, ParamMonnaiesModif, ParamPariteModif, MetierMonnaiesParites)
@@ -554,12 +785,6 @@ CREATE TABLE IF NOT EXISTS comptebanque (
     numerocompte    varchar(11),
     clerib          varchar(2)
 );
-
--- Magasins : les colonnes que présentent les comptes et journaux de comptabilité (ProcedureFormatage.PMagasin)
-ALTER TABLE magasin
-    ADD COLUMN IF NOT EXISTS code_depot varchar(10),
-    ADD COLUMN IF NOT EXISTS code_postal varchar(10),
-    ADD COLUMN IF NOT EXISTS ville varchar(60);
 
 -- Comptes et journaux de comptabilité (ParamCompta, ParamComptaModif, ParamJournal, ParamJournalModif, MetierCptCompte, MetierCptJournal)
 -- lien : RepCommon.LienCompta, sens : RepCommon.SensCompta, type : RepCommon.JournauxCompta ; caisse -1 : aucune

@@ -29,8 +29,10 @@ namespace BaseSetup
 			string titre = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Entités") + "|";
 			string achats = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Fournisseurs et marques") + "|";
 			string finances = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("F&inances") + "|";
+			string etiquettes = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("É&tiquettes") + "|";
 			string utilisateurs = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Utilisateurs") + "|";
 			string articles = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("&Articles") + "|";
+			string magasins = LoadPack.Translate("&Paramètres") + "|" + LoadPack.Translate("Ma&gasins") + "|";
 			return new PluginEntry[]
 			{
 				new VFormPluginEntry("paramPays", titre + LoadPack.Translate("&Pays"), "", typeof(ParamPays)),
@@ -49,9 +51,20 @@ namespace BaseSetup
 				new VFormPluginEntry("paramParite", finances + LoadPack.Translate("Mo&nnaies et parités"), "", typeof(ParamMonnaies)),
 				new VFormPluginEntry("paramMonnaies", finances + LoadPack.Translate("T&axes"), "", typeof(ParamTaxes)),
 				new VFormPluginEntry("paramRFS", articles + LoadPack.Translate("&Classification"), "", typeof(ParamRFS)),
+				new VFormPluginEntry("paramGroupesMagasins", magasins + LoadPack.Translate("&Groupes de magasins"), "", typeof(ParamGroupesMagasins)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("&Magasins"), "", typeof(ParamMagasins)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("Magasins crédités (&c)"), "", typeof(ParamMagasinsc)),
+				new VFormPluginEntry("paramMagasin", magasins + LoadPack.Translate("Magasins débités (&d)"), "", typeof(ParamMagasinsd)),
+				new VFormPluginEntry("paramMail", magasins + LoadPack.Translate("&Tickets par e-mail"), "", typeof(ParamMail)),
+				new VFormPluginEntry("paramVendeur", magasins + LoadPack.Translate("&Vendeurs"), "", typeof(ParamVendeurs)),
 				new TabFormPluginEntry(typeof(GestionContacts), typeof(ParamMarquesModif), typeof(ParamFournisseursModif)),
 				new TabFormPluginEntry(typeof(GestionFournisseurs), typeof(ParamMarquesModif)),
 				new TabFormPluginEntry(typeof(GestionMarques), typeof(ParamFournisseursModif)),
+				new VFormPluginEntry("paramEtiquette", etiquettes + LoadPack.Translate("&Formats d'étiquettes"), "", typeof(ParamEtiquettes)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("Etiquettes de &zone"), "", typeof(EtiquettesZone)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("QR-Code des &tickets"), "", typeof(EtiquettesTicket)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("QR-Code des &magasins"), "", typeof(EtiquettesMagasin)),
+				new VFormPluginEntry("imprimer", etiquettes + LoadPack.Translate("Etiquettes de &référence"), "", typeof(EtiquettesCodeGuid)),
 				new VFormPluginEntry("paramProfils", utilisateurs + LoadPack.Translate("&Profils"), "", typeof(ParamProfils)),
 				new VFormPluginEntry("paramGroupeProfils", utilisateurs + LoadPack.Translate("&Groupes de profils"), "", typeof(ParamGroupeProfils)),
 				new VFormPluginEntry("paramListesDiffusionSysteme", utilisateurs + LoadPack.Translate("&Listes de diffusion système"), "", typeof(ParamListesDiffusionSysteme)),

@@ -15,6 +15,8 @@ namespace Filters.Extractor
 			Exclues = 2,
 			/// <summary>Les seules données actives : la quarantaine est exclue</summary>
 			Actif = Exclues,
+			Exclude = Exclues,
+			QuarantineExcluded = Exclues,
 		}
 	}
 }

@@ -46,9 +46,11 @@ namespace LienSGBDM.UIs
 		{
 			/// <summary>Le texte tel qu'il est saisi</summary>
 			Ecran = 0,
+			Text = 0,
 			None = 0,
 			Editable = 0,
 			Normal = 0,
+			ChaineNormale = 0,
 			SANS = 0,
 			Texte = 0,
 			Adresse = 0,
@@ -59,13 +61,18 @@ namespace LienSGBDM.UIs
 			multiline = 0,
 			/// <summary>Tout en majuscules</summary>
 			Majuscule = 1,
+			Text_Upper = 1,
 			LED_MAJUSCULE = 1,
 			/// <summary>Tout en minuscules</summary>
 			Minuscule = 2,
+			Lower = 2,
 			MINUSCULE = 2,
 			NomDeVariable = 2,
+			Email = 2,
 			/// <summary>La première lettre en majuscule</summary>
 			PremiereLettreMajuscule = 3,
+			Text_Capitalize = 3,
+			MajusculeDebutMot = 3,
 			/// <summary>Chaque mot commence par une majuscule</summary>
 			NomPropre = 4,
 		}
@@ -144,11 +151,6 @@ namespace LienSGBDM.UIs
 		public string Champs { get { return _Champs; } set { _Champs = value; Appliquer(); } }
 
 		public FileSchema FileSchema { get { return _FileSchema; } set { _FileSchema = value; Appliquer(); } }
-
-		/// <summary>
-		/// La valeur en nombre à virgule flottante
-		/// </summary>
-		public double ValueDouble { get { return (double)Value; } set { Value = (decimal)value; } }
 
 		/// <summary>
 		/// La sélection dans le texte de la zone

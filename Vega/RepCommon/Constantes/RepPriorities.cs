@@ -1,7 +1,7 @@
 namespace RepCommon.Constantes
 {
 	/// <summary>
-	/// Priorité de réplication d'une donnée
+	/// Priorité de réplication d'une donnée, ou d'une instruction confiée au réplicateur
 	/// </summary>
 	public enum RepPriorities
 	{
@@ -9,7 +9,12 @@ namespace RepCommon.Constantes
 		Normal = Postgre,
 		Normale = Postgre,
 		Warning = 1,
+		DocCommerciaux = 2,
+		/// <summary>Priorité ordinaire</summary>
+		Standard = 3,
+		/// <summary>Exécutée tout de suite, avant la réponse</summary>
+		PR_IMMEDIATE = 4,
 		/// <summary>Réponse attendue par l'utilisateur</summary>
-		UserInteractions = 2,
+		UserInteractions = PR_IMMEDIATE,
 	}
 }

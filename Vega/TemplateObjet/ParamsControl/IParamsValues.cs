@@ -6,6 +6,11 @@ namespace TemplateObjet.ParamsControl
 	public interface IParamsValues
 	{
 		/// <summary>
+		/// La valeur du paramètre, "" s'il n'est pas renseigné
+		/// </summary>
+		string GetString(string Cle);
+
+		/// <summary>
 		/// Comportement du poste de l'utilisateur
 		/// </summary>
 		piu_Systeme.Parametre.Comportement LocalComportement { get; }

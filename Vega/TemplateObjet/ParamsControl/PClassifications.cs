@@ -17,7 +17,7 @@ namespace TemplateObjet.ParamsControl
 
 		public static PClassifications GetParametreClassification(IParamsValues UserParams)
 		{
-			return new PClassifications(UserParams.LocalComportement.NiveauxClassification ?? new List<string>());
+			return new PClassifications(UserParams.LocalComportement.NiveauxClassification ?? new string[0]);
 		}
 
 		/// <summary>

@@ -14,9 +14,15 @@ namespace VegaControl.Templates
 		Del = Supprimer,
 		/// <summary>Crée une copie de la ligne sélectionnée</summary>
 		Duplicate,
+		btClone = Duplicate,
 		Valider,
 		Annuler,
 		Fermer,
 		OK,
+		Cancel = Annuler,
+		/// <summary>Bouton sans libellé propre</summary>
+		Generic = 8,
+		/// <summary>Validation permise même en lecture seule</summary>
+		AcceptReadOnly = Valider,
 	}
 }

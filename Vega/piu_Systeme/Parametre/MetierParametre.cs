@@ -1,4 +1,5 @@
 using System;
+using TemplateObjet.ParamsControl;
 using System.Drawing;
 using System.IO;
 using System.Xml.Serialization;
@@ -9,7 +10,7 @@ namespace piu_Systeme.Parametre
 	/// <summary>
 	/// Paramètres de l'utilisateur connecté, ou d'un profil (colonne profil.parametres, en XML)
 	/// </summary>
-	public class MetierParametre : TemplateObjet.ParamsControl.IParamsValues
+	public class MetierParametre : IParamsValues
 	{
 		private Comportement _LocalComportement = new Comportement();
 
@@ -19,11 +20,47 @@ namespace piu_Systeme.Parametre
 		public Comportement LocalComportement { get { return _LocalComportement; } }
 
 		/// <summary>
-		/// Les paramètres d'un magasin et d'un profil ; seul le profil en porte
+		/// Paramètres nommés, avec leur valeur par défaut : les civilités proposées (séparées par | ; ou ,),
+		/// la civilité libre, et les autorisations RGPD de saisie de chaque information d'un client
 		/// </summary>
-		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, long NoMagasin, string NoProfil)
+		private readonly System.Collections.Generic.Dictionary<string, string> _Valeurs = new System.Collections.Generic.Dictionary<string, string>
+		{
+			{ "ParamsIdentDefaut", "M.|Mme|Mlle" }, { "ParamsIdentLibre", "True" },
+			{ "AutorisationRGPDEmail", "True" }, { "AutorisationRGPDRaisonSociale", "True" }, { "AutorisationRGPDAdresse", "True" },
+			{ "AutorisationRGPDCPVille", "True" }, { "AutorisationRGPDPays", "True" }, { "AutorisationRGPDTelPortable", "True" },
+			{ "AutorisationRGPDTelfixe", "True" }, { "AutorisationRGPDTelautre", "True" }, { "AutorisationRGPDfax", "True" },
+			{ "AutorisationRGPDNAF", "True" }, { "AutorisationRGPDSiret", "True" }, { "AutorisationRGPDRCS", "True" },
+			{ "AutorisationRGPDAnniversaire", "True" }, { "AutorisationRGPDEvènement1", "True" }, { "AutorisationRGPDEvènement2", "True" },
+			{ "AutorisationRGPDCompteDépart", "True" }, { "AutorisationRGPDCritere1", "True" }, { "AutorisationRGPDCritere2", "True" },
+			{ "AutorisationRGPDCritere3", "True" }, { "AutorisationRGPDCompteMembre", "True" }, { "AutorisationRGPDSex", "True" },
+			{ "AutorisationRGPDMagasin", "True" }, { "AutorisationRGPDTypeClient", "True" }, { "AutorisationRGPDTypeCarte", "True" },
+		};
+
+		/// <summary>
+		/// La valeur du paramètre nommé : celle de la table parametre, sinon sa valeur par défaut, "" s'il n'existe pas
+		/// </summary>
+		public string GetString(string Nom)
+		{
+			object enBase = new ContexteMetier(null, LienSGBDM.SGBDM.ListeConnexions).Scalaire("SELECT valeur FROM parametre WHERE cle = @p0", Nom);
+			if (enBase != null)
+				return Convert.ToString(enBase);
+			string v;
+			return _Valeurs.TryGetValue(Nom, out v) ? v : "";
+		}
+
+		public bool GetBool(string Nom)
+		{
+			bool v;
+			return bool.TryParse(GetString(Nom), out v) && v;
+		}
+
+		/// <summary>
+		/// Les paramètres du magasin (colonne magasin.parametres), remplacés par ceux du profil quand il en a
+		/// </summary>
+		public static MetierParametre LoadFromAllMagasinProfil(ContexteMetier ctx, IOLicence.Licence Licence, TemplateObjet.ParamsControl.ParamsSet Set, string NoMagasin, string NoProfil)
 		{
 			var res = new MetierParametre();
+			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM magasin WHERE no_magasin = @p0", Convert.ToInt64(NoMagasin))));
 			res.FromXml(Convert.ToString(ctx.Scalaire("SELECT parametres FROM profil WHERE no_profil = @p0", Convert.ToInt64(NoProfil))));
 			return res;
 		}
@@ -85,8 +122,15 @@ namespace piu_Systeme.Parametre
 		/// <summary>Nombre de tailles d'une grille de tailles</summary>
 		public int NombreMaxTaille { get; set; } = 20;
 
-		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun</summary>
-		public string PaysDefaut { get; set; } = "";
+		/// <summary>Pays proposé dans les nouvelles fiches (no_pays), "" pour aucun ; le pays 1 (France) du schéma par défaut</summary>
+		public string PaysDefaut { get; set; } = "1";
+
+		/// <summary>Libellés des deux événements datés d'un client</summary>
+		public string EvtClient1 { get; set; } = "Événement 1";
+		public string EvtClient2 { get; set; } = "Événement 2";
+
+		/// <summary>Options des fiches clients</summary>
+		public OptionClient OptionClient { get; set; } = new OptionClient();
 
 		/// <summary>Monnaie proposée dans les nouveaux bons (no_monnaies), "" pour aucune</summary>
 		public string MonnaieDefaut { get; set; } = "";
@@ -95,7 +139,7 @@ namespace piu_Systeme.Parametre
 		public string NoWebsiteDefaut { get; set; } = "";
 
 		/// <summary>Noms des niveaux de la classification des articles, du rayon à la sous-famille</summary>
-		public System.Collections.Generic.List<string> NiveauxClassification { get; set; } = new System.Collections.Generic.List<string> { "Rayon", "Famille", "Sous-famille" };
+		public string[] NiveauxClassification { get; set; } = { "Rayon", "Famille", "Sous-famille" };
 
 		/// <summary>Nombre de décimales des montants</summary>
 		public int TailleDecimal { get; set; } = 2;

@@ -88,12 +88,12 @@ namespace BaseSetup
                     while (SqlDataResult.DataReader.Read())
                     {
                         Reader.CancelCheck();
-                        etq.Add(SqlDataResult.DataReader.GetString(0));
+                        etq.Add(Convert.ToString(SqlDataResult.DataReader.GetValue(0)));
                     }
                 };
                 rdrRegulNegatives.Execute(Source);
 
-                Dictionary<string, Etiquettes> Etiquettes = new Dictionary<string, Etiquettes>();
+                Dictionary<string, VReport.Etiquette.Etiquettes> Etiquettes = new Dictionary<string, VReport.Etiquette.Etiquettes>();
                 foreach (string noEtiquette in etq)
                 {
                     // On ouvre la planche d'etiquettes
