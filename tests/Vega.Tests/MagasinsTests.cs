@@ -46,7 +46,7 @@ namespace Vega.Tests
 				Ihm.Controle<TextBox>(f, "mardi_hf").Text = "19:00";
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM magasin m JOIN societe o USING (no_societe) JOIN pays p USING (no_pays) JOIN monnaies s USING (no_monnaies) " +
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM magasin m JOIN societe o USING (no_societe) JOIN pays p ON (p.no_pays = m.no_pays) JOIN monnaies s USING (no_monnaies) " +
 									"WHERE m.nom = 'ZZTEST LYON' AND m.code_magasin = @p0 AND o.nom = 'ZZTEST SOCIETE' AND p.pays = 'ZZMAG PAYS' AND s.nom = 'ZZTEST EURO' " +
 									"AND m.jours_ouverture = 124 AND m.mardi_hd = '09:00' AND m.mardi_hf = '19:00'", (short)code));
 			Assert.Contains("ZZTEST LYON", Ihm.Lignes(_Browse, 0).Select(n => n.ToUpper()));
