@@ -123,6 +123,8 @@ namespace Vega.Tests
 		/// </summary>
 		public static void ChoisirFichier(Action Action, string Chemin)
 		{
+			// Le choix de fichier de Mono s'ouvre sur le bureau de l'utilisateur et arrête tout d'un message s'il n'existe pas
+			System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/tmp", "Desktop"));
 			Repondre<Form>(Action, f =>
 			{
 				Tous<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Chemin;
