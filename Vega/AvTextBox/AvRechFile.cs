@@ -187,12 +187,18 @@ namespace AvTextBox
 		public bool AucunFiltre { get; set; }
 
 		/// <summary>
-		/// Référence choisie, "" sans choix
+		/// Référence choisie, "" sans choix ; une autre référence choisie par le code est validée comme celle de l'utilisateur
 		/// </summary>
 		public string Choix
 		{
 			get { return _Choix; }
-			set { FixeValeur(value, LibelleDe(value)); }
+			set
+			{
+				bool change = _Choix != (value ?? "");
+				FixeValeur(value, LibelleDe(value));
+				if (change && _Choix != "" && DataValidated != null)
+					DataValidated(this, EventArgs.Empty);
+			}
 		}
 
 		/// <summary>

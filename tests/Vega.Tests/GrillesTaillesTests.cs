@@ -131,6 +131,18 @@ namespace Vega.Tests
 			Assert.Equal("S:1,M:3,L:2", Ihm.Sql("SELECT string_agg(l.taille || ':' || l.piece, ',' ORDER BY l.ordre) FROM colistaille l JOIN colisgrille c USING (no_colisgrille) " +
 												  "JOIN grille_taille g USING (no_grille_taille) JOIN marque m USING (no_marque) WHERE c.libelle = 'ZZTEST Colis 6' AND g.libelle = 'ZZTEST Grille SML' AND m.nom = 'ZZTEST MARQUE COLIS' AND c.colors = 'Rouge, Bleu'"));
 			Assert.Equal(new[] { "ZZTEST Colis 6", "ZZTEST Grille SML", "ZZTEST MARQUE COLIS", "Rouge, Bleu", "1", "3", "2" }, Ihm.Ligne(_Browse, "ZZTEST Colis 6"));
+
+			// Rouvert, le colis montre les tailles de sa grille et ses pièces ; une pièce changée est écrite, les autres restent
+			Ihm.Selectionner(_Browse, 0, "ZZTEST Colis 6");
+			Saisir("Modifier", f =>
+			{
+				var pieces = Ihm.Controle<ListView>(f, "listeAvecBouton1");
+				Assert.Equal(new[] { "S", "M", "L" }, pieces.Columns.Cast<ColumnHeader>().Take(3).Select(c => c.Text));
+				Assert.Equal(new[] { "1", "3", "2" }, Ihm.Lignes(pieces, 0).Concat(Ihm.Lignes(pieces, 1)).Concat(Ihm.Lignes(pieces, 2)));
+				Ihm.SaisirCellule(pieces, 0, 1, "4");
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Assert.Equal("S:1,M:4,L:2", Ihm.Sql("SELECT string_agg(l.taille || ':' || l.piece, ',' ORDER BY l.ordre) FROM colistaille l JOIN colisgrille c USING (no_colisgrille) WHERE c.libelle = 'ZZTEST Colis 6'"));
 		}
 
 		[Fact]

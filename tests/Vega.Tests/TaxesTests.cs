@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AvForm;
 using AvTextBox;
@@ -42,6 +43,14 @@ namespace Vega.Tests
 		[Fact]
 		public void Creer_un_groupe_avec_deux_taux_dates_montre_le_taux_en_cours()
 		{
+			// Une liste ouverte montre le taux en cours de chaque groupe dans le pays par défaut
+			long taxe = (long)Ihm.Sql("WITH g AS (INSERT INTO groupe_taxe (libelle) VALUES ('ZZTEST DEFAUT') RETURNING no_groupe_taxe) " +
+									  "INSERT INTO taxe (no_groupe_taxe, no_pays) SELECT no_groupe_taxe, @p0 FROM g RETURNING no_taxe",
+									  long.Parse(Parametre.CurrentUser.Params.LocalComportement.PaysDefaut));
+			Ihm.Sql("INSERT INTO tauxtaxe (no_taxe, date_debut, date_fin, taux) VALUES (@p0, '2000-01-01', '2999-12-31', 0.196)", taxe);
+			using (Form liste = _Principale.Ouvrir("Paramètres|Finances|Taxes"))
+				Assert.Equal("19.60 %", Ihm.Controle<ListView>(liste, "browse").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "ZZTEST DEFAUT").SubItems[2].Text);
+
 			Saisir("Créer", f =>
 			{
 				Assert.True(Ihm.Controle<CheckBox>(f, "vCheckBox1").Checked);

@@ -39,12 +39,15 @@ namespace piu_GestionStock.Metier.BaseSetup
 		public List<ColisTaille> GetColisTaille() { return _Tailles; }
 
 		/// <summary>
-		/// Ajoute la taille de la position, ou la remplace
+		/// Ajoute la taille de la position ; celle qui y est déjà prend le nouveau libellé et garde ses pièces
 		/// </summary>
 		public void AddColisTaille(int Piece, int? Ordre, string Taille, string Libelle)
 		{
-			_Tailles.RemoveAll(t => t.Ordre == Ordre);
-			_Tailles.Add(new ColisTaille { Piece = Piece, Ordre = Ordre, Taille = Taille, Libelle = Libelle });
+			ColisTaille taille = _Tailles.Find(t => t.Ordre == Ordre);
+			if (taille == null)
+				_Tailles.Add(taille = new ColisTaille { Piece = Piece, Ordre = Ordre });
+			taille.Taille = Taille;
+			taille.Libelle = Libelle;
 		}
 
 		public string GetColisGrilleLibelle() { return Libelle; }
