@@ -23,6 +23,8 @@ namespace Vega.Tests
 			{
 				Ihm.Controle<TextBox>(f, "vTextBoxRaisonSociale").Text = "ZZTEST FOURNISSEUR";
 				Ihm.Controle<TextBox>(f, "vTextBoxCodeCompta").Text = "401ZZ";
+				Ihm.Controle<TextBox>(f, "vGLN").Text = "3012345678901";
+				Ihm.Controle<TextBox>(f, "vSiret").Text = "12345678901234";
 				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownMult").Value = 2.5m;
 				Ihm.Controle<ComboBox>(f, "avComboBoxEnum1").SelectedItem = MetierFournisseur.GDefectueux.Non;
 				Ihm.Bouton(f, "OK").PerformClick();
@@ -35,10 +37,12 @@ namespace Vega.Tests
 			{
 				Assert.Equal(2.5m, Ihm.Controle<NumericUpDown>(f, "vNumericUpDownMult").Value);
 				Assert.Equal(MetierFournisseur.GDefectueux.Non, Ihm.Controle<ComboBox>(f, "avComboBoxEnum1").SelectedItem);
+				Assert.Equal("3012345678901", Ihm.Controle<TextBox>(f, "vGLN").Text);
+				Assert.Equal("12345678901234", Ihm.Controle<TextBox>(f, "vSiret").Text);
 				Ihm.Controle<NumericUpDown>(f, "vFranco").Value = 300m;
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal(300m, Ihm.Sql("SELECT franco FROM fournisseur WHERE nom = 'ZZTEST FOURNISSEUR'"));
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM fournisseur WHERE nom = 'ZZTEST FOURNISSEUR' AND franco = 300 AND code_compta = '401ZZ' AND gln = '3012345678901' AND siret = '12345678901234'"));
 
 			Ihm.Selectionner(_Browse, 0, "ZZTEST FOURNISSEUR");
 			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());

@@ -859,7 +859,7 @@ namespace BaseSetup
             this.vLabel6.Text = "Siret";
             // vSiret
             this.vSiret.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.vSiret.Champs = "code_compta";
+            this.vSiret.Champs = "siret";
             this.vSiret.FileSchema = this.TableSchema;
             this.vSiret.ForceColor = false;
             this.vSiret.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -882,7 +882,7 @@ namespace BaseSetup
             this.vLabel5.Text = "GLN";
             // vGLN
             this.vGLN.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.vGLN.Champs = "code_compta";
+            this.vGLN.Champs = "gln";
             this.vGLN.FileSchema = this.TableSchema;
             this.vGLN.ForceColor = false;
             this.vGLN.ForeColor = System.Drawing.SystemColors.WindowText;
