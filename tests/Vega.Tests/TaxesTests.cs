@@ -29,7 +29,11 @@ namespace Vega.Tests
 
 		private static void AjouterTaux(Form Groupe, DateTime Debut, decimal Taux)
 		{
-			Ihm.Repondre<VForm>(() => Ihm.Controle<Button>(Groupe, "vAdd").PerformClick(), f =>
+			// Le bouton se voit dans son cadre, sous la liste des taux
+			Button ajouter = Ihm.Controle<Button>(Groupe, "vAdd");
+			var centre = new System.Drawing.Point(ajouter.Left + ajouter.Width / 2, ajouter.Top + ajouter.Height / 2);
+			Assert.True(ajouter.Parent.ClientRectangle.Contains(centre) && !Ihm.Controle<ListView>(Groupe, "browseTauxTaxe1").Bounds.IntersectsWith(ajouter.Bounds));
+			Ihm.Repondre<VForm>(() => ajouter.PerformClick(), f =>
 			{
 				Assert.Equal("taxe TVA", Ihm.Controle<Label>(f, "vLabel1").Text);
 				var date = Ihm.Controle<AvDateNull>(f, "avDate1");

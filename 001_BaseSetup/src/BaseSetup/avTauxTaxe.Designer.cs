@@ -54,6 +54,7 @@ namespace BaseSetup
             // 
             // vModif
             // 
+            this.vModif.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.vModif.ButtonTemplate = VegaControl.Templates.VButtonTemplateType.Modifier;
             this.vModif.Location = new System.Drawing.Point(81, 228);
             this.vModif.Name = "vModif";
@@ -62,6 +63,7 @@ namespace BaseSetup
             // 
             // vAdd
             // 
+            this.vAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.vAdd.ButtonTemplate = VegaControl.Templates.VButtonTemplateType.Ajouter;
             this.vAdd.Location = new System.Drawing.Point(0, 228);
             this.vAdd.Name = "vAdd";
@@ -70,6 +72,7 @@ namespace BaseSetup
             // 
             // vSupp
             // 
+            this.vSupp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.vSupp.ButtonTemplate = VegaControl.Templates.VButtonTemplateType.Supprimer;
             this.vSupp.Location = new System.Drawing.Point(162, 228);
             this.vSupp.Name = "vSupp";
