@@ -124,9 +124,15 @@ namespace Vega.Tests
 		[Fact]
 		public void F2_F3_export_de_deux_formats_puis_import_refuse_sans_option_ni_signature()
 		{
-			Format("ZZETQ UN", RepCommon.TypeEtiquette.Normal, Champ("Prix"));
 			Format("ZZETQ DEUX", RepCommon.TypeEtiquette.Zone, Champ("{_view_codezone.code}", TextTransformations.CodeBarre39));
 			Ouvrir("Paramètres|Étiquettes|Formats d'étiquettes");
+			// Un format tout juste créé, sans passer par le concepteur, s'exporte aussi
+			Saisir2(() => Ihm.Champ<VMenuItem>(_Liste, "vMenuItemEtqArticle").PerformClick(), f =>
+			{
+				Ihm.Controle<TextBox>(f, "vTextBoxLibelle").Text = "ZZETQ UN";
+				Ihm.Controle<NumericUpDown>(f, "vNumericUpDownReduc").Value = 12.5m;
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
 			Ihm.Selectionner(_Browse, 0, "ZZETQ UN");
 			Ihm.Selectionner(_Browse, 0, "ZZETQ DEUX");
 			string fichier = Path.Combine(_Editions, "formats.xml");
@@ -137,6 +143,7 @@ namespace Vega.Tests
 				lu = IOLicence.Distribution.DistributionFile<EtiquettesExportFormat>.ImportFromStdAuthArchiveXml(flux);
 			Assert.Equal(new[] { "ZZETQ DEUX", "ZZETQ UN" }, lu.Data.Etiquettes.Select(e => e.Libelle).OrderBy(l => l));
 			Assert.Equal("{_view_codezone.code}", lu.Data.Etiquettes.Single(e => e.Libelle == "ZZETQ DEUX").Format.Normal.Fields[0].FieldUID);
+			Assert.Equal(12.5, lu.Data.Etiquettes.Single(e => e.Libelle == "ZZETQ UN").Reduction);
 
 			// L'import demande les options d'import et d'export de bases, ou un fichier signé par l'éditeur :
 			// la licence n'accorde aucune option et le fichier exporté n'est pas signé

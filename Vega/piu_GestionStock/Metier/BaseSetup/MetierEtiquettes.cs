@@ -21,8 +21,12 @@ namespace piu_GestionStock.Metier.BaseSetup
 			public const int LibelleVide = 1;
 		}
 
+		/// <summary>
+		/// Nouveau format, avec ses dessins vides ; un format chargé prend ceux de la base
+		/// </summary>
 		public MetierEtiquettes() : base("etiquette", "no_etiquette")
 		{
+			SetEtiquettesXmlDef(new VReport.Etiquette.Etiquettes().ToXml());
 		}
 
 		public static MetierEtiquettes LoadFromEtiquettes(ContexteFrontEnd ctx, string NoEtiquette)
