@@ -719,6 +719,11 @@ CREATE TABLE IF NOT EXISTS parites (
     date_validite date NOT NULL DEFAULT current_date,
     parite        numeric(12,6) NOT NULL DEFAULT 1
 );
+-- La monnaie du premier magasin : l'euro, avec sa première parité comme l'écrit la fenêtre des monnaies
+INSERT INTO monnaies (nom, symbole, code_int) SELECT 'Euro', '€', 'EUR' WHERE NOT EXISTS (SELECT 1 FROM monnaies WHERE code_int = 'EUR');
+INSERT INTO parites (no_monnaies, date_validite, parite)
+    SELECT m.no_monnaies, current_date, 1 FROM monnaies m WHERE m.code_int = 'EUR' AND NOT EXISTS (SELECT 1 FROM parites p WHERE p.no_monnaies = m.no_monnaies);
+UPDATE magasin SET no_monnaies = (SELECT min(no_monnaies) FROM monnaies WHERE code_int = 'EUR') WHERE no_magasin = 1 AND no_monnaies IS NULL;
 
 -- Modes de règlement (ParamModeRegl, ParamModeReglModif, MetierReglement) ; flag 1 : mode réservé à VEGA
 CREATE TABLE IF NOT EXISTS reglement (

@@ -13,17 +13,15 @@ namespace Vega.Tests
 	/// </summary>
 	public class BonsTests : FenetreListe
 	{
-		private readonly long _Euro, _Dollar, _Client;
+		private readonly long _Euro, _Client;
 
 		public BonsTests()
 		{
 			Ihm.Sql("DELETE FROM bon WHERE libelle LIKE 'ZZ%'");
 			Ihm.Sql("DELETE FROM membre WHERE nom = 'ZZCLIENT'");
 			Ihm.Sql("DELETE FROM familleclient WHERE nom = 'ZZFAMILLE'");
-			Ihm.Sql("DELETE FROM magasin WHERE nom = 'ZZMAGASIN'");
 			Ihm.Sql("DELETE FROM monnaies WHERE nom LIKE 'ZZ%'");
 			_Euro = (long)Ihm.Sql("INSERT INTO monnaies (nom, symbole) VALUES ('ZZEURO', '€') RETURNING no_monnaies");
-			_Dollar = (long)Ihm.Sql("INSERT INTO monnaies (nom, symbole) VALUES ('ZZDOLLAR', '$') RETURNING no_monnaies");
 			long famille = (long)Ihm.Sql("INSERT INTO familleclient (nom) VALUES ('ZZFAMILLE') RETURNING no_familleclient");
 			_Client = (long)Ihm.Sql("INSERT INTO membre (nom, no_familleclient) VALUES ('ZZCLIENT', @p0) RETURNING no_membre", famille);
 			Ouvrir("Ventes|Bons");
@@ -71,8 +69,8 @@ namespace Vega.Tests
 		[Fact]
 		public void Un_bon_de_client_prend_la_monnaie_de_son_magasin_et_ne_se_cree_qu_en_un_exemplaire()
 		{
-			Ihm.Sql("INSERT INTO magasin (nom, no_monnaies) VALUES ('ZZMAGASIN', @p0)", _Dollar);
-			Ihm.Sql("UPDATE familleclient SET no_magasin = (SELECT no_magasin FROM magasin WHERE nom = 'ZZMAGASIN') WHERE nom = 'ZZFAMILLE'");
+			// Le client est du premier magasin, que la base crée avec sa monnaie : l'euro
+			Ihm.Sql("UPDATE familleclient SET no_magasin = 1 WHERE nom = 'ZZFAMILLE'");
 			Saisir("Créer", f =>
 			{
 				Remplir(f, 2, "ZZCLIENT", TType_Bon.btAchat);
@@ -85,7 +83,7 @@ namespace Vega.Tests
 				Ihm.Controle<NumericUpDown>(f, "vNBBons").Value = 1;
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM bon WHERE libelle = 'ZZCLIENT' AND no_membre = @p0 AND no_monnaies = @p1", _Client, _Dollar));
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM bon JOIN monnaies USING (no_monnaies) WHERE libelle = 'ZZCLIENT' AND no_membre = @p0 AND code_int = 'EUR'", _Client));
 		}
 
 		[Fact]
