@@ -186,7 +186,7 @@ namespace Vega.Tests
 		[Fact]
 		public void La_carte_d_un_nouveau_client_s_imprime_quand_le_poste_le_demande()
 		{
-			ImpressionDirect.ParamIDirect.OptionIDirect.EltronAutoCli = true;
+			Environment.SetEnvironmentVariable("VEGA_ELTRON_AUTOCLI", "1");
 			try
 			{
 				Saisir("Créer", f =>
@@ -194,14 +194,21 @@ namespace Vega.Tests
 					Nommer(f, "ZZCARTE", "Paul");
 					Ihm.Bouton(f, "OK").PerformClick();
 				});
+				object carte = Ihm.Sql("SELECT no_carte FROM carte JOIN membre USING (no_membre) WHERE nom = 'ZZCARTE'");
+				string fichier = System.IO.Path.Combine(Eltron.ImprimanteCartes.Dossier, "carte_" + carte + ".txt");
+				Assert.Equal(new[] { "CARTE DE FIDÉLITÉ", "ZZCARTE Paul", "N° " + carte, (string)Ihm.Sql("SELECT code FROM code WHERE no_carte = @p0", carte) },
+							 System.IO.File.ReadAllLines(fichier));
+
+				// Un client modifié n'imprime pas sa carte
+				System.IO.File.Delete(fichier);
+				Ihm.Selectionner(_Browse, 0, "ZZCARTE");
+				Saisir("Modifier", f => Ihm.Bouton(f, "OK").PerformClick());
+				Assert.False(System.IO.File.Exists(fichier));
 			}
 			finally
 			{
-				ImpressionDirect.ParamIDirect.OptionIDirect.EltronAutoCli = false;
+				Environment.SetEnvironmentVariable("VEGA_ELTRON_AUTOCLI", null);
 			}
-			object carte = Ihm.Sql("SELECT no_carte FROM carte JOIN membre USING (no_membre) WHERE nom = 'ZZCARTE'");
-			string[] lignes = System.IO.File.ReadAllLines(System.IO.Path.Combine(Eltron.ImprimanteCartes.Dossier, "carte_" + carte + ".txt"));
-			Assert.Equal(new[] { "CARTE DE FIDÉLITÉ", "ZZCARTE Paul", "N° " + carte, (string)Ihm.Sql("SELECT code FROM code WHERE no_carte = @p0", carte) }, lignes);
 		}
 	}
 }
