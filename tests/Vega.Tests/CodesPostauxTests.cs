@@ -53,9 +53,10 @@ namespace Vega.Tests
 				Assert.Equal("ZZTEST FRANCE", TextePays(f).Text);
 				Assert.Equal(48.85341m, Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLat").Value);
 				Ihm.Controle<TextBox>(f, "vTextBoxLieudit").Text = "Le Bourg";
+				Ihm.Controle<NumericUpDown>(f, "schemaNumericUpDownLat").Value = -21.11389m;
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal("Le Bourg", Ihm.Sql("SELECT lieudit FROM code_postal WHERE ville = 'ZZTEST VILLE' AND no_pays = @p0", _France));
+			Assert.Equal("Le Bourg", Ihm.Sql("SELECT lieudit FROM code_postal WHERE ville = 'ZZTEST VILLE' AND no_pays = @p0 AND lat = -21.11389", _France));
 
 			Ihm.Selectionner(_Browse, 1, "ZZTEST VILLE");
 			Ihm.RepondreOui(() => Ihm.Bouton(_Liste, "Supprimer").PerformClick());

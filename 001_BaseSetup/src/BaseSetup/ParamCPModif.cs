@@ -182,6 +182,7 @@ public partial class ParamCPModif : TemplateRecord.RecordMetier
             262144});
 			this.schemaNumericUpDownLat.Location = new System.Drawing.Point(122, 152);
 			this.schemaNumericUpDownLat.Name = "schemaNumericUpDownLat";
+			this.schemaNumericUpDownLat.Negatif = true;
 			this.schemaNumericUpDownLat.Size = new System.Drawing.Size(153, 20);
 			this.schemaNumericUpDownLat.TabIndex = 11;
 			// 
