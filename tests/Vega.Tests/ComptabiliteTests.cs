@@ -64,6 +64,30 @@ namespace Vega.Tests
 		}
 
 		[Fact]
+		public void Un_compte_d_acompte_de_TVA_relie_a_une_famille_de_clients_la_choisit()
+		{
+			Ihm.Sql("DELETE FROM familleclient WHERE nom = 'ZZCPT FAMILLE'");
+			long famille = (long)Ihm.Sql("INSERT INTO familleclient (nom) VALUES ('ZZCPT FAMILLE') RETURNING no_familleclient");
+			Ouvrir("Paramètres|Finances|Comptes de comptabilité");
+			Saisir("Créer", f =>
+			{
+				Ihm.Controle<TextBox>(f, "vCompte").Text = "411000";
+				Ihm.Controle<TextBox>(f, "slibelle").Text = "ZZTEST CLIENTS";
+				Ihm.Controle<ComboBox>(f, "avNiveaux").SelectedItem = LienCompte.Societe;
+				Ihm.Controle<AvRechFile>(f, "avRechNiveaux").ChoixNo = _Societe;
+				Ihm.Controle<ComboBox>(f, "avLien").SelectedItem = LienCompta.GroupeTaxe;
+				Ihm.Controle<CheckBox>(f, "vTVAAcompte").Checked = true;
+				Assert.False(Ihm.Controle<AvRechFile>(f, "avLieur").Enabled);
+				Ihm.Controle<ComboBox>(f, "avLien").SelectedItem = LienCompta.FamilleClient;
+				Assert.True(Ihm.Controle<AvRechFile>(f, "avLieur").Enabled);
+				Ihm.Controle<AvRechFile>(f, "avLieur").ChoixNo = famille;
+				Assert.Equal("ZZCPT FAMILLE", Ihm.Controle<AvRechFile>(f, "avLieur").Text);
+				Ihm.Bouton(f, "OK").PerformClick();
+			});
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM cpt_compte WHERE compte = '411000' AND lien = 1 AND no_familleclient = @p0", famille));
+		}
+
+		[Fact]
 		public void Un_compte_sans_libelle_ni_niveau_est_signale_et_rien_n_est_ecrit()
 		{
 			Ouvrir("Paramètres|Finances|Comptes de comptabilité");

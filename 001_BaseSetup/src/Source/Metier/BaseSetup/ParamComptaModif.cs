@@ -330,7 +330,7 @@ namespace BaseSetup
                     Activation = false;
                     break;
             }
-            avLieur.Enabled = !vGenerique.Checked && !vTVAAcompte.Checked && Activation;
+            avLieur.Enabled = !vGenerique.Checked && !((LienCompta)avLien.SelectedItem == LienCompta.GroupeTaxe && vTVAAcompte.Checked) && Activation;
             vTVAAcompte.Enabled = !vGenerique.Checked && Activation;
         }
 
