@@ -19,7 +19,6 @@ namespace BaseSetup.Etiquettes
         private RepCommon.TypeEtiquette _EtiquetteType;
         public EtiquetteChooser() : this(RepCommon.TypeEtiquette.NotDefine)
         {
-            this.InitializeComponent();
         }
         public string NoEtiquette = "";
         public EtiquetteChooser(RepCommon.TypeEtiquette EtiquetteType)
