@@ -87,7 +87,7 @@ namespace Vega.Tests
 		}
 
 		[Fact]
-		public void Un_bon_sans_libelle_ou_en_pourcentage_hors_reduction_est_signale_et_rien_n_est_ecrit()
+		public void Un_bon_sans_libelle_est_signale_et_rien_n_est_ecrit_et_un_pourcentage_hors_reduction_redevient_un_montant()
 		{
 			long avant = (long)Ihm.Sql("SELECT count(*) FROM bon");
 			Saisir("Créer", f =>
@@ -96,14 +96,13 @@ namespace Vega.Tests
 				Ihm.Bouton(f, "OK").PerformClick();
 				Assert.Equal(VCtrlHotSpot.CouleurErreur, Ihm.Controle<TextBox>(f, "vlibelle").BackColor);
 
-				// Le pourcentage, permis pour une réduction, reste coché quand le type redevient « achat »
+				// Le pourcentage, permis pour une réduction, redevient un montant quand le type redevient « achat »
 				Ihm.Controle<AvComboBoxEnum>(f, "vtypeBon").SelectedItem = TType_Bon.Reduction;
 				Ihm.Controle<RadioButton>(f, "vRPourcentage").Checked = true;
-				Ihm.Controle<NumericUpDown>(f, "s100").Value = 20m;
+				Ihm.Controle<CheckBox>(f, "vPluscher").Checked = true;
 				Ihm.Controle<AvComboBoxEnum>(f, "vtypeBon").SelectedItem = TType_Bon.btAchat;
-				Ihm.Controle<TextBox>(f, "vlibelle").Text = "ZZPOURCENT";
-				Ihm.Bouton(f, "OK").PerformClick();
-				Assert.Equal(VCtrlHotSpot.CouleurErreur, Ihm.Controle<ComboBox>(f, "vtypeBon").BackColor);
+				Assert.True(Ihm.Controle<RadioButton>(f, "vRMontant").Checked);
+				Assert.False(Ihm.Controle<CheckBox>(f, "vPluscher").Checked);
 				f.Close();
 			});
 			Assert.Equal(avant, Ihm.Sql("SELECT count(*) FROM bon"));

@@ -270,6 +270,8 @@ namespace GestionVte.Bons
             }
             else
             {
+                vRMontant.Checked = true;
+                vPluscher.Checked = false;
                 vSeuil.Enabled = vPluscher.Enabled = vRPourcentage.Enabled = false;
                 vSeuil.Value = 0;
             }
