@@ -47,7 +47,8 @@ namespace Vega.Tests
 			Assert.Equal(3L, Ihm.Sql("SELECT count(*) FROM bon WHERE libelle = 'ZZNoël' AND montant = 10 AND p100 IS NULL AND typebon = 0 AND no_monnaies = @p0", _Euro));
 			Assert.Equal(3, Array.FindAll(Ihm.Lignes(_Browse, 0), l => l == "ZZNoël").Length);
 
-			// G2 : la fiche d'un bon ne change que son libellé, sa validité, son seuil et « plus cher »
+			// G2 : la fiche d'un bon ne change que son libellé, sa validité, son seuil et « plus cher », pas sa date d'émission
+			Ihm.Sql("UPDATE bon SET dateemis = '2020-01-02' WHERE libelle = 'ZZNoël'");
 			_Browse.Items[Array.IndexOf(Ihm.Lignes(_Browse, 0), "ZZNoël")].Selected = true;
 			Saisir("Modifier", f =>
 			{
@@ -62,7 +63,7 @@ namespace Vega.Tests
 				validite.Date = new DateTime(2030, 1, 31);
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
-			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM bon WHERE libelle = 'ZZNoël 2' AND datevalidite = '2030-01-31' AND montant = 10"));
+			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM bon WHERE libelle = 'ZZNoël 2' AND datevalidite = '2030-01-31' AND montant = 10 AND dateemis = '2020-01-02'"));
 			Assert.Contains("31/01/2030", Ihm.Lignes(_Browse, 6));
 		}
 

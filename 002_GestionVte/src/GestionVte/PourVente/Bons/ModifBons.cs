@@ -158,7 +158,8 @@ namespace GestionVte.Bons
 			_MetierBon.SetBonDateValidite(vDate.Date);
 			ContexteFrontEnd contexte = new ContexteFrontEnd(new ProgressTraitment());
 			_MetierBon.SetBonTypeBon(contexte, (TType_Bon)vtypeBon.SelectedItem);
-			_MetierBon.SetBonDateEmis(contexte, DateTime.Now);
+			if (IsInCreation)
+				_MetierBon.SetBonDateEmis(contexte, DateTime.Now);
 
 			if (vDate.IsUsed)
 			{
