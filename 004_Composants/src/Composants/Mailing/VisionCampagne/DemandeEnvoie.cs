@@ -311,12 +311,16 @@ namespace Mailing
 
 		void traitment_TraitmentCompleteAnnuler(Traitment Source, Exception Error, ref bool ExceptionHandled)
 		{
+			if (Error != null)
+				return;
 			MessageBox.Show(LoadPack.Translate("L'envoi a bien été annulé !"), LoadPack.Translate("Confirmation !"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 			Close();
 		}
 
 		void traitment_TraitmentCompletePlanifier(Traitment Source, Exception Error, ref bool ExceptionHandled)
 		{
+			if (Error != null)
+				return;
 			MessageBox.Show(FindForm(), LoadPack.Translate("Votre envoi SMS a bien été enregistré et planifié sur nos serveurs qui va procéder à l'envoi dès que possible à partir de la date souhaitée !"), LoadPack.Translate("Confirmation !"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 			_Campaign.Status = CampaignStates.InSending;
 			Close();
