@@ -127,6 +127,7 @@ namespace Vega.Tests
 			texte.SelectionStart = texte.Text.Length;
 			var balises = Ihm.Controle<ComboBox>(saisie, "vComboBoxBalise");
 			balises.SelectedItem = balises.Items.Cast<object>().Single(i => i.ToString() == "Nom");
+			Ihm.Controle<Button>(saisie, "vButtonInsertBalise").PerformClick();
 			Assert.Equal("Bonjour #Nom#", texte.Text);
 			Assert.Equal("1 sms minimum", Ihm.Controle<Label>(saisie, "vLabelNbMsg").Text);
 			texte.AppendText(new string('x', 150));

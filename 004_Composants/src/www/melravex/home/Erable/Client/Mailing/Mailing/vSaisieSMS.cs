@@ -56,8 +56,6 @@ namespace Mailing
         {
             if (vComboBoxBalise.SelectedItem != null)
             {
-                ComboChampExportItem item = vComboBoxBalise.SelectedItem as ComboChampExportItem;
-                if (item != null) { this.vTextBoxSMS.Paste(item.GetBalise()); }
                 this.vButtonInsertBalise.Enabled = true;
             }
             else
