@@ -868,13 +868,19 @@ namespace RepGestionSQL
         {
             get
             {
+                InfoTables schema;
                 lock (_BaseSchemaSyncObject)
-                {
-                    if (_BaseSchema == null)
-                        ReloadSchema(10000);
+                    schema = _BaseSchema;
 
-                    return _BaseSchema;
+                if (schema == null)
+                {
+                    ReloadSchema(10000);
+
+                    lock (_BaseSchemaSyncObject)
+                        schema = _BaseSchema;
                 }
+
+                return schema;
             }
         } // BaseSchemaInfo
 
