@@ -203,7 +203,7 @@ namespace WebServiceCore.RestApi
                 }
                 else
                 {
-                    var defaultInstance = type.IsAbstract ? null : Activator.CreateInstance(type);
+                    var defaultInstance = type.IsAbstract || (!type.IsValueType && type.GetConstructor(Type.EmptyTypes) == null) ? null : Activator.CreateInstance(type);
 
                     schema.Properties = new Dictionary<string, OpenApiSchema>();
                     foreach (var member in type.GetMembers())
@@ -362,10 +362,12 @@ namespace WebServiceCore.RestApi
             switch (className)
             {
                 case "Int8":
+                case "SByte":
                 case "Int16":
                 case "Int32":
                     return new OpenApiSchema { Type = "integer", Format = "int32" };
                 case "UInt8":
+                case "Byte":
                 case "UInt16":
                 case "UInt32":
                     return new OpenApiSchema { Type = "integer", Format = "uint32" };
