@@ -16,6 +16,7 @@ namespace AvForm
 		private readonly Button _Valider = new Button { Name = "vButtonValider", Text = LoadPack.Translate("&Valider"), DialogResult = DialogResult.OK };
 		private readonly Button _Annuler = new Button { Name = "vButtonAnnuler", Text = LoadPack.Translate("&Annuler"), DialogResult = DialogResult.Cancel };
 		private Image _Image;
+		private Image _Chargee;
 		private Size _Snap = new Size(100, 100);
 
 		public Cadreur()
@@ -26,11 +27,18 @@ namespace AvForm
 			bas.Controls.AddRange(new Control[] { _Annuler, _Valider, _Charger });
 			Controls.Add(_Apercu);
 			Controls.Add(bas);
+			Disposed += (s, e) => { if (_Chargee != null) _Chargee.Dispose(); };
 			_Charger.Click += (s, e) =>
 			{
 				using (var choix = new OpenFileDialog { Filter = LoadPack.Translate("Images") + "|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
 					if (choix.ShowDialog(this) == DialogResult.OK)
-						LoadImage(Image.FromFile(choix.FileName));
+					{
+						var ancienne = _Chargee;
+						_Chargee = Image.FromFile(choix.FileName);
+						LoadImage(_Chargee);
+						if (ancienne != null)
+							ancienne.Dispose();
+					}
 			};
 			_Valider.Click += (s, e) => Close();
 			_Annuler.Click += (s, e) => Close();
