@@ -92,6 +92,7 @@ namespace AvTextBox
 			{ table.type_carte, new Definition { Table = "type_carte", Cle = "no_type_carte", Libelle = "libelle" } },
 			{ table.banque, new Definition { Table = "banque", Cle = "no_banque", Libelle = "nom", Fenetre = "BaseSetup.ParamBanque, BaseSetup" } },
 			{ table.Mode_reglement, new Definition { Table = "reglement", Cle = "no_reglement", Libelle = "libelle", Fenetre = "BaseSetup.ParamModeRegl, BaseSetup" } },
+			{ table.famille_client, new Definition { Table = "familleclient", Cle = "no_familleclient", Libelle = "nom" } },
 			{ table.classification, new Definition { Table = "classification", Cle = "no_classification", Libelle = "libelle", Fenetre = "BaseSetup.ParamRFS, BaseSetup" } },
 			{ table.informations_site_internet, new Definition { Table = "informations_site_internet", Cle = "no_informations_site_internet", Libelle = "nom" } },
 		};
