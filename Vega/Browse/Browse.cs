@@ -375,8 +375,10 @@ namespace Browse
 			foreach (ListViewItem ligne in Lignes)
 				for (int pos = 1; pos <= _ColonnesGT.Count; pos++)
 				{
-					object valeur;
-					Positions[ligne].TryGetValue(pos, out valeur);
+					object valeur = null;
+					SortedDictionary<int, object> valeurs;
+					if (Positions.TryGetValue(ligne, out valeurs))
+						valeurs.TryGetValue(pos, out valeur);
 					ligne.SubItems.Add(Formate(FormatChamp, valeur)).BackColor = ligne.SubItems[0].BackColor;
 				}
 		}
@@ -386,7 +388,7 @@ namespace Browse
 		/// </summary>
 		private BNode Noeuds(System.Data.Common.DbDataReader Dr, int NbChamps, string Reference, List<ListViewItem> Lignes, Dictionary<string, BNode> Noeuds)
 		{
-			int debut = 1 + Columns.Cast<BColumnHeader>().TakeWhile(c => c != TreeColumn).Count();
+			int debut = 1 + Columns.Cast<BrowseColumnHeader>().TakeWhile(c => c != TreeColumn).Sum(c => Math.Max(1, Expressions(c.ChampSQL).Count));
 			var champs = new object[NbChamps];
 			for (int i = 0; i < NbChamps; i++)
 				champs[i] = Dr.IsDBNull(debut + i) ? null : Dr.GetValue(debut + i);
