@@ -86,7 +86,11 @@ namespace EmbeddedHttpServer.Core
 		{
 			if (IPAddress.IsLoopback(Adresse))
 				return LinkType.Localhost;
-			var o = Adresse.MapToIPv4().GetAddressBytes();
+			if (Adresse.IsIPv4MappedToIPv6)
+				Adresse = Adresse.MapToIPv4();
+			var o = Adresse.GetAddressBytes();
+			if (o.Length != 4)
+				return LinkType.Internet;
 			return o[0] == 10 || (o[0] == 172 && (o[1] & 0xF0) == 16) || (o[0] == 192 && o[1] == 168) ? LinkType.Local : LinkType.Internet;
 		}
 	}
