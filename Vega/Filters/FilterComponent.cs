@@ -132,7 +132,7 @@ namespace Filters
 				DataFilter def;
 				if (_Impossibles.Contains(r.Key) || !_DataFilters.TryGetValue(r.Key, out def))
 					continue;
-				Match m = Regex.Match(From ?? "", @"\b" + def.Table + @"\b(?:\s+AS)?(?:\s+(?!(?:LEFT|RIGHT|INNER|JOIN|ON|USING|WHERE)\b)(\w+))?", RegexOptions.IgnoreCase);
+				Match m = Regex.Match(From ?? "", @"\b" + def.Table + @"\b(?:\s+AS)?(?:\s+(?!(?:LEFT|RIGHT|INNER|JOIN|ON|USING|WHERE|GROUP|ORDER|HAVING|LIMIT)\b)(\w+))?", RegexOptions.IgnoreCase);
 				if (!m.Success)
 					continue;
 				string alias = m.Groups[1].Success ? m.Groups[1].Value : def.Table;
