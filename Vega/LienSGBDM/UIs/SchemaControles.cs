@@ -170,7 +170,7 @@ namespace LienSGBDM.UIs
 			InfoColonne c = _FileSchema == null ? null : _FileSchema.Colonne(_Champs);
 			if (c != null && c.Precision > 0)
 			{
-				Maximum = (decimal)Math.Pow(10, c.Precision - c.Echelle) - (decimal)Math.Pow(10, -c.Echelle);
+				Maximum = c.Precision - c.Echelle > 28 ? decimal.MaxValue : (decimal)Math.Pow(10, c.Precision - c.Echelle) - (decimal)Math.Pow(10, -c.Echelle);
 				Minimum = _Negatif ? -Maximum : 0;
 				DecimalPlaces = c.Echelle;
 			}
