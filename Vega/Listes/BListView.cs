@@ -347,7 +347,7 @@ namespace Listes
 		public bool HeaderVisible
 		{
 			get { return HeaderStyle != ColumnHeaderStyle.None; }
-			set { HeaderStyle = value ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None; }
+			set { HeaderStyle = value ? ColumnHeaderStyle.Clickable : ColumnHeaderStyle.None; }
 		}
 
 		/// <summary>
