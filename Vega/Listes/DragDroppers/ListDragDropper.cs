@@ -76,7 +76,7 @@ namespace Listes.DragDroppers
 		{
 			var ligne = (ListViewItem)(e.Data.GetData(typeof(BListViewItem)) ?? e.Data.GetData(typeof(ListViewItem)));
 			ListViewItem cible = _Liste.GetItemAt(0, _Liste.PointToClient(new Point(e.X, e.Y)).Y);
-			if (ligne == null || cible == null || cible == ligne)
+			if (ligne == null || cible == null || cible == ligne || (Restriction == RestrictMode.SameList && ligne.ListView != _Liste))
 				return;
 			Deplacer(_Liste, ligne, cible.Index);
 			if (EvApresSwap != null)
