@@ -199,7 +199,7 @@ namespace Listes
 					GeneListe();
 				return;
 			}
-			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte.BrowseContext))
+			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte.BrowseContext, type))
 				if (saisie.OuvrirCreation(FindForm()))
 					GeneListe();
 		}
@@ -247,7 +247,10 @@ namespace Listes
 			object reference = ReferenceSelectionnee;
 			if (reference == null)
 				return;
-			object contexte = Contexte(EventCreation).BrowseContext;
+			BrowseEventDataArgs creation = Contexte(EventCreation);
+			if (creation.Cancel)
+				return;
+			object contexte = creation.BrowseContext;
 			using (RecordMetier saisie = CreerSaisie(EventApresCreation, contexte))
 				if (saisie.OuvrirClonage(FindForm(), reference))
 					GeneListe();
@@ -269,9 +272,9 @@ namespace Listes
 			GeneListe();
 		}
 
-		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte)
+		private RecordMetier CreerSaisie(PEventArpreConstructeur Apres, object Contexte, string Type = null)
 		{
-			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(TypeFormSaisie));
+			var saisie = (RecordMetier)Activator.CreateInstance(TypeLoader.Resoudre(Type ?? TypeFormSaisie));
 			saisie.BrowseContext = Contexte;
 			if (Contexte != null)
 				saisie.SetBrowseContext(Contexte);
