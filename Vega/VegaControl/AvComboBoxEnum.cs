@@ -72,7 +72,10 @@ namespace VegaControl
 		public void Filter(System.Collections.IEnumerable Valeurs)
 		{
 			object choisie = SelectedItem;
-			Enumeration = _Enumeration;
+			Items.Clear();
+			if (_Enumeration != "")
+				foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)).Cast<object>().Distinct())
+					Items.Add(v);
 			var gardees = new System.Collections.Generic.List<object>();
 			foreach (object v in Valeurs)
 				gardees.Add(v);
@@ -81,6 +84,8 @@ namespace VegaControl
 					Items.RemoveAt(i);
 			if (choisie != null && Items.Contains(choisie))
 				SelectedItem = choisie;
+			else if (Items.Count > 0)
+				SelectedIndex = 0;
 		}
 
 		/// <summary>
