@@ -70,6 +70,7 @@ namespace piu_GestionStock.Metier.BaseSetup
 			{
 				_SousFamilles = new List<string>();
 				_SousFamillesModifiees = true;
+				_SousFamillesDemandees = false;
 			}
 		}
 
