@@ -6,7 +6,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C4, C5 : les banques (ParamBanque, ParamBanqueModif) et les comptes bancaires (ParamCompteBanque, ParamCompteBanqueModif)
+	/// Les banques (ParamBanque, ParamBanqueModif) et les comptes bancaires (ParamCompteBanque, ParamCompteBanqueModif)
 	/// </summary>
 	public class BanquesTests : FenetreListe
 	{

@@ -9,7 +9,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// G1, G2 : les bons, de la liste ListeBons à la création en série (CreationBons) et à la fiche (ModifBons)
+	/// Les bons, de la liste ListeBons à la création en série (CreationBons) et à la fiche (ModifBons)
 	/// </summary>
 	public class BonsTests : FenetreListe
 	{
@@ -47,7 +47,7 @@ namespace Vega.Tests
 			Assert.Equal(3L, Ihm.Sql("SELECT count(*) FROM bon WHERE libelle = 'ZZNoël' AND montant = 10 AND p100 IS NULL AND typebon = 0 AND no_monnaies = @p0", _Euro));
 			Assert.Equal(3, Array.FindAll(Ihm.Lignes(_Browse, 0), l => l == "ZZNoël").Length);
 
-			// G2 : la fiche d'un bon ne change que son libellé, sa validité, son seuil et « plus cher », pas sa date d'émission
+			// La fiche d'un bon ne change que son libellé, sa validité, son seuil et « plus cher », pas sa date d'émission
 			Ihm.Sql("UPDATE bon SET dateemis = '2020-01-02' WHERE libelle = 'ZZNoël'");
 			_Browse.Items[Array.IndexOf(Ihm.Lignes(_Browse, 0), "ZZNoël")].Selected = true;
 			Saisir("Modifier", f =>

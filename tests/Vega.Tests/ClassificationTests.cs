@@ -10,7 +10,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C12 : l'arbre de la classification (ParamRFS, ParamRFSRFSModif), ses informations par site internet,
+	/// L'arbre de la classification (ParamRFS, ParamRFSRFSModif), ses informations par site internet,
 	/// et son choix en recherche, où seules les fins de branche se sélectionnent
 	/// </summary>
 	public class ClassificationTests : FenetreListe

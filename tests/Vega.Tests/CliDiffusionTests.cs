@@ -5,7 +5,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E4 : les listes de diffusion des clients, de ParamCliDiffusion à ParamCliDiffusionModif
+	/// Les listes de diffusion des clients, de ParamCliDiffusion à ParamCliDiffusionModif
 	/// </summary>
 	public class CliDiffusionTests : FenetreListe
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// H1 à H3 : la fiche client ClientsModif, ouverte de la liste des clients (créer, modifier, doublons),
+	/// La fiche client ClientsModif, ouverte de la liste des clients (créer, modifier, doublons),
 	/// la vérification des noms (VerifNoms) et celle du numéro de TVA intracommunautaire
 	/// </summary>
 	public class ClientsTests : FenetreListe

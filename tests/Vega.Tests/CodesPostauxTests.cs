@@ -9,7 +9,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// A3 : les codes postaux, de la liste ParamCP à la saisie ParamCPModif, le pays choisi par son AvRechFile
+	/// Les codes postaux, de la liste ParamCP à la saisie ParamCPModif, le pays choisi par son AvRechFile
 	/// </summary>
 	public class CodesPostauxTests : FenetreListe
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C6, C7 : les comptes (ParamCompta, ParamComptaModif) et les journaux (ParamJournal, ParamJournalModif) de comptabilité
+	/// Les comptes (ParamCompta, ParamComptaModif) et les journaux (ParamJournal, ParamJournalModif) de comptabilité
 	/// </summary>
 	public class ComptabiliteTests : FenetreListe
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// B4 : les contacts d'un fournisseur dans sa fiche (GestionContacts, BContact), écrits avec elle
+	/// Les contacts d'un fournisseur dans sa fiche (GestionContacts, BContact), écrits avec elle
 	/// </summary>
 	public class ContactsFicheTests : FenetreListe
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// B5 et B6 : les contacts fournisseurs (ParamContactFourn) et marques (ParamContactMarque), saisis seuls
+	/// Les contacts fournisseurs (ParamContactFourn) et marques (ParamContactMarque), saisis seuls
 	/// </summary>
 	public abstract class ContactsListesTests : FenetreListe
 	{

@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// A1 : le démarrage de VEGABoite, son menu des plug-ins et --open
+	/// Le démarrage de VEGABoite, son menu des plug-ins et --open
 	/// </summary>
 	public class DemarrageTests
 	{

@@ -14,7 +14,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// F1 à F9 : les formats d'étiquettes (ParamEtiquettes), leur export et import, le concepteur, et les planches
+	/// Les formats d'étiquettes (ParamEtiquettes), leur export et import, le concepteur, et les planches
 	/// de zone, de QR-Code des tickets et des magasins et de référence, écrites par le stand-in du moteur d'impression
 	/// </summary>
 	public class EtiquettesTests : FenetreListe, IDisposable

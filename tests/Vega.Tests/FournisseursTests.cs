@@ -6,7 +6,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// B2 : les fournisseurs, de la liste ParamFournisseurs à la fiche ParamFournisseursModif
+	/// Les fournisseurs, de la liste ParamFournisseurs à la fiche ParamFournisseursModif
 	/// </summary>
 	public class FournisseursTests : FenetreListe
 	{

@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// D1 à D3 : grilles de tailles (ParamGT, ParamGTModif, BrowseTaille), colis (ParamGestionColis, BrowseColis)
+	/// Grilles de tailles (ParamGT, ParamGTModif, BrowseTaille), colis (ParamGestionColis, BrowseColis)
 	/// et grilles de quantités (ParamGestionQtes, BrowseQte)
 	/// </summary>
 	public class GrillesTaillesTests : FenetreListe

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E5 : les groupes de magasins, de la liste ParamGroupesMagasins à la saisie ParamGroupesMagasinsModif
+	/// Les groupes de magasins, de la liste ParamGroupesMagasins à la saisie ParamGroupesMagasinsModif
 	/// </summary>
 	public class GroupesMagasinsTests : FenetreListe, IDisposable
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E3 : les groupes de profils (ParamGroupeProfils) et les listes de diffusion système, dans la fiche ParamGroupeProfilsModif
+	/// Les groupes de profils (ParamGroupeProfils) et les listes de diffusion système, dans la fiche ParamGroupeProfilsModif
 	/// </summary>
 	public class GroupesProfilsTests : FenetreListe
 	{

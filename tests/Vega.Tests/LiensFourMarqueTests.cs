@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// B3 : les fournisseurs d'une marque (GestionFournisseurs) et les marques d'un fournisseur (GestionMarques)
+	/// Les fournisseurs d'une marque (GestionFournisseurs) et les marques d'un fournisseur (GestionMarques)
 	/// </summary>
 	public class LiensFourMarqueTests : FenetreListe
 	{

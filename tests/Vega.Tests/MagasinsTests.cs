@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E6 : les magasins, de la liste ParamMagasins (et ses variantes c / d) à la saisie ParamMagasinsModif
+	/// Les magasins, de la liste ParamMagasins (et ses variantes c / d) à la saisie ParamMagasinsModif
 	/// </summary>
 	public class MagasinsTests : FenetreListe, IDisposable
 	{

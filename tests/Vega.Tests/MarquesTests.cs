@@ -5,7 +5,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// B1 : les marques, de la liste ParamMarques à la fiche ParamMarquesModif
+	/// Les marques, de la liste ParamMarques à la fiche ParamMarquesModif
 	/// </summary>
 	public class MarquesTests : FenetreListe
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C1, C2 : les modes de règlement, de la liste ParamModeRegl à la fiche ParamModeReglModif, et leur remise en aveugle
+	/// Les modes de règlement, de la liste ParamModeRegl à la fiche ParamModeReglModif, et leur remise en aveugle
 	/// </summary>
 	public class ModesReglementTests : FenetreListe
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C8, C9 : les monnaies (ParamMonnaies, ParamMonnaiesModif) et les parités de la monnaie sélectionnée (ParamPariteModif)
+	/// Les monnaies (ParamMonnaies, ParamMonnaiesModif) et les parités de la monnaie sélectionnée (ParamPariteModif)
 	/// </summary>
 	public class MonnaiesTests : FenetreListe
 	{

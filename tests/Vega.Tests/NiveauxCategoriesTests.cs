@@ -9,7 +9,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// D4 à D6 : niveaux (ParamNiveauN), grilles de saisie des niveaux (GrilleNiveauN, SaisieGrilleNiveau) et catégories
+	/// Niveaux (ParamNiveauN), grilles de saisie des niveaux (GrilleNiveauN, SaisieGrilleNiveau) et catégories
 	/// (ParamCategorieN), leurs entrées de menu titrées d'après les paramètres de l'utilisateur
 	/// </summary>
 	public class NiveauxCategoriesTests : FenetreListe

@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E7 : les tickets par e-mail (ParamMail) : le compte SMTP, sa vérification et le ticket de test,
+	/// Les tickets par e-mail (ParamMail) : le compte SMTP, sa vérification et le ticket de test,
 	/// envoyés au stand-in ServeurSmtp sur 127.0.0.1
 	/// </summary>
 	public class ParamMailTests : IDisposable

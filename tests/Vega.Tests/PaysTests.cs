@@ -7,7 +7,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// A2 : les pays, de la liste ParamPays à la saisie ParamPaysModif
+	/// Les pays, de la liste ParamPays à la saisie ParamPaysModif
 	/// </summary>
 	public class PaysTests : FenetreListe
 	{

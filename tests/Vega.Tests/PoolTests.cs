@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// A4 : le pool des connexions SQL
+	/// Le pool des connexions SQL
 	/// </summary>
 	public class PoolTests
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E1, E2 : les profils, de la liste ParamProfils à la fiche ParamProfilsModif et ses onglets de groupes
+	/// Les profils, de la liste ParamProfils à la fiche ParamProfilsModif et ses onglets de groupes
 	/// </summary>
 	public class ProfilsTests : FenetreListe
 	{

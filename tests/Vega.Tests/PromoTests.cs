@@ -6,7 +6,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// G3 : un groupe de promotion, saisi dans SaisiePormo depuis la liste des groupes
+	/// Un groupe de promotion, saisi dans SaisiePormo depuis la liste des groupes
 	/// </summary>
 	public class PromoTests : FenetreListe
 	{

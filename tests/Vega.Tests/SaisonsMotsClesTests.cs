@@ -9,7 +9,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// D7 à D9 : saisons (ParamSaisons), mots clés en arbre (ParamThemes, ParamThemesGroupeModif, ParamThemesModif)
+	/// Saisons (ParamSaisons), mots clés en arbre (ParamThemes, ParamThemesGroupeModif, ParamThemesModif)
 	/// et collections (ParamCollections, ParamCollectionsModif)
 	/// </summary>
 	public class SaisonsMotsClesTests : FenetreListe

@@ -6,7 +6,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C3 : les sociétés, de la liste ParamSocietes à la fiche ParamSocietesModif, et la vérification de leur numéro de TVA
+	/// Les sociétés, de la liste ParamSocietes à la fiche ParamSocietesModif, et la vérification de leur numéro de TVA
 	/// </summary>
 	public class SocietesTests : FenetreListe
 	{

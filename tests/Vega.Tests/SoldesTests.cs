@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// G4 : un plan de soldes (PlanSolde), de sa création à sa relecture depuis la liste des plans
+	/// Un plan de soldes (PlanSolde), de sa création à sa relecture depuis la liste des plans
 	/// </summary>
 	public class SoldesTests : FenetreListe
 	{

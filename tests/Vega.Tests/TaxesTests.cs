@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// C10, C11 : les groupes de taxe du pays choisi (ParamTaxes, ParamGroupe_TaxeModif) et leurs taux datés (avTauxTaxe, ParamTauxTaxeModif)
+	/// Les groupes de taxe du pays choisi (ParamTaxes, ParamGroupe_TaxeModif) et leurs taux datés (avTauxTaxe, ParamTauxTaxeModif)
 	/// </summary>
 	public class TaxesTests : FenetreListe
 	{

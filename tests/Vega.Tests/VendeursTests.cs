@@ -8,7 +8,7 @@ using Xunit;
 namespace Vega.Tests
 {
 	/// <summary>
-	/// E8 : les vendeurs, de la liste ParamVendeurs à la saisie ParamVendeursModif
+	/// Les vendeurs, de la liste ParamVendeurs à la saisie ParamVendeursModif
 	/// </summary>
 	public class VendeursTests : FenetreListe, IDisposable
 	{
