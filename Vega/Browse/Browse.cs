@@ -273,6 +273,8 @@ namespace Browse
 			var lues = new BListViewItemCollection();
 			// Nombre d'expressions lues par chaque colonne hors de l'arbre
 			int[] largeurs = Columns.Select(c => c == TreeColumn && TreeFormat != null ? 0 : Math.Max(1, Expressions(((BrowseColumnHeader)c).ChampSQL).Count)).ToArray();
+			// Premier champ lu par la colonne de l'arbre
+			int debutArbre = 1 + largeurs.TakeWhile((l, i) => Columns[i] != TreeColumn).Sum();
 			var lecteur = new SQLDirectReader(SGBDM.ListeConnexions, Requete);
 			lecteur.DatasTraitment += (r, res) =>
 			{
@@ -287,7 +289,7 @@ namespace Browse
 					ListViewItem ligne;
 					if (!ModeGT || !parReference.TryGetValue(reference, out ligne))
 					{
-						ligne = TreeColumn != null && TreeFormat != null ? Noeuds(dr, nbArbre, reference, lignes, noeuds) : new BListViewItem(Columns.Count) { Tag = reference };
+						ligne = TreeColumn != null && TreeFormat != null ? Noeuds(dr, debutArbre, nbArbre, reference, lignes, noeuds) : new BListViewItem(Columns.Count) { Tag = reference };
 						if (ligne == null)
 							continue;
 						var donnees = (BListViewItem)ligne;
@@ -386,12 +388,11 @@ namespace Browse
 		/// <summary>
 		/// Crée les nœuds de la ligne lue qui n'existent pas encore ; retourne le plus profond, ou null s'il existait déjà
 		/// </summary>
-		private BNode Noeuds(System.Data.Common.DbDataReader Dr, int NbChamps, string Reference, List<ListViewItem> Lignes, Dictionary<string, BNode> Noeuds)
+		private BNode Noeuds(System.Data.Common.DbDataReader Dr, int Debut, int NbChamps, string Reference, List<ListViewItem> Lignes, Dictionary<string, BNode> Noeuds)
 		{
-			int debut = 1 + Columns.Cast<BrowseColumnHeader>().TakeWhile(c => c != TreeColumn).Sum(c => Math.Max(1, Expressions(c.ChampSQL).Count));
 			var champs = new object[NbChamps];
 			for (int i = 0; i < NbChamps; i++)
-				champs[i] = Dr.IsDBNull(debut + i) ? null : Dr.GetValue(debut + i);
+				champs[i] = Dr.IsDBNull(Debut + i) ? null : Dr.GetValue(Debut + i);
 			object[] references, quarantaines;
 			object[] textes = TreeFormat(this, champs, out references, out quarantaines);
 
