@@ -28,13 +28,21 @@ namespace VegaControl
 			set
 			{
 				_Enumeration = value ?? "";
-				Items.Clear();
-				if (_Enumeration != "")
-					foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)).Cast<object>().Distinct())
-						Items.Add(v);
+				Remplir();
 				if (Items.Count > 0)
 					SelectedIndex = 0;
 			}
+		}
+
+		/// <summary>
+		/// Propose toutes les valeurs de l'énumération, sans en choisir
+		/// </summary>
+		private void Remplir()
+		{
+			Items.Clear();
+			if (_Enumeration != "")
+				foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)).Cast<object>().Distinct())
+					Items.Add(v);
 		}
 
 		/// <summary>
@@ -72,10 +80,7 @@ namespace VegaControl
 		public void Filter(System.Collections.IEnumerable Valeurs)
 		{
 			object choisie = SelectedItem;
-			Items.Clear();
-			if (_Enumeration != "")
-				foreach (object v in Enum.GetValues(TypeLoader.Resoudre(_Enumeration)).Cast<object>().Distinct())
-					Items.Add(v);
+			Remplir();
 			var gardees = new System.Collections.Generic.List<object>();
 			foreach (object v in Valeurs)
 				gardees.Add(v);
