@@ -521,9 +521,10 @@ CREATE TABLE IF NOT EXISTS profil (
     work_days        integer,
     work_months      integer,
     rights           text,
-    password         varchar(64),
+    password         varchar(128),
     parametres       text
 );
+ALTER TABLE profil ALTER COLUMN password TYPE varchar(128);
 
 INSERT INTO profil (no_profil, utilisateur, type_prog, rights) VALUES (16384, 'Administrateur', 0, '*') ON CONFLICT DO NOTHING;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using AvControl;
 using AvForm;
@@ -76,6 +77,7 @@ namespace Vega.Tests
 				Ihm.Controle<CheckBox>(f, "vCheckBoxAout").Checked = false;
 				Cocher(f, "browseGroups", "ZZTEST CAISSIERS");
 				Cocher(f, "browseListes", "Alertes de réplication");
+				Ihm.Controle<TextBox>(f, "vTextBox1").Text = "secret";
 				Ihm.Bouton(f, "OK").PerformClick();
 			});
 			object no = Ihm.Sql("SELECT no_profil FROM profil WHERE utilisateur = 'zztest caisse1' AND type_prog = 2 AND no_magasin = @p0 " +
@@ -84,6 +86,9 @@ namespace Vega.Tests
 			Assert.Equal(2L, Ihm.Sql("SELECT count(*) FROM groupe_profils_composition c JOIN groupe_profils g USING (no_groupe_profils) " +
 									"WHERE c.no_profil = @p0 AND g.groupname IN ('ZZTEST CAISSIERS', 'Replication')", no));
 			Assert.Equal(1L, Ihm.Sql("SELECT count(*) FROM message WHERE no_profil = @p0 AND sujet = 'Bienvenue !'", no));
+			string[] mdp = ((string)Ihm.Sql("SELECT password FROM profil WHERE no_profil = @p0", no)).Split('$');
+			using (var k = new Rfc2898DeriveBytes("secret", Convert.FromBase64String(mdp[1]), int.Parse(mdp[0]), HashAlgorithmName.SHA256))
+				Assert.Equal(mdp[2], Convert.ToBase64String(k.GetBytes(32)));
 
 			Ihm.Selectionner(_Browse, 0, "zztest caisse1");
 			Saisir("Modifier", f =>

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Text;
 using IOLicence;
 using LienSGBDM;
 using piu_Systeme.Parametre;
@@ -179,14 +178,14 @@ namespace piu_GestionStock.Metier.BaseSetup
 		public Dictionary<string, Rights> GetRightsGroupeProfil() { return _RightsGroupes; }
 
 		/// <summary>
-		/// Change le mot de passe (gardé haché en SHA-256) ; "" le laisse tel qu'il est
+		/// Change le mot de passe (gardé en PBKDF2-SHA256 salé : itérations$sel$empreinte, en base 64) ; "" le laisse tel qu'il est
 		/// </summary>
 		public void SetProfilPassword(string Valeur)
 		{
 			if (string.IsNullOrEmpty(Valeur))
 				return;
-			using (var sha = SHA256.Create())
-				Set("password", string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(Valeur)).Select(b => b.ToString("x2"))));
+			using (var k = new Rfc2898DeriveBytes(Valeur, 16, 100000, HashAlgorithmName.SHA256))
+				Set("password", k.IterationCount + "$" + Convert.ToBase64String(k.Salt) + "$" + Convert.ToBase64String(k.GetBytes(32)));
 		}
 
 		protected override void Verifier(ContexteMetier ctx, List<int> Erreurs)
